@@ -1,0 +1,1131 @@
+using CookComputing.XmlRpc;
+using GenerativeAI;
+using MailKit;
+using MailKit.Net.Imap;
+using MailKit.Search;
+using MailKit.Security;
+using MimeKit;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.SQLite;
+using System.Data.SqlTypes;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Text;
+using System.Timers;
+using System.Windows.Forms;
+namespace VarAC
+{
+	public partial class Form58 : Form
+	{
+		/// <summary>
+		/// Thresholds: under 1 min, under 60 min, under 48 h, otherwise days, all truncated: 47.9 h
+		/// reads "47 h ago", 50 h reads "2 days ago". A future time gives a negative span and reads
+		/// "just now".
+		/// </summary>
+		private string seen_ago_text(DateTime utc)
+		{
+			TimeSpan timeSpan = DateTime.UtcNow - utc;
+			if (timeSpan.TotalMinutes < 1.0)
+			{
+				return map_text("beacon_age_just_now", "just now");
+			}
+			if (timeSpan.TotalMinutes < 60.0)
+			{
+				return map_text("beacon_age_minutes", "{{minutes}} min ago").Replace("{{minutes}}", ((int)timeSpan.TotalMinutes).ToString());
+			}
+			if (timeSpan.TotalHours < 48.0)
+			{
+				return map_text("age_hours", "{{hours}} h ago").Replace("{{hours}}", ((int)timeSpan.TotalHours).ToString());
+			}
+			return map_text("beacon_age_days", "{{days}} days ago").Replace("{{days}}", ((int)timeSpan.TotalDays).ToString());
+		}
+		/// <summary>
+		/// Tooltips are given only while the instance list is the open pick list, and only for
+		/// items whose Value is positive.
+		/// </summary>
+		private string instance_row_tooltip(int index)
+		{
+			if (!pick_shown)
+			{
+				return "";
+			}
+			if (pick_combo != combobox_instance)
+			{
+				return "";
+			}
+			if (index < 0)
+			{
+				return "";
+			}
+			if (index >= combobox_instance.Items.Count)
+			{
+				return "";
+			}
+			ComboBoxItem comboBoxItem = combobox_instance.Items[index] as ComboBoxItem;
+			if (comboBoxItem == null)
+			{
+				return "";
+			}
+			if (comboBoxItem.Value <= 0)
+			{
+				return "";
+			}
+			return instance_status_text(comboBoxItem.Value);
+		}
+		private string instance_pill_tooltip()
+		{
+			if (instance_pick <= 0)
+			{
+				return "";
+			}
+			string text = "";
+			ComboBoxItem comboBoxItem = combobox_instance.SelectedItem as ComboBoxItem;
+			if (comboBoxItem != null)
+			{
+				text = comboBoxItem.Text;
+			}
+			// Falls back to the numeric instance id when the selected item has no text.
+			if (text == "")
+			{
+				text = instance_pick.ToString();
+			}
+			return map_text("tooltip_instance_pill", "Showing what {{instance}} heard").Replace("{{instance}}", text) + "\n" + instance_status_text(instance_pick);
+		}
+		private void open_pick(ComboBox combo)
+		{
+			if (combo == connect_combo)
+			{
+				fill_connect_list();
+			}
+			if (combo == canned_combo)
+			{
+				fill_canned_list();
+			}
+			if (combo == profile_combo)
+			{
+				fill_profile_list();
+			}
+			if (combo == combobox_instance)
+			{
+				read_cluster_instances();
+				fill_instance_list();
+			}
+			// Lists are refilled before this check, so a list that comes back empty never opens.
+			if (combo.Items.Count == 0)
+			{
+				return;
+			}
+			pick_combo = combo;
+			pick_shown = true;
+			pick_hover = -1;
+			pick_scroll = 0f;
+			int selectedIndex = combo.SelectedIndex;
+			// A selection past the fifth row is scrolled up to appear as the fifth row: index 9
+			// scrolls by 5 rows. Drawing clamps this to the maximum scroll.
+			if (selectedIndex > 4)
+			{
+				pick_scroll = (float)(selectedIndex - 4) * (float)pick_row_h();
+			}
+			tiles_last_step = DateTime.UtcNow;
+			animationTimer.Interval = cluster_db_grace;
+			map.Invalidate();
+		}
+		private void close_pick()
+		{
+			if (pick_combo == combobox_map_selector)
+			{
+				end_map_type_preview();
+			}
+			pick_shown = false;
+			pick_hover = -1;
+			pick_bar_dragging = false;
+			pick_bar_hover = false;
+			tiles_last_step = DateTime.UtcNow;
+			animationTimer.Interval = cluster_db_grace;
+			map.Invalidate();
+		}
+		/// <summary>
+		/// Inverse of the thumb mapping: pick_bar_grab is subtracted so the thumb keeps its
+		/// position under the pointer. Nothing happens when the thumb fills the lane.
+		/// </summary>
+		private void pick_scroll_to(float mouse_y)
+		{
+			float num = pick_bar_lane.Height - pick_bar_thumb.Height;
+			if (num <= 0f)
+			{
+				return;
+			}
+			float num2 = mouse_y - pick_bar_grab - pick_bar_lane.Y;
+			if (num2 < 0f)
+			{
+				num2 = 0f;
+			}
+			if (num2 > num)
+			{
+				num2 = num;
+			}
+			pick_scroll = num2 / num * pick_max_scroll;
+			pick_hover = -1;
+			map.Invalidate(pick_rect);
+		}
+		private void choose_pick(int index)
+		{
+			if (pick_combo == null)
+			{
+				return;
+			}
+			if (index < 0)
+			{
+				return;
+			}
+			if (index >= pick_combo.Items.Count)
+			{
+				return;
+			}
+			if (pick_combo == connect_combo)
+			{
+				tb_connect.Text = connect_combo.GetItemText(connect_combo.Items[index]);
+				tb_connect.SelectionStart = tb_connect.Text.Length;
+				tb_connect.Focus();
+			}
+			else if (pick_combo == canned_combo)
+			{
+				insert_canned_message(canned_combo.GetItemText(canned_combo.Items[index]));
+			}
+			else if (pick_combo == profile_combo)
+			{
+				profile_picked(index);
+			}
+			else
+			{
+				for (int i = 0; i < log_boxes.Length; i++)
+				{
+					if (log_pick_combo(i) != pick_combo)
+					{
+						continue;
+					}
+					if (log_boxes[i] != null)
+					{
+						log_boxes[i].Text = pick_combo.GetItemText(pick_combo.Items[index]);
+						pick_combo.SelectedIndex = index;
+					}
+					return;
+				}
+				// QSY items are actions chosen by position; the combo's selection is left
+				// unchanged.
+				if (pick_combo == qsy_combo)
+				{
+					if (index == 0)
+					{
+						map_action_click("QSY freq");
+					}
+					if (index == 1)
+					{
+						map_action_click("QSY down");
+					}
+					if (index == 2)
+					{
+						map_action_click("QSY up");
+					}
+				}
+				else
+				{
+					pick_combo.SelectedIndex = index;
+					if (pick_combo == combobox_instance)
+					{
+						ComboBoxItem comboBoxItem = combobox_instance.SelectedItem as ComboBoxItem;
+						instance_pick = 0;
+						instance_pick_name = "";
+						if (comboBoxItem != null)
+						{
+							instance_pick = comboBoxItem.Value;
+							instance_pick_name = comboBoxItem.Text;
+						}
+						// The choice is persisted, and bcast_last_poll is set to its oldest value
+						// so the last poll looks as old as possible.
+						MyIni.Write("MapInstance", instance_pick.ToString(), "OTHER");
+						MyIni.Write("MapInstanceName", instance_pick_name, "OTHER");
+						bcast_last_poll = DateTime.MinValue;
+						map.Invalidate();
+					}
+				}
+			}
+		}
+		private int pick_row_h()
+		{
+			return (int)(24f * ui_k());
+		}
+		/// <summary>
+		/// Returns the fully open popup rectangle. Width fits the widest item plus 44 scaled px, at
+		/// least 120; height shows at most 10 rows plus 12 px, e.g. 10 × 24 + 12 = 252 at scale 1.
+		/// Placement depends on which combo owns the list.
+		/// </summary>
+		private Rectangle pick_full_rect()
+		{
+			if (pick_combo == null)
+			{
+				return Rectangle.Empty;
+			}
+			float num = ui_k();
+			int num2 = pick_row_h();
+			int num3 = 0;
+			foreach (object item in pick_combo.Items)
+			{
+				int num4 = TextRenderer.MeasureText(pick_item_text(pick_combo, item), pick_font).Width;
+				if (pick_combo == combobox_instance)
+				{
+					num4 += instance_row_extra(item);
+				}
+				if (num4 > num3)
+				{
+					num3 = num4;
+				}
+			}
+			int num5 = num3 + (int)(44f * num);
+			if (num5 < (int)(120f * num))
+			{
+				num5 = (int)(120f * num);
+			}
+			int count = pick_combo.Items.Count;
+			if (count > 10)
+			{
+				count = 10;
+			}
+			int num6 = count * num2 + 12;
+			if (pick_combo == canned_combo)
+			{
+				int num7 = num5;
+				if (num7 < (int)(160f * num))
+				{
+					num7 = (int)(160f * num);
+				}
+				int num8 = canned_button.X;
+				if (num8 + num7 > rail_rect.Right - 8)
+				{
+					num8 = rail_rect.Right - 8 - num7;
+				}
+				int num9 = canned_button.Y;
+				if (chat_input_box.Y < num9)
+				{
+					num9 = chat_input_box.Y;
+				}
+				// The canned list opens upward above whichever is higher, the button or the chat
+				// input, but never above y = 8.
+				int num10 = num9 - 4 - num6;
+				if (num10 < 8)
+				{
+					num10 = 8;
+				}
+				return new Rectangle(num8, num10, num7, num6);
+			}
+			if (pick_combo == qsy_combo)
+			{
+				if (!action_buttons.TryGetValue("Change freq", out var value))
+				{
+					return Rectangle.Empty;
+				}
+				int num11 = num5;
+				if (num11 < value.Width)
+				{
+					num11 = value.Width;
+				}
+				int num12 = value.X;
+				if (num12 + num11 > rail_rect.Right - 8)
+				{
+					num12 = rail_rect.Right - 8 - num11;
+				}
+				// Opens below the "Change freq" button and flips above it if it would pass 8 px
+				// from the map bottom.
+				int num13 = value.Bottom + 4;
+				if (num13 + num6 > map.Height - 8)
+				{
+					num13 = value.Y - 4 - num6;
+				}
+				return new Rectangle(num12, num13, num11, num6);
+			}
+			// Returning inside the loop means a log combo never falls through to the connect or
+			// default placement.
+			for (int i = 0; i < log_box_rects.Length; i++)
+			{
+				if (log_pick_combo(i) != pick_combo)
+				{
+					continue;
+				}
+				Rectangle rectangle = log_box_rects[i];
+				if (rectangle.IsEmpty)
+				{
+					return Rectangle.Empty;
+				}
+				int num14 = num5;
+				if (num14 < rectangle.Width)
+				{
+					num14 = rectangle.Width;
+				}
+				int num15 = rectangle.X;
+				if (num15 + num14 > map.Width - 8)
+				{
+					num15 = map.Width - 8 - num14;
+				}
+				int num16 = rectangle.Bottom + 4;
+				if (num16 + num6 > map.Height - 8)
+				{
+					num16 = rectangle.Y - 4 - num6;
+				}
+				if (num16 < 8)
+				{
+					num16 = 8;
+				}
+				return new Rectangle(num15, num16, num14, num6);
+			}
+			if (pick_combo == connect_combo)
+			{
+				int num17 = num5;
+				if (num17 < connect_input_box.Width)
+				{
+					num17 = connect_input_box.Width;
+				}
+				int num18 = connect_input_box.X;
+				if (num18 + num17 > rail_rect.Right - 8)
+				{
+					num18 = rail_rect.Right - 8 - num17;
+				}
+				int num19 = connect_input_box.Bottom + 4;
+				if (num19 + num6 > map.Height - 8)
+				{
+					num19 = map.Height - 8 - num6;
+				}
+				return new Rectangle(num18, num19, num17, num6);
+			}
+			// Default placement: just right of the panel, vertically centred on the combo's row.
+			Rectangle result = pick_combo.Bounds;
+			int num20 = panel_rect.Right + 6;
+			int num21 = result.Y + (result.Height - num2) / 2 - 6;
+			if (num21 + num6 > map.Height - 8)
+			{
+				num21 = map.Height - 8 - num6;
+			}
+			if (num21 < 8)
+			{
+				num21 = 8;
+			}
+			return new Rectangle(num20, num21, num5, num6);
+		}
+		private void draw_pick_menu(Graphics g)
+		{
+			pick_hits.Clear();
+			if (pick_open <= 0f)
+			{
+				return;
+			}
+			if (pick_combo == null)
+			{
+				return;
+			}
+			Rectangle rectangle = pick_full_rect();
+			// pick_open runs 0..1 during the animation; the visible height follows smooth_step of
+			// it.
+			int num = (int)((float)rectangle.Height * smooth_step(pick_open));
+			pick_rect = new Rectangle(rectangle.X, rectangle.Y, rectangle.Width, num);
+			if (num <= 0)
+			{
+				return;
+			}
+			int num2 = pick_row_h();
+			// Maximum scroll is content height minus visible height: 15 rows of 24 px give 372 −
+			// 252 = 120. It is re-clamped every paint because items or scale can change while
+			// open.
+			float num3 = (float)(pick_combo.Items.Count * num2 + 12) - (float)rectangle.Height;
+			if (num3 < 0f)
+			{
+				num3 = 0f;
+			}
+			if (pick_scroll > num3)
+			{
+				pick_scroll = num3;
+			}
+			if (pick_scroll < 0f)
+			{
+				pick_scroll = 0f;
+			}
+			pick_max_scroll = num3;
+			float num4 = ui_k();
+			float num5 = 0f;
+			if (num3 > 0f)
+			{
+				num5 = 12f * num4;
+			}
+			SmoothingMode smoothingMode = g.SmoothingMode;
+			g.SmoothingMode = SmoothingMode.AntiAlias;
+			using (Brush brush = new SolidBrush(Color.FromArgb(240, 28, 32, 36)))
+			{
+				using (Pen pen = new Pen(Color.FromArgb(70, 255, 255, 255)))
+				{
+					using (Brush brush2 = new SolidBrush(Color.FromArgb(40, 255, 255, 255)))
+					{
+						using (Brush brush3 = new SolidBrush(Color.FromArgb(45, 0, 255, 255)))
+						{
+							using (StringFormat stringFormat = new StringFormat())
+							{
+								stringFormat.LineAlignment = StringAlignment.Center;
+								stringFormat.FormatFlags = StringFormatFlags.NoWrap;
+								stringFormat.Trimming = StringTrimming.EllipsisCharacter;
+								fill_rounded(g, pick_rect, 8f, brush);
+								draw_rounded(g, pick_rect, 8f, pen);
+								// The saved clip region is restored after drawing and then
+								// disposed.
+								Region clip = g.Clip;
+								g.SetClip(pick_rect, CombineMode.Intersect);
+								float num6 = (float)(rectangle.Y + 6) - pick_scroll;
+								for (int i = 0; i < pick_combo.Items.Count; i++)
+								{
+									RectangleF rectangleF = new RectangleF(rectangle.X + 6, num6, (float)(rectangle.Width - 12) - num5, num2);
+									num6 += (float)num2;
+									if (rectangleF.Bottom <= (float)pick_rect.Top || rectangleF.Top >= (float)pick_rect.Bottom)
+									{
+										continue;
+									}
+									bool flag = i == pick_combo.SelectedIndex;
+									if (flag)
+									{
+										fill_rounded(g, rectangleF, 6f, brush3);
+									}
+									if (i == pick_hover)
+									{
+										fill_rounded(g, rectangleF, 6f, brush2);
+									}
+									if (flag)
+									{
+										g.FillRectangle(Brushes.Cyan, rectangleF.X + 2f, rectangleF.Y + 6f, 3f, rectangleF.Height - 12f);
+									}
+									RectangleF layoutRectangle = new RectangleF(rectangleF.X + 12f, rectangleF.Y + 1f, rectangleF.Width - 18f, rectangleF.Height);
+									if (pick_combo == combobox_instance)
+									{
+										draw_instance_row(g, i, layoutRectangle, stringFormat);
+									}
+									else
+									{
+										g.DrawString(pick_item_text(pick_combo, pick_combo.Items[i]), pick_font, Brushes.White, layoutRectangle, stringFormat);
+									}
+									// Hit areas are registered only when fully open, so clicks
+									// during the open/close animation select nothing; each is
+									// clipped to the visible part of its row.
+									if (pick_open >= 1f)
+									{
+										pick_hits.Add(new KeyValuePair<Rectangle, int>(Rectangle.Round(RectangleF.Intersect(rectangleF, pick_rect)), i));
+									}
+								}
+								pick_bar_lane = RectangleF.Empty;
+								pick_bar_thumb = RectangleF.Empty;
+								if (num3 > 0f)
+								{
+									float num7 = rectangle.Y + 8;
+									float num8 = rectangle.Height - 16;
+									// Thumb length is proportional to visible/content height, but
+									// at least 18 scaled px so it stays grabbable.
+									float val = num8 * (float)rectangle.Height / (float)((pick_combo.Items.Count * num2) + 12);
+									val = Math.Max(18f * num4, val);
+									// Maps scroll 0..max onto the lane from its top to its bottom
+									// minus the thumb length.
+									float num9 = num7 + (num8 - val) * pick_scroll / num3;
+									pick_bar_lane = new RectangleF((float)rectangle.Right - num5 - 2f, num7, num5, num8);
+									pick_bar_thumb = new RectangleF(pick_bar_lane.X, num9, num5, val);
+									bool flag2 = false;
+									if (pick_bar_hover)
+									{
+										flag2 = true;
+									}
+									if (pick_bar_dragging)
+									{
+										flag2 = true;
+									}
+									float val2 = 4f * num4;
+									int num10 = 110;
+									if (flag2)
+									{
+										val2 = 7f * num4;
+										num10 = 190;
+									}
+									RectangleF rr = new RectangleF(pick_bar_lane.X + (num5 - val2) / 2f, num9, val2, val);
+									using (Brush brush4 = new SolidBrush(Color.FromArgb(num10, 255, 255, 255)))
+									{
+										fill_rounded(g, rr, val2 / 2f, brush4);
+									}
+								}
+								g.Clip = clip;
+								clip.Dispose();
+							}
+						}
+					}
+				}
+			}
+			g.SmoothingMode = smoothingMode;
+		}
+		private int pick_item_at(Point p)
+		{
+			foreach (KeyValuePair<Rectangle, int> pick_hit in pick_hits)
+			{
+				if (pick_hit.Key.Contains(p))
+				{
+					return pick_hit.Value;
+				}
+			}
+			return -1;
+		}
+		private void draw_logo(Graphics g)
+		{
+			float num = ui_k();
+			logo_rect = Rectangle.Empty;
+			// logo_loaded is set before loading, so a failing resource is attempted only once
+			// rather than on every paint.
+			if (!logo_loaded)
+			{
+				logo_loaded = true;
+				try
+				{
+					using (Bitmap bitmap = Properties.Resources.SafecomLink_Logo_transparent)
+					{
+						logo_mark = cut_logo_mark(bitmap);
+						if (logo_mark == null)
+						{
+							// Without a separable mark the whole image is copied, because the
+							// resource bitmap is disposed when the using block ends.
+							logo_full = new Bitmap(bitmap);
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+					VarAC.write_log("Map: unable to load the SafecomLink logo: " + ex.Message);
+				}
+			}
+			int num2 = header_h;
+			int num3 = num2 - (int)(8f * num);
+			if (num3 < 4)
+			{
+				return;
+			}
+			float num4 = panel_rect.Right + 8;
+			float num5 = panel_rect.Y;
+			SmoothingMode smoothingMode = g.SmoothingMode;
+			g.SmoothingMode = SmoothingMode.AntiAlias;
+			if (logo_mark != null)
+			{
+				// The scaled copy is rebuilt only when the header height changes, and the old one
+				// is disposed first.
+				if (logo_needs_scaling(num3))
+				{
+					if (logo_scaled != null)
+					{
+						logo_scaled.Dispose();
+					}
+					logo_scaled = scale_bitmap(logo_mark, num3);
+				}
+				SizeF sizeF = g.MeasureString("SafecomLink", logo_font);
+				float num6 = 14f * num;
+				// Wide pill: 10 pad + 14 bars + 9 gap + image + 6 gap + text + 6 pad, all scaled
+				// by ui_k.
+				float num7 = 10f * num + num6 + 9f * num + (float)logo_scaled.Width + 6f * num + sizeF.Width + 6f * num;
+				float num8 = rail_rect.X - 8;
+				if (!notif_bell_rect.IsEmpty && notif_bell_rect.X - 8 < num8)
+				{
+					num8 = notif_bell_rect.X - 8;
+				}
+				bool flag = true;
+				// If the wide pill would reach the rail or the notification bell, the text is
+				// dropped and the width is recomputed without it.
+				if (num4 + num7 > num8)
+				{
+					flag = false;
+					num7 = 10f * num + num6 + 9f * num + (float)logo_scaled.Width + 10f * num;
+				}
+				RectangleF rectangleF = new RectangleF(num4, num5, num7, num2);
+				logo_rect = Rectangle.Round(rectangleF);
+				using (Brush brush = new SolidBrush(Color.FromArgb(150, 0, 0, 0)))
+				{
+					fill_rounded(g, rectangleF, 8f, brush);
+				}
+				if (logo_lit())
+				{
+					using (Brush brush2 = new SolidBrush(Color.FromArgb(45, 255, 255, 255)))
+					{
+						fill_rounded(g, rectangleF, 8f, brush2);
+					}
+				}
+				draw_menu_bars(g, rectangleF.X + 10f * num, rectangleF.Y + (float)num2 / 2f, num6, num, Color.FromArgb(230, 255, 255, 255));
+				float num9 = rectangleF.X + 10f * num + num6 + 9f * num;
+				g.DrawImage(logo_scaled, new RectangleF(num9, rectangleF.Y + (float)(num2 - num3) / 2f, logo_scaled.Width, logo_scaled.Height));
+				if (flag)
+				{
+					TextRenderingHint textRenderingHint = g.TextRenderingHint;
+					g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+					g.DrawString("SafecomLink", logo_font, Brushes.White, num9 + (float)logo_scaled.Width + 6f * num, rectangleF.Y + ((float)num2 - sizeF.Height) / 2f);
+					g.TextRenderingHint = textRenderingHint;
+				}
+			}
+			else if (logo_full != null)
+			{
+				if (logo_needs_scaling(num3))
+				{
+					if (logo_scaled != null)
+					{
+						logo_scaled.Dispose();
+					}
+					logo_scaled = scale_bitmap(logo_full, num3);
+				}
+				float num10 = 14f * num;
+				RectangleF rectangleF2 = new RectangleF(num4, num5, 10f * num + num10 + 9f * num + (float)logo_scaled.Width + 8f * num, num2);
+				logo_rect = Rectangle.Round(rectangleF2);
+				int alpha = 230;
+				if (logo_lit())
+				{
+					alpha = 255;
+				}
+				using (Brush brush3 = new SolidBrush(Color.FromArgb(alpha, 255, 255, 255)))
+				{
+					fill_rounded(g, rectangleF2, 8f, brush3);
+				}
+				draw_menu_bars(g, rectangleF2.X + 10f * num, rectangleF2.Y + (float)num2 / 2f, num10, num, Color.FromArgb(notif_load_rows, 40, 40, 40));
+				g.DrawImage(logo_scaled, new RectangleF(rectangleF2.X + 10f * num + num10 + 9f * num, rectangleF2.Y + (float)(num2 - num3) / 2f, logo_scaled.Width, logo_scaled.Height));
+			}
+			g.SmoothingMode = smoothingMode;
+		}
+		private bool logo_lit()
+		{
+			if (logo_hover)
+			{
+				return true;
+			}
+			if (app_menu_shown)
+			{
+				return true;
+			}
+			return false;
+		}
+		private bool logo_needs_scaling(int img_h)
+		{
+			if (logo_scaled == null)
+			{
+				return true;
+			}
+			if (logo_scaled.Height != img_h)
+			{
+				return true;
+			}
+			return false;
+		}
+		/// <summary>
+		/// Crops the leftmost graphic out of the logo: it finds the first column holding any pixel
+		/// with alpha above 40, ends the run at the first gap of at least max(4, width/33) empty
+		/// columns (10 for a 330 px image), then trims to the rows that have visible pixels inside
+		/// that run. Returns null if no visible column, no such gap, or no visible row is found.
+		/// </summary>
+		private Bitmap cut_logo_mark(Bitmap full)
+		{
+			int width = full.Width;
+			int height = full.Height;
+			int[] array = new int[width * height];
+			System.Drawing.Imaging.BitmapData bitmapdata = full.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			try
+			{
+				for (int i = 0; i < height; i++)
+				{
+					// Rows are copied one at a time through Stride so any row padding is not read
+					// into the packed array.
+					System.Runtime.InteropServices.Marshal.Copy(bitmapdata.Scan0 + i * bitmapdata.Stride, array, i * width, width);
+				}
+			}
+			finally
+			{
+				full.UnlockBits(bitmapdata);
+			}
+			bool[] array2 = new bool[width];
+			for (int j = 0; j < width; j++)
+			{
+				for (int k = 0; k < height; k++)
+				{
+					// Pixels were locked as Format32bppArgb, so the top byte of each int is alpha.
+					int num = (array[(k * width) + j] >> 24) & 0xFF;
+					if (num > 40)
+					{
+						array2[j] = true;
+						break;
+					}
+				}
+			}
+			int num2 = -1;
+			for (int l = 0; l < width; l++)
+			{
+				if (array2[l])
+				{
+					num2 = l;
+					break;
+				}
+			}
+			if (num2 < 0)
+			{
+				return null;
+			}
+			int num3 = Math.Max(4, width / 33);
+			int num4 = -1;
+			int num5 = 0;
+			for (int m = num2; m < width; m++)
+			{
+				if (array2[m])
+				{
+					num5 = 0;
+					continue;
+				}
+				num5++;
+				if (num5 >= num3)
+				{
+					// num4 is the first empty column of the gap, so the crop width num4 - num2
+					// excludes the gap itself.
+					num4 = m - num5 + 1;
+					break;
+				}
+			}
+			if (num4 < 0)
+			{
+				return null;
+			}
+			int num6 = -1;
+			int num7 = -1;
+			for (int n = 0; n < height; n++)
+			{
+				for (int num8 = num2; num8 < num4; num8++)
+				{
+					int num9 = (array[(n * width) + num8] >> 24) & 0xFF;
+					if (num9 > 40)
+					{
+						if (num6 < 0)
+						{
+							num6 = n;
+						}
+						num7 = n;
+						break;
+					}
+				}
+			}
+			if (num6 < 0)
+			{
+				return null;
+			}
+			return full.Clone(new Rectangle(num2, num6, num4 - num2, num7 - num6 + 1), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+		}
+		private Bitmap scale_bitmap(Bitmap src, int h)
+		{
+			// Keeps aspect ratio: a 200x100 source at h = 30 becomes 60x30; width is clamped to at
+			// least 1 for very tall, narrow sources.
+			int num = (int)Math.Round((double)src.Width * (double)h / (double)src.Height);
+			if (num < 1)
+			{
+				num = 1;
+			}
+			Bitmap bitmap = new Bitmap(num, h, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				using (System.Drawing.Imaging.ImageAttributes imageAttributes = new System.Drawing.Imaging.ImageAttributes())
+				{
+					graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+					graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+					// TileFlipXY keeps bicubic sampling at the edges from blending in transparent
+					// pixels from outside the image.
+					imageAttributes.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
+					graphics.DrawImage(src, new Rectangle(0, 0, num, h), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel, imageAttributes);
+				}
+			}
+			return bitmap;
+		}
+		private float open_target(bool minimized)
+		{
+			if (minimized)
+			{
+				return 0f;
+			}
+			return 1f;
+		}
+		private bool tiles_animating()
+		{
+			if (legend_open != open_target(legend_min))
+			{
+				return true;
+			}
+			if (activity_open != open_target(activity_min))
+			{
+				return true;
+			}
+			if (chat_open != open_target(chat_min))
+			{
+				return true;
+			}
+			if (bcast_open != open_target(bcast_min))
+			{
+				return true;
+			}
+			if (logs_open != open_target(logs_min))
+			{
+				return true;
+			}
+			if (rail_open != open_target(rail_min))
+			{
+				return true;
+			}
+			if (freq_menu_open != open_target(!freq_menu_shown))
+			{
+				return true;
+			}
+			if (pick_open != open_target(!pick_shown))
+			{
+				return true;
+			}
+			if (beacon_log_open != open_target(!beacon_log_shown))
+			{
+				return true;
+			}
+			if (app_menu_open != open_target(!app_menu_shown))
+			{
+				return true;
+			}
+			if (app_menu_sub_open != app_menu_sub_target())
+			{
+				return true;
+			}
+			if (canned_cat_open != canned_cat_target())
+			{
+				return true;
+			}
+			for (int i = 0; i < section_open.Length; i++)
+			{
+				if (section_open[i] != open_target(section_min[i]))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+		private bool step_tile_animation()
+		{
+			// Returns false once every panel has reached its target.
+			if (!tiles_animating())
+			{
+				return false;
+			}
+			// Elapsed time is capped at 0.1 s so a stalled timer doesn't jump a panel open; each
+			// step moves by elapsed / duration.
+			double totalSeconds = (DateTime.UtcNow - tiles_last_step).TotalSeconds;
+			tiles_last_step = DateTime.UtcNow;
+			if (totalSeconds > 0.1)
+			{
+				totalSeconds = 0.1;
+			}
+			float num = (float)(totalSeconds / tile_anim_seconds);
+			legend_open = move_toward(legend_open, open_target(legend_min), num);
+			activity_open = move_toward(activity_open, open_target(activity_min), num);
+			chat_open = move_toward(chat_open, open_target(chat_min), num);
+			bcast_open = move_toward(bcast_open, open_target(bcast_min), num);
+			logs_open = move_toward(logs_open, open_target(logs_min), num);
+			rail_open = move_toward(rail_open, open_target(rail_min), num);
+			freq_menu_open = move_toward(freq_menu_open, open_target(!freq_menu_shown), num);
+			pick_open = move_toward(pick_open, open_target(!pick_shown), num);
+			beacon_log_open = move_toward(beacon_log_open, open_target(!beacon_log_shown), num);
+			for (int i = 0; i < section_open.Length; i++)
+			{
+				section_open[i] = move_toward(section_open[i], open_target(section_min[i]), num);
+			}
+			// The app menu, its submenu and the canned categories use their own, separate
+			// duration.
+			float step = (float)(totalSeconds / menu_anim_seconds);
+			app_menu_open = move_toward(app_menu_open, open_target(!app_menu_shown), step);
+			app_menu_sub_open = move_toward(app_menu_sub_open, app_menu_sub_target(), step);
+			canned_cat_open = move_toward(canned_cat_open, canned_cat_target(), step);
+			return true;
+		}
+		/// <summary>
+		/// Steps by at most step without overshooting; a value already at the target is returned
+		/// unchanged.
+		/// </summary>
+		private float move_toward(float value, float target, float step)
+		{
+			if (value < target)
+			{
+				value += step;
+				if (value > target)
+				{
+					value = target;
+				}
+			}
+			else if (value > target)
+			{
+				value -= step;
+				if (value < target)
+				{
+					value = target;
+				}
+			}
+			return value;
+		}
+		private float smooth_step(float t)
+		{
+			// Ease curve 3t² − 2t³: 0 → 0, 0.5 → 0.5, 1 → 1, with flat ends.
+			return t * t * (3f - 2f * t);
+		}
+		private void draw_header(Graphics g, Font f, Rectangle block, string title, string key, bool minimized, bool can_swap, bool with_divider)
+		{
+			if (with_divider)
+			{
+				using (Pen pen = new Pen(Color.FromArgb(80, 255, 255, 255)))
+				{
+					g.DrawLine(pen, block.X, block.Y, block.Right, block.Y);
+				}
+			}
+			float num = ui_k();
+			g.DrawString(title, f, Brushes.LightGray, (float)block.X + 10f * num, (float)block.Y + 7f * num);
+			int num2 = (int)((float)modem_status_h * num);
+			Rectangle rectangle = new Rectangle(block.Right - (int)((float)modem_row_h * num), block.Y + (int)(5f * num), num2, num2);
+			// Button rectangles are stored under key + "_min" and key + "_swap" for later hit
+			// testing.
+			tile_buttons[key + "_min"] = rectangle;
+			string text = "–";
+			if (minimized)
+			{
+				text = "+";
+			}
+			g.DrawString(text, f, Brushes.LightGray, (float)rectangle.X + 5f * num, (float)rectangle.Y + 2f * num);
+			if (can_swap)
+			{
+				Rectangle value = new Rectangle(block.Right - (int)(52f * num), block.Y + (int)(5f * num), num2, num2);
+				tile_buttons[key + "_swap"] = value;
+				g.DrawString("⇅", f, Brushes.LightGray, (float)value.X + 3f * num, (float)value.Y + 2f * num);
+			}
+		}
+		private void tb_bcast_input_KeyDown(object sender, KeyEventArgs e)
+		{
+			// Return is always suppressed so it never inserts a line break; it sends only with
+			// Ctrl held or when enter_to_send_message is set.
+			if (e.KeyCode != Keys.Return)
+			{
+				return;
+			}
+			e.SuppressKeyPress = true;
+			if (!e.Control && !VarAC.enter_to_send_message)
+			{
+				return;
+			}
+			send_broadcast_input();
+		}
+		private int bcast_char_limit()
+		{
+			// Four limits are possible: PACTOR or not, crossed with whether the current frequency
+			// is one of gatehring_freqs.
+			bool num = VarAC.gatehring_freqs.Any(VarAC.current_freq.Equals);
+			if (VarAC.main_modem_type == "PACTOR")
+			{
+				if (num)
+				{
+					return Form23.broadcast_pactor_char_limit_cf;
+				}
+				return Form23.broadcast_pactor_char_limit_other;
+			}
+			if (num)
+			{
+				return Form23.broadcast_vara_char_limit_cf;
+			}
+			return Form23.broadcast_vara_char_limit_other;
+		}
+		private int bcast_counter_w()
+		{
+			int num = bcast_char_limit();
+			// Width is measured on "limit/limit", the longest the counter can read, so the counter
+			// box doesn't shift as the count grows.
+			string text = num.ToString() + "/" + num;
+			int num2 = TextRenderer.MeasureText(text, notif_small_font, Size.Empty, TextFormatFlags.NoPadding).Width;
+			return num2 + (int)(12f * ui_k());
+		}
+		private void tb_bcast_input_TextChanged(object sender, EventArgs e)
+		{
+			// The undo pill is repainted only when the box switches between empty and non-empty,
+			// not on every keystroke.
+			bool flag = tb_bcast_input.Text != "";
+			if (flag != bcast_input_had_text)
+			{
+				bcast_input_had_text = flag;
+				if (!undo_pill_rect.IsEmpty)
+				{
+					map.Invalidate(Rectangle.Inflate(undo_pill_rect, 2, 2));
+				}
+			}
+			// Setting Text below raises TextChanged again; this flag makes that nested call return
+			// before trimming.
+			if (bcast_trimming)
+			{
+				return;
+			}
+			int num = bcast_char_limit();
+			string text = tb_bcast_input.Text;
+			// The limit counts UTF-8 bytes, not characters, so "é" uses 2 of the allowance and "a"
+			// uses 1.
+			if (System.Text.Encoding.UTF8.GetByteCount(text) <= num)
+			{
+				map.Invalidate(bcast_rect);
+				return;
+			}
+			int selectionStart = tb_bcast_input.SelectionStart;
+			// Characters just before the caret (the ones most recently typed or pasted) are
+			// removed one at a time until the UTF-8 byte count fits; when the caret is at the
+			// start, characters are taken from the end instead.
+			while (System.Text.Encoding.UTF8.GetByteCount(text) > num)
+			{
+				if (selectionStart > 0)
+				{
+					text = text.Remove(selectionStart - 1, 1);
+					selectionStart--;
+				}
+				else
+				{
+					text = text.Substring(0, text.Length - 1);
+				}
+			}
+			bcast_trimming = true;
+			tb_bcast_input.Text = text;
+			tb_bcast_input.SelectionStart = selectionStart;
+			bcast_trimming = false;
+			map.Invalidate(bcast_rect);
+		}
+		private void draw_bcast_counter(Graphics g)
+		{
+			string text = tb_bcast_input.Text;
+			if (text == "")
+			{
+				return;
+			}
+			int num = bcast_char_limit();
+			int byteCount = System.Text.Encoding.UTF8.GetByteCount(text);
+			Color color = Color.FromArgb(140, 140, 140);
+			// Integer form of "at least 90%": with a limit of 200 the counter turns amber at 180
+			// bytes and red at 200.
+			if (byteCount * 10 >= num * 9)
+			{
+				color = Color.FromArgb(235, 170, 50);
+			}
+			if (byteCount >= num)
+			{
+				color = Color.FromArgb(235, 90, 90);
+			}
+			RectangleF layoutRectangle = new RectangleF(bcast_input_box.Right - 10 - bcast_counter_w(), bcast_input_box.Y, bcast_counter_w(), bcast_input_box.Height);
+			using (Brush brush = new SolidBrush(color))
+			{
+				using (StringFormat format = new StringFormat())
+				{
+					format.Alignment = StringAlignment.Far;
+					format.LineAlignment = StringAlignment.Center;
+					format.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
+					format.Trimming = StringTrimming.None;
+					g.DrawString(byteCount.ToString() + "/" + num.ToString(), notif_small_font, brush, layoutRectangle, format);
+				}
+			}
+		}
+	}
+}
