@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Net.Http;
-using System.Speech.Synthesis;
 using System.Net.NetworkInformation;
 
 namespace VarAC
@@ -30,7 +29,7 @@ namespace VarAC
         {
             if (VarAC.software_id == 2)
             {
-                Icon = VarAC.Properties.Resources.app_icon_FenrevoLink;
+                Icon = global::VarAC.Properties.Resources.app_icon_FenrevoLink;
             }
             try
             {

@@ -4,7 +4,7 @@ namespace VarAC
     {
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VarAC.Form24));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::VarAC.Form24));
             this.combobox_tag_alert1_font_color = new System.Windows.Forms.ComboBox();
             this.label_font_color = new System.Windows.Forms.Label();
             this.textbox_tag_alert1_simulation = new System.Windows.Forms.TextBox();

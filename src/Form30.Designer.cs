@@ -28,7 +28,7 @@ namespace VarAC
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VarAC.Form30));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::VarAC.Form30));
             this.picturebox_image = new System.Windows.Forms.PictureBox();
             this.trackbar_compression_percentage = new System.Windows.Forms.TrackBar();
             this.button_send_compressed = new System.Windows.Forms.Button();

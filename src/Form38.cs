@@ -1,14 +1,7 @@
 using System;
-using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
 using System.IO.Pipes;
 using System.Windows.Forms;
-using MailKit.Net.Smtp;
-using MimeKit;
-using MailKit;
-using MailKit.Security;
-using MimeKit.Cryptography;
-using Org.BouncyCastle.Utilities.Encoders;
 using static VarAC.VarAC;
 
 namespace VarAC

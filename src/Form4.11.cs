@@ -7,7 +7,6 @@ using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization;
 using QRCoder;

@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
-using IniParser;
-using IniParser.Model;
 using System.IO.Ports;
 using CookComputing.XmlRpc;
-using AngleSharp.Text;
 using System.IO;
 using System.Linq;
 using System.Runtime.ConstrainedExecution;
-using static MaterialSkin.ColorScheme;
-using MimeKit;
 
 namespace VarAC
 {

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using static VarAC.main;
+using static global::VarAC.VarAC;
 namespace VarAC
 {
     public partial class Form4 : Form

@@ -1,6 +1,4 @@
 using CookComputing.XmlRpc;
-using NAudio.CoreAudioApi;
-using NAudio.Wave;
 using System;
 using System.Data.SQLite;
 using System.Diagnostics;

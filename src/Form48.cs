@@ -10,7 +10,6 @@ using Expression = System.Linq.Expressions.Expression;
 
 using System.Diagnostics;
 using System.Media;
-using JR.Utils.GUI.Forms;
 using System.Drawing.Imaging;
 using static VarAC.VarAC;
 

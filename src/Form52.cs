@@ -3,28 +3,17 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO.Ports;
 using System.Security.Cryptography;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic;
-using WMPLib;
-using NAudio.Wave;
 using System.Media;
 using System.Net.Sockets;
-using MimeKit;
-using MailKit.Net.Imap;
-using MailKit;
-using MailKit.Net.Smtp;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using QRCoder;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Security.AccessControl;
-using mshtml;
-using GenerativeAI.Types;
-using GenerativeAI;
-using VarAC.ai;
 using System.Net.Http;
 
 namespace VarAC

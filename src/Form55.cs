@@ -5,7 +5,6 @@ using System.Net.Security;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using static VarAC.Form_text_message_conference;
 
 /// <summary>
 /// Vmail will be queued

@@ -5,11 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Win32;
-using static VarAC.EMail_send;
-using static VarAC.audio_cables;
 using static VarAC.Form38;
-using static VarAC.ini_type;
-using static VarAC.udp_type;
 using static VarAC.VarAC;
 
 namespace VarAC

@@ -4,7 +4,6 @@ using System.Collections.Concurrent;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using NAudio.Wave;
 using System.Runtime.Versioning;
 using static VarAC.VarAC;
 

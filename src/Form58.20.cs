@@ -1,10 +1,4 @@
 using CookComputing.XmlRpc;
-using GenerativeAI;
-using MailKit;
-using MailKit.Net.Imap;
-using MailKit.Search;
-using MailKit.Security;
-using MimeKit;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

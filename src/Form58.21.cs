@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Windows.Forms;
 

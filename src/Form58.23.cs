@@ -13,7 +13,6 @@ using System.Threading;
 using Timer = System.Timers.Timer;
 using System.Linq;
 using VarAC.Properties;
-using System.Speech.Synthesis;
 using System.Xml.Serialization;
 
 

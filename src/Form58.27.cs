@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
-using NAudio.Wave;
 
 namespace VarAC
 {

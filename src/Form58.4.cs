@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using NAudio.Wave;
 using System;
 using System.Collections;
 using System.Collections.Generic;

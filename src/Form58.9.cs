@@ -7,8 +7,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using MimeKit;
-using NAudio.Wave;
 
 namespace VarAC
 {

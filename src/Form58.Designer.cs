@@ -3,7 +3,7 @@ namespace VarAC
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using VarAC.Properties;
+    using global::VarAC.Properties;
 
     public partial class Form58 : Form
     {

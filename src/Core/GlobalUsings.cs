@@ -1,0 +1,2 @@
+global using static global::VarAC.VarAC;
+global using varac = global::VarAC.VarAC;

@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace VarAC
+{
+    /// <summary>
+    /// The finishing pass every window runs at the end of its Load: the program's button style on
+    /// each button, the default button marked as the accept button, and a look that owner-drawn
+    /// scenes can recolour through.
+    /// </summary>
+    public static class ui_uplift
+    {
+        static readonly ConditionalWeakTable<Control, object> skipped = new ConditionalWeakTable<Control, object>();
+
+        /// <summary>
+        /// The colours a window was finished with.
+        /// </summary>
+        public class look
+        {
+            public Color back;
+            public Color fore;
+        }
+
+        /// <summary>
+        /// Applies the program's look to form; default_button, when given, becomes the accept
+        /// button and is drawn in the highlight colour.
+        /// </summary>
+        public static void apply(Form form, Button default_button = null)
+        {
+            if (form == null) return;
+            if (default_button != null && form.AcceptButton == null) form.AcceptButton = default_button;
+            foreach (Control c in all_controls(form))
+            {
+                if (skipped.TryGetValue(c, out _)) continue;
+                if (c is Button b)
+                {
+                    b.FlatStyle = VarAC.button_style;
+                    if (b == default_button && b.Enabled)
+                    {
+                        b.BackColor = VarAC.color_button_set1_background;
+                        b.ForeColor = VarAC.color_button_enabled_foreground;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Leaves control as its window draws it (game boards keep their own colours).
+        /// </summary>
+        public static void skip(Control control)
+        {
+            if (control != null && !skipped.TryGetValue(control, out _)) skipped.Add(control, null);
+        }
+
+        /// <summary>
+        /// The look in force now.
+        /// </summary>
+        public static look look_now()
+        {
+            return new look { back = VarAC.color_background, fore = VarAC.color_foreground };
+        }
+
+        /// <summary>
+        /// A scene colour as it reads on the look's background: a colour too close to the
+        /// background in brightness is replaced by the look's foreground.
+        /// </summary>
+        public static Color look_fore(look l, Color c)
+        {
+            if (l == null) return c;
+            if (System.Math.Abs(c.GetBrightness() - l.back.GetBrightness()) < 0.25f) return l.fore;
+            return c;
+        }
+
+        static IEnumerable<Control> all_controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in all_controls(c)) yield return child;
+            }
+        }
+    }
+}
