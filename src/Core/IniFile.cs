@@ -16,6 +16,11 @@ namespace VarAC
         readonly string path;
 
         /// <summary>
+        /// The full path of the file.
+        /// </summary>
+        internal string file_path => path;
+
+        /// <summary>
         /// Opens the ini file at the given path; a bare file name is taken from the run folder.
         /// </summary>
         public IniFile(string ini_path)

@@ -18,14 +18,11 @@ namespace VarAC
         public static System.Tuple<System.Tuple<string, string>, System.Tuple<string, long>, System.Tuple<System.DateTime, System.DateTime>, System.Tuple<int?, int?>, bool> get_qso_details(string p0) { return default; }
         public static System.Tuple<bool, bool, string, string> check_previos_qso_with_callsign(string p0, string p1) { return default; }
         public static System.Tuple<int, System.Tuple<string, string, string>, string, string, string, bool, System.Tuple<bool, int>> get_contact_details(string p0) { return default; }
-        public static bool activate_db_wal_mode;
         public static bool alerts_form_is_open;
         public static bool alerts_form_need_refresh;
         public static bool datastream_load_history;
-        public static bool db_fixer_is_open;
         public static bool get_vmail_raw_email(string p0) { return default; }
         public static bool load_chat_history_upon_connection;
-        public static bool mailbox_font_fixed_width;
         public static bool mailbox_form_need_refresh;
         public static bool mailbox_is_open;
         public static bool qso_log_performed_to_adif_and_loggers;
@@ -35,18 +32,14 @@ namespace VarAC
         public static bool vmail_disable_vmail_will_be_queued_popup;
         public static bool vmail_package_incoming;
         public static bool vmail_relay_peeking_used;
-        public static float mailbox_font_size;
         public static int alerts_count;
         public static int datastream_load_history_rows;
         public static int mailbox_inbox_notread_count;
         public static int mailbox_outbox_count;
         public static int mailbox_parking_count;
         public static int relay_messages_alert_count;
-        public static int sqlite_deafult_timeout_seconds;
         public static string alert_tags_file_name = "";
-        public static string backup_dir = "";
         public static string current_qso_guid = "";
-        public static string db_file = "";
         public static string mailbox_element_delimiter = "";
         public static string mailbox_field_null = "";
         public static string mailbox_outbox_guid_being_sent = "";
@@ -57,10 +50,6 @@ namespace VarAC
         public static string qso_log_previous_callsign = "";
         public static string qso_log_qth = "";
         public static void archive_alert(string p0) {  }
-        public static void backup(string target_dir) {  }
-        public static void database_checkpoint() {  }
-        public static void database_integrirt_check() {  }
-        public static void database_vacuum() {  }
         public static void delete_alert(string p0, bool p1 = default) {  }
         public static void delete_all_archived_alerts() {  }
         public static void delete_vmail(string p0, bool p1 = default) {  }

@@ -37,11 +37,10 @@ namespace VarAC
         public static System.DateTime map_log_waiting_time;
         public static System.DateTime map_notice_time;
         public static System.DateTime map_ping_result_time;
-        public static System.Drawing.Point main_screen_center() { return default; }
-        public static bool dashboard_hidden;
         public static bool map_dashboard_shown;
         public static bool map_is_chat_message(string p0) { return default; }
         public static bool map_is_open;
+        public void open_console() { dashboard_hidden = false; }
         public static bool map_refresh;
         public static int map_center_x;
         public static int map_center_y;
@@ -49,10 +48,7 @@ namespace VarAC
         public static int notification_version;
         public static map_data[] map_get_stations_data(int p0) { return default; }
         public static string ai_gateway_icon = "";
-        public static string badge_stars(string p0) { return default; }
         public static string bbs_icon = "";
-        public static string diploma_star_icon = "";
-        public static string diploma_website_address = "";
         public static string email_gateway_icon = "";
         public static string frequency_scanner_icon = "";
         public static string map_closing_text = "";

@@ -21,7 +21,6 @@ namespace VarAC
         public static bool path_analyzer_is_open;
         public static bool play_sound_qsy_invitation;
         public static bool tip_popup_form_thread_stop_signal;
-        public static void focus_form(System.Windows.Forms.Form p0) {  }
         public static void open_bbs_file_list(int p0, int p1) {  }
         public static void open_broadcast(string p0, string p1, int p2 = default, int p3 = default) {  }
         public static void open_inquire(string p0, int p1, int p2) {  }

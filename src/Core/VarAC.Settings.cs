@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace VarAC
+{
+    public partial class VarAC
+    {
+        /// <summary>
+        /// The program folder (with a trailing separator), the profile ini's file name in it, and
+        /// the file whose text names the profile to load at start (Form22's "load last profile").
+        /// </summary>
+        public static string varac_run_dir = "";
+        public static string varac_ini_file = "";
+        public static string varac_default_startup_ini_file_pointer = "";
+        /// <summary>
+        /// The profile the program restarts with after a profile switch ("" when none).
+        /// </summary>
+        public static string restart_with_ini = "";
+        /// <summary>
+        /// Set by a window that closed with changed settings; the core reloads them.
+        /// </summary>
+        public static bool load_configs;
+        /// <summary>
+        /// Set when the user asked for the restart, so closing doesn't ask again.
+        /// </summary>
+        public static bool user_perform_application_restart;
+        public static bool beacon_required_restart;
+        public static bool skip_backup_upon_exit;
+        public static string cat_commands_file_path = "";
+
+        // Station identity ([MY_INFO]).
+        public static string mycallsign = "";
+        public static string myfullcallsign = "";
+        public static string mylocator = "";
+        public static string myname = "";
+        public static string myqth = "";
+        public static string myrig = "";
+        public static string myantenna = "";
+        public static string mypower = "";
+        public static string myemail = "";
+
+        // The look every window takes.
+        public static Color color_background = Color.FromArgb(32, 36, 44);
+        public static Color color_foreground = Color.FromArgb(230, 232, 236);
+        public static Color color_button_enabled_foreground = Color.White;
+        public static Color color_button_set1_background = Color.FromArgb(40, 110, 190);
+        public static Color color_button_set2_background = Color.FromArgb(90, 96, 108);
+        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(70, 60, 30);
+        public static FlatStyle button_style = FlatStyle.Flat;
+        public static bool dark_mode = true;
+        public static string data_stream_background_color = "Black";
+        public static string data_stream_my_font_color = "DeepSkyBlue";
+        public static string data_stream_his_font_color = "LightGreen";
+        public static string data_stream_info_color = "Gold";
+        public static string data_stream_separator_color = "Gray";
+        public static float data_stream_font_size = 10f;
+        public static float mailbox_font_size = 9f;
+        public static bool mailbox_font_fixed_width;
+        public static string datetime_format = "yyyy-MM-dd HH:mm";
+        public static string date_format = "yyyy-MM-dd";
+        public static string time_format = "HH:mm";
+        public static int screen_position_x = 100;
+        public static int screen_position_y = 100;
+
+        // Behaviour.
+        public static bool spell_check;
+        public static bool linux_compatible_mode = true;
+        public static bool enter_to_send_message = true;
+        public static bool mute_all_sounds;
+        public static bool replace_zero_slash;
+        public static bool show_visual_gestures = true;
+        public static bool show_my_cqs_and_beacon_on_last_heard_list;
+        public static bool skip_cq_slot_selector;
+        public static bool disable_leave_vmail_popup_alert;
+        public static bool beacon_start_upon_startup;
+        public static bool ask_before_closing = true;
+        public static string callsigns_dropdown_mode = "RECENT";
+        public static string callsigns_dropdown_custom_list = "";
+        public static string loc_distance_unit = "KM";
+        public static string operation_mode = "Simple";
+        public static string in_qso_with_name = "";
+        public static string reaction_id_1_char = "\u2764";
+
+        // EmComm options ([EMCOMM]).
+        public static bool emcomm_allow_last_connections_peeking;
+        public static bool emcomm_auto_reply_to_check_in_request;
+        public static bool emcomm_automatic_incoming_file_approval;
+        public static bool emcomm_disable_call_id_sending;
+        public static bool emcomm_disable_cf_qsy_selector;
+        public static bool emcomm_disable_snr_sending;
+        public static bool emcomm_qsy_notify_by_broadcast;
+
+        // The QSO log's right-click "set as" values (RichTextBoxExtensionsLog).
+        public static string set_log_name = "";
+        public static string set_log_qth = "";
+        public static string set_log_loc = "";
+        public static bool set_log_name_state;
+        public static bool set_log_qth_state;
+        public static bool set_log_loc_state;
+
+        /// <summary>
+        /// Canned messages by name ([CANNED_MESSAGES] CannedNameN / CannedMsgN); a text holding
+        /// canned_tag_send is sent at once instead of being put in the input box.
+        /// </summary>
+        public static Dictionary<string, string> dictionary_canned_messages = new Dictionary<string, string>();
+        public static string canned_tag_send = "<SEND>";
+
+        /// <summary>
+        /// Words in a chat line or VMail that play a gesture on the other side.
+        /// </summary>
+        public static string[] gestures_trigger_word_confetti = { "CONGRATULATIONS", "CONGRATS", "WELL DONE" };
+        public static string[] gestures_trigger_word_hearts = { "<3", "LOVE YOU", "88" };
+        public static string[] gestures_trigger_word_smiley = { ":-)", ":)", "HIHI" };
+        public static string[] gestures_trigger_word_birthday = { "HAPPY BIRTHDAY", "HBD" };
+
+        /// <summary>
+        /// The window title: the program's name, the profile and the callsign.
+        /// </summary>
+        public static string software_form_title()
+        {
+            string title = software_name;
+            if (mycallsign != "") title += " - " + myfullcallsign;
+            if (varac_ini_file != "" && varac_ini_file != software_name + ".ini") title += " [" + Path.GetFileNameWithoutExtension(varac_ini_file) + "]";
+            return title;
+        }
+
+        /// <summary>
+        /// Sets the run folder, the profile and the files beside it; ini_name is the profile given
+        /// at start ("" takes the start-up pointer's profile, else the default profile).
+        /// </summary>
+        public static void set_paths(string run_dir, string ini_name)
+        {
+            varac_run_dir = run_dir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? run_dir : run_dir + Path.DirectorySeparatorChar;
+            varac_default_startup_ini_file_pointer = varac_run_dir + software_name + "_startup_profile.txt";
+            cat_commands_file_path = varac_run_dir + software_name + "_cat_commands.ini";
+            log_file_varac_log = varac_run_dir + software_name + ".log";
+            log_file_data_stream_log = varac_run_dir + software_name + "_datastream.log";
+            db_file = varac_run_dir + software_name + ".db";
+            if (ini_name == "" && File.Exists(varac_default_startup_ini_file_pointer))
+            {
+                ini_name = File.ReadAllText(varac_default_startup_ini_file_pointer).Trim();
+                if (!File.Exists(varac_run_dir + ini_name)) ini_name = "";
+            }
+            varac_ini_file = ini_name == "" ? software_name + ".ini" : Path.GetFileName(ini_name);
+        }
+
+        /// <summary>
+        /// Writes a new profile with the settings a first start needs (the modem on this machine,
+        /// the usual intervals).
+        /// </summary>
+        public static void write_default_profile(string ini_path)
+        {
+            IniFile ini = new IniFile(ini_path);
+            ini.Write("Mycall", "", "MY_INFO");
+            ini.Write("VarahfMainHost", "127.0.0.1", "VARAHF_CONFIG");
+            ini.Write("VarahfMainPort", "8300", "VARAHF_CONFIG");
+            ini.Write("VarahfMainKissPort", "8100", "VARAHF_CONFIG");
+            ini.Write("VaraModemType", "VaraHF", "VARAHF_CONFIG");
+            ini.Write("BeaconIntervalMinutes", "30", "BEACON");
+            ini.Write("SlotStepHz", "500", "QSO");
+            ini.Write("CallsignsDropdownMode", "RECENT", "QSO");
+            ini.Write("LocatorsDistanceUnit", "KM", "QSO");
+            ini.Write("LoadChatHistoryUponConnection", "ON", "QSO");
+            ini.Write("RigFreqControlType", "NONE", "RIG_CONTROL");
+            ini.Write("RigPTTControlType", "VOX", "RIG_CONTROL");
+            ini.Write("AskBeforeClosing", "ON", "OTHER");
+            ini.Write("LinuxCompatibleMode", "ON", "OTHER");
+            ini.Write("DBBusyTimeoutSeconds", "30", "OTHER");
+            ini.Write("BackupRetention", "10", "DATA_RETENTIONS");
+            write_log("Profile created: " + ini_path);
+        }
+
+        /// <summary>
+        /// Reads the profile's settings into the core's fields (at start, and again whenever a
+        /// window sets load_configs).
+        /// </summary>
+        public static void load_settings()
+        {
+            IniFile ini = new IniFile(varac_ini_file);
+            Func<string, string, string, string> read = (key, section, otherwise) =>
+            {
+                string value = ini.Read(key, section);
+                return value == "" ? otherwise : value;
+            };
+            Func<string, string, bool, bool> on = (key, section, otherwise) =>
+            {
+                string value = ini.Read(key, section);
+                return value == "" ? otherwise : value == "ON" || value == "1" || value.Equals("TRUE", StringComparison.OrdinalIgnoreCase);
+            };
+            Func<string, string, int, int> number = (key, section, otherwise) =>
+            {
+                return int.TryParse(ini.Read(key, section), out int value) ? value : otherwise;
+            };
+
+            mycallsign = read("Mycall", "MY_INFO", "").ToUpper();
+            myfullcallsign = read("MyFullCall", "MY_INFO", mycallsign).ToUpper();
+            mylocator = read("MyLocator", "MY_INFO", "");
+            myname = read("MyName", "MY_INFO", "");
+            myqth = read("MyQTH", "MY_INFO", "");
+            myrig = read("MyRig", "MY_INFO", "");
+            myantenna = read("MyAntenna", "MY_INFO", "");
+            mypower = read("MyPower", "MY_INFO", "");
+            myemail = read("MyEmail", "MY_INFO", "");
+
+            debug_mode = on("DebugMode", "DEBUG", false);
+            ui_language = read("Language", "OTHER", "English");
+            ask_before_closing = on("AskBeforeClosing", "OTHER", true);
+            linux_compatible_mode = on("LinuxCompatibleMode", "OTHER", true);
+            sqlite_deafult_timeout_seconds = number("DBBusyTimeoutSeconds", "OTHER", 30);
+            spell_check = on("SpellCheck", "APPEARANCE", false);
+            screen_position_x = number("MapPositionX", "OTHER", screen_position_x);
+            screen_position_y = number("MapPositionY", "OTHER", screen_position_y);
+
+            backup_dir = read("BackupDirectory", "DATA_RETENTIONS", varac_run_dir + "backup");
+            backup_retention = number("BackupRetention", "DATA_RETENTIONS", 10);
+
+            allow_auto_qsy = on("AllowAutoQSY", "QSO", false);
+            callsigns_dropdown_mode = read("CallsignsDropdownMode", "QSO", "RECENT");
+            callsigns_dropdown_custom_list = read("CallsignsDropdownCustomList", "QSO", "");
+            digipeat_via = read("DigipeatVia", "QSO", "");
+            load_chat_history_upon_connection = on("LoadChatHistoryUponConnection", "QSO", true);
+            datastream_load_history = on("LoadDatastreamHistory", "QSO", true);
+            datastream_load_history_rows = 50;
+            loc_distance_unit = read("LocatorsDistanceUnit", "QSO", "KM");
+            show_my_cqs_and_beacon_on_last_heard_list = on("ShowMyCQsAndBeacons", "QSO", false);
+            skip_cq_slot_selector = on("SkipCqSlotSelector", "QSO", false);
+            slot_step = number("SlotStepHz", "QSO", 500);
+            cq_alert_popup_enabled = on("CQShowPopupAlert", "QSO", false);
+            allow_non_ham_radio_callsigns = on("AllowNonHamRadioCallsigns", "QSO", false);
+            disable_leave_vmail_popup_alert = on("DisableLeaveVmailPopupAlert", "QSO", false);
+
+            emcomm_allow_last_connections_peeking = on("AllowLastConnectionsPeeking", "EMCOMM", false);
+            emcomm_auto_reply_to_check_in_request = on("AutoReplyCheckinRequest", "EMCOMM", false);
+            emcomm_automatic_incoming_file_approval = on("AutomaticIncomingFileApproval", "EMCOMM", false);
+            emcomm_disable_call_id_sending = on("DisableCallIDSending", "EMCOMM", false);
+            emcomm_disable_cf_qsy_selector = on("DisableCallingFrequencyQSYSelector", "EMCOMM", false);
+            emcomm_disable_snr_sending = on("DisableSNRSending", "EMCOMM", false);
+            emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
+
+            vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
+            beacon_start_upon_startup = on("StartBeaconUponStartup", "BEACON", false);
+            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 100);
+            file_outgoing_dir = read("OutgoingFilesDir", "FILE_TRANSFER", varac_run_dir + "outgoing");
+            enable_vmail_attachment = read("AttachmentsDirectory", "VMAIL", "") != "";
+            rig_freq_control_type = read("RigFreqControlType", "RIG_CONTROL", "NONE");
+            pstrotator_auto_rotate = read("AutoRotate", "ROTATOR", "");
+
+            gps_enabled = on("GPSEnabled", "GPS", false);
+            gps_port_name = read("ComPort", "GPS", "");
+            gps_reconnect_indefinitely = on("ReconnectGPSIndefinitely", "GPS", false);
+            ale_enabled = on("ALEEnabled", "ALE", false);
+            ale_skip_connect_approval = on("ALESkipConnectApproval", "ALE", false);
+            ai_activated = on("EnableAI", "AI", false);
+            ai_api_key_encrypted = read("APIKeyEncrypted", "AI", "");
+            bbs_enabled = on("EnableBBS", "BBS", false);
+            bbs_dir = read("BBSDirectory", "BBS", varac_run_dir + "bbs");
+            email_gateway_enabled = on("EnableEmailGateway", "EMAIL_GATEWAY", false);
+            email_gateway_auto_relay = on("AutoRelay", "EMAIL_GATEWAY", false);
+            varac_cluster_enabled = on("ClusterEnabled", "VARAC_CLUSTER", false);
+            varac_cluster_instance_number = number("InstanceNumber", "VARAC_CLUSTER", 1);
+            varac_cluster_instance_name = read("InstanceName", "VARAC_CLUSTER", "");
+            varac_cluster_gps_mode = read("ClusterGPSMode", "VARAC_CLUSTER", "");
+            varac_cluster_ptt_lock = on("PTTLock", "VARAC_CLUSTER", false);
+
+            dictionary_canned_messages.Clear();
+            for (int i = 1; i <= 12; i++)
+            {
+                string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
+                if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
+            }
+            load_configs = false;
+        }
+
+        /// <summary>
+        /// The profile ini files in the run folder.
+        /// </summary>
+        public static FileInfo[] profile_files()
+        {
+            return new DirectoryInfo(varac_run_dir).GetFiles("*.ini")
+                .Where(f => f.FullName != Path.GetFullPath(cat_commands_file_path))
+                .OrderBy(f => f.Name).ToArray();
+        }
+
+        /// <summary>
+        /// A profile can be switched only while no link is up or being made.
+        /// </summary>
+        public static bool can_switch_profile()
+        {
+            return !connected_to_station && !trying_to_connect_station;
+        }
+
+        /// <summary>
+        /// Closes the program and starts it again with the profile ini_file; false when a switch
+        /// isn't possible now.
+        /// </summary>
+        public static bool switch_profile(string ini_file)
+        {
+            if (!can_switch_profile() || !File.Exists(varac_run_dir + ini_file)) return false;
+            restart_with_ini = ini_file;
+            user_perform_application_restart = true;
+            write_log("Switching to profile " + ini_file);
+            foreach (VarAC main in Application.OpenForms.OfType<VarAC>().ToList())
+            {
+                main.BeginInvoke((Action)(() => main.Close()));
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Starts this program again as a new process, with the profile restart_with_ini when one
+        /// is set.
+        /// </summary>
+        public static void start_new_instance()
+        {
+            string exe = Application.ExecutablePath;
+            string args = restart_with_ini != "" ? "\"" + restart_with_ini + "\"" : "";
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Process.Start("mono", "\"" + exe + "\" " + args);
+            }
+            else
+            {
+                Process.Start(exe, args);
+            }
+        }
+    }
+}
