@@ -27,6 +27,11 @@ namespace VarAC
         public static string ai_agent_name = "";
         public static string ai_api_key_encrypted = "";
         public static string ai_response = "";
+        public static bool ai_translate_in_progress;
+        public static string ai_translate_response = "";
+        public static string ai_translate_type = "";
+        public static string ai_translate_vmail_tag_message = "<VMAIL_MESSAGE:";
+        public static string ai_translate_vmail_tag_subject = "<VMAIL_SUBJECT:";
         public static string api_certificate_pem(System.Security.Cryptography.X509Certificates.X509Certificate2 p0) { return default; }
         public static string api_fingerprint(System.Security.Cryptography.X509Certificates.X509Certificate2 p0) { return default; }
         public static string api_new_token() { return default; }
