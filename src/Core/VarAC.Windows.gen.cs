@@ -7,7 +7,6 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public class ComboboxItem { public string Text; public string Value; }
         public static System.Threading.Thread callsign_history_form_thread;
         public static System.Threading.Thread dxcluster_form_thread;
         public static System.Threading.Thread read_vmail_thread;
@@ -22,7 +21,6 @@ namespace VarAC
         public static bool play_sound_qsy_invitation;
         public static bool tip_popup_form_thread_stop_signal;
         public static void open_bbs_file_list(int p0, int p1) {  }
-        public static void open_broadcast(string p0, string p1, int p2 = default, int p3 = default) {  }
         public static void open_inquire(string p0, int p1, int p2) {  }
         public static void open_link(string p0) {  }
         public static void open_path_analyze(string p0, string p1, int p2, int p3) {  }
