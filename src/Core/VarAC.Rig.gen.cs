@@ -11,8 +11,6 @@ namespace VarAC
         public bool ignore_freq_busy;
         public static System.Collections.Generic.List<System.Tuple<long, string>> dropdown_frequency_list = new System.Collections.Generic.List<System.Tuple<long, string>>();
         public static System.Collections.Generic.List<long> gatehring_freqs = new System.Collections.Generic.List<long>();
-        public static System.Collections.Generic.List<string> frequency_scanner_list = new System.Collections.Generic.List<string>();
-        public static System.Collections.Hashtable hashtable_parking_schedule = new System.Collections.Hashtable();
         public static System.Threading.Tasks.Task freq_sniffer_button_task;
         public static bool ale_enabled;
         public static bool ale_skip_connect_approval;
@@ -36,7 +34,6 @@ namespace VarAC
         public static string auto_qsy_allowed_frequency_list_file_name = "";
         public static string button_connect_modem_state = "";
         public static string frequency_scheduler_scanner_status = "";
-        public static string get_frequency_scheduler_list(string p0) { return default; }
         public static string pstrotator_auto_rotate = "";
         public static string qsy_popup_status = "";
         public static string rig_freq_control_type = "";
