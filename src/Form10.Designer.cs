@@ -264,6 +264,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_1.Location = new System.Drawing.Point(402, 62);
             this.maskedtextbox_scan_freq_start_utc_time_1.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_1.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_1.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_1.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_1.Name = "maskedtextbox_scan_freq_start_utc_time_1";
             this.maskedtextbox_scan_freq_start_utc_time_1.TabIndex = 15;
@@ -273,6 +274,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_1.Location = new System.Drawing.Point(462, 62);
             this.maskedtextbox_scan_freq_end_utc_time_1.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_1.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_1.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_1.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_1.Name = "maskedtextbox_scan_freq_end_utc_time_1";
             this.maskedtextbox_scan_freq_end_utc_time_1.TabIndex = 16;
@@ -339,6 +341,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_2.Location = new System.Drawing.Point(402, 88);
             this.maskedtextbox_scan_freq_start_utc_time_2.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_2.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_2.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_2.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_2.Name = "maskedtextbox_scan_freq_start_utc_time_2";
             this.maskedtextbox_scan_freq_start_utc_time_2.TabIndex = 23;
@@ -349,6 +352,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_2.Location = new System.Drawing.Point(462, 88);
             this.maskedtextbox_scan_freq_end_utc_time_2.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_2.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_2.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_2.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_2.Name = "maskedtextbox_scan_freq_end_utc_time_2";
             this.maskedtextbox_scan_freq_end_utc_time_2.TabIndex = 24;
@@ -416,6 +420,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_3.Location = new System.Drawing.Point(402, 114);
             this.maskedtextbox_scan_freq_start_utc_time_3.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_3.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_3.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_3.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_3.Name = "maskedtextbox_scan_freq_start_utc_time_3";
             this.maskedtextbox_scan_freq_start_utc_time_3.TabIndex = 31;
@@ -426,6 +431,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_3.Location = new System.Drawing.Point(462, 114);
             this.maskedtextbox_scan_freq_end_utc_time_3.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_3.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_3.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_3.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_3.Name = "maskedtextbox_scan_freq_end_utc_time_3";
             this.maskedtextbox_scan_freq_end_utc_time_3.TabIndex = 32;
@@ -493,6 +499,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_4.Location = new System.Drawing.Point(402, 140);
             this.maskedtextbox_scan_freq_start_utc_time_4.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_4.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_4.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_4.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_4.Name = "maskedtextbox_scan_freq_start_utc_time_4";
             this.maskedtextbox_scan_freq_start_utc_time_4.TabIndex = 39;
@@ -503,6 +510,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_4.Location = new System.Drawing.Point(462, 140);
             this.maskedtextbox_scan_freq_end_utc_time_4.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_4.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_4.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_4.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_4.Name = "maskedtextbox_scan_freq_end_utc_time_4";
             this.maskedtextbox_scan_freq_end_utc_time_4.TabIndex = 40;
@@ -570,6 +578,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_5.Location = new System.Drawing.Point(402, 166);
             this.maskedtextbox_scan_freq_start_utc_time_5.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_5.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_5.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_5.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_5.Name = "maskedtextbox_scan_freq_start_utc_time_5";
             this.maskedtextbox_scan_freq_start_utc_time_5.TabIndex = 47;
@@ -580,6 +589,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_5.Location = new System.Drawing.Point(462, 166);
             this.maskedtextbox_scan_freq_end_utc_time_5.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_5.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_5.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_5.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_5.Name = "maskedtextbox_scan_freq_end_utc_time_5";
             this.maskedtextbox_scan_freq_end_utc_time_5.TabIndex = 48;
@@ -647,6 +657,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_6.Location = new System.Drawing.Point(402, 192);
             this.maskedtextbox_scan_freq_start_utc_time_6.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_6.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_6.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_6.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_6.Name = "maskedtextbox_scan_freq_start_utc_time_6";
             this.maskedtextbox_scan_freq_start_utc_time_6.TabIndex = 55;
@@ -657,6 +668,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_6.Location = new System.Drawing.Point(462, 192);
             this.maskedtextbox_scan_freq_end_utc_time_6.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_6.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_6.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_6.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_6.Name = "maskedtextbox_scan_freq_end_utc_time_6";
             this.maskedtextbox_scan_freq_end_utc_time_6.TabIndex = 56;
@@ -724,6 +736,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_7.Location = new System.Drawing.Point(402, 218);
             this.maskedtextbox_scan_freq_start_utc_time_7.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_7.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_7.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_7.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_7.Name = "maskedtextbox_scan_freq_start_utc_time_7";
             this.maskedtextbox_scan_freq_start_utc_time_7.TabIndex = 63;
@@ -734,6 +747,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_7.Location = new System.Drawing.Point(462, 218);
             this.maskedtextbox_scan_freq_end_utc_time_7.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_7.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_7.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_7.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_7.Name = "maskedtextbox_scan_freq_end_utc_time_7";
             this.maskedtextbox_scan_freq_end_utc_time_7.TabIndex = 64;
@@ -801,6 +815,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_8.Location = new System.Drawing.Point(402, 244);
             this.maskedtextbox_scan_freq_start_utc_time_8.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_8.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_8.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_8.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_8.Name = "maskedtextbox_scan_freq_start_utc_time_8";
             this.maskedtextbox_scan_freq_start_utc_time_8.TabIndex = 71;
@@ -811,6 +826,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_8.Location = new System.Drawing.Point(462, 244);
             this.maskedtextbox_scan_freq_end_utc_time_8.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_8.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_8.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_8.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_8.Name = "maskedtextbox_scan_freq_end_utc_time_8";
             this.maskedtextbox_scan_freq_end_utc_time_8.TabIndex = 72;
@@ -878,6 +894,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_9.Location = new System.Drawing.Point(402, 270);
             this.maskedtextbox_scan_freq_start_utc_time_9.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_9.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_9.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_9.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_9.Name = "maskedtextbox_scan_freq_start_utc_time_9";
             this.maskedtextbox_scan_freq_start_utc_time_9.TabIndex = 79;
@@ -888,6 +905,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_9.Location = new System.Drawing.Point(462, 270);
             this.maskedtextbox_scan_freq_end_utc_time_9.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_9.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_9.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_9.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_9.Name = "maskedtextbox_scan_freq_end_utc_time_9";
             this.maskedtextbox_scan_freq_end_utc_time_9.TabIndex = 80;
@@ -955,6 +973,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_10.Location = new System.Drawing.Point(402, 296);
             this.maskedtextbox_scan_freq_start_utc_time_10.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_10.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_10.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_10.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_10.Name = "maskedtextbox_scan_freq_start_utc_time_10";
             this.maskedtextbox_scan_freq_start_utc_time_10.TabIndex = 87;
@@ -965,6 +984,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_10.Location = new System.Drawing.Point(462, 296);
             this.maskedtextbox_scan_freq_end_utc_time_10.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_10.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_10.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_10.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_10.Name = "maskedtextbox_scan_freq_end_utc_time_10";
             this.maskedtextbox_scan_freq_end_utc_time_10.TabIndex = 88;
@@ -1032,6 +1052,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_11.Location = new System.Drawing.Point(402, 322);
             this.maskedtextbox_scan_freq_start_utc_time_11.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_11.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_11.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_11.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_11.Name = "maskedtextbox_scan_freq_start_utc_time_11";
             this.maskedtextbox_scan_freq_start_utc_time_11.TabIndex = 95;
@@ -1042,6 +1063,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_11.Location = new System.Drawing.Point(462, 322);
             this.maskedtextbox_scan_freq_end_utc_time_11.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_11.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_11.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_11.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_11.Name = "maskedtextbox_scan_freq_end_utc_time_11";
             this.maskedtextbox_scan_freq_end_utc_time_11.TabIndex = 96;
@@ -1109,6 +1131,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_12.Location = new System.Drawing.Point(402, 348);
             this.maskedtextbox_scan_freq_start_utc_time_12.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_12.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_12.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_12.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_12.Name = "maskedtextbox_scan_freq_start_utc_time_12";
             this.maskedtextbox_scan_freq_start_utc_time_12.TabIndex = 103;
@@ -1119,6 +1142,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_12.Location = new System.Drawing.Point(462, 348);
             this.maskedtextbox_scan_freq_end_utc_time_12.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_12.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_12.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_12.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_12.Name = "maskedtextbox_scan_freq_end_utc_time_12";
             this.maskedtextbox_scan_freq_end_utc_time_12.TabIndex = 104;
@@ -1186,6 +1210,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_13.Location = new System.Drawing.Point(402, 374);
             this.maskedtextbox_scan_freq_start_utc_time_13.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_13.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_13.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_13.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_13.Name = "maskedtextbox_scan_freq_start_utc_time_13";
             this.maskedtextbox_scan_freq_start_utc_time_13.TabIndex = 111;
@@ -1196,6 +1221,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_13.Location = new System.Drawing.Point(462, 374);
             this.maskedtextbox_scan_freq_end_utc_time_13.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_13.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_13.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_13.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_13.Name = "maskedtextbox_scan_freq_end_utc_time_13";
             this.maskedtextbox_scan_freq_end_utc_time_13.TabIndex = 112;
@@ -1263,6 +1289,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_14.Location = new System.Drawing.Point(402, 400);
             this.maskedtextbox_scan_freq_start_utc_time_14.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_14.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_14.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_14.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_14.Name = "maskedtextbox_scan_freq_start_utc_time_14";
             this.maskedtextbox_scan_freq_start_utc_time_14.TabIndex = 119;
@@ -1273,6 +1300,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_14.Location = new System.Drawing.Point(462, 400);
             this.maskedtextbox_scan_freq_end_utc_time_14.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_14.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_14.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_14.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_14.Name = "maskedtextbox_scan_freq_end_utc_time_14";
             this.maskedtextbox_scan_freq_end_utc_time_14.TabIndex = 120;
@@ -1340,6 +1368,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_start_utc_time_15.Location = new System.Drawing.Point(402, 426);
             this.maskedtextbox_scan_freq_start_utc_time_15.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_start_utc_time_15.Mask = "00:00";
+            this.maskedtextbox_scan_freq_start_utc_time_15.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_start_utc_time_15.Text = "0000";
             this.maskedtextbox_scan_freq_start_utc_time_15.Name = "maskedtextbox_scan_freq_start_utc_time_15";
             this.maskedtextbox_scan_freq_start_utc_time_15.TabIndex = 127;
@@ -1350,6 +1379,7 @@ namespace VarAC
             this.maskedtextbox_scan_freq_end_utc_time_15.Location = new System.Drawing.Point(462, 426);
             this.maskedtextbox_scan_freq_end_utc_time_15.Size = new System.Drawing.Size(45, 20);
             this.maskedtextbox_scan_freq_end_utc_time_15.Mask = "00:00";
+            this.maskedtextbox_scan_freq_end_utc_time_15.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.maskedtextbox_scan_freq_end_utc_time_15.Text = "0000";
             this.maskedtextbox_scan_freq_end_utc_time_15.Name = "maskedtextbox_scan_freq_end_utc_time_15";
             this.maskedtextbox_scan_freq_end_utc_time_15.TabIndex = 128;
