@@ -7,7 +7,6 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public System.Collections.Generic.List<map_menu_entry> map_menu_items() { return default; }
         public bool map_log_link() { return default; }
         public static System.Collections.Generic.Dictionary<string, string> map_setting_tooltips = new System.Collections.Generic.Dictionary<string, string>();
         public static System.DateTime map_log_waiting_time;
@@ -25,8 +24,6 @@ namespace VarAC
         public static string map_closing_text = "";
         public static string map_ping_result = "";
         public static void map_qsl_card() {  }
-        public void map_action(string p0) {  }
-        public void map_menu_click(string p0) {  }
         public void open_callsign_diploma(string callsign, string stars, int center_x, int center_y) {  }
     }
 }

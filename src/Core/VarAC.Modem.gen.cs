@@ -63,6 +63,7 @@ namespace VarAC
         public static bool send_file_image_compress_dialog_cancel_clicked;
         public static bool trying_to_connect_station;
         public static bool vara_registered;
+        public bool map_action_link(string action) { return default; }
         public static bool vara_connected_to_modem;
         public static bool varahf_restart_in_progress;
         public static bool waiting_on_slot;

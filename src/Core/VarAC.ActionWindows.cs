@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+namespace VarAC
+{
+    public partial class VarAC
+    {
+        /// <summary>
+        /// The console commands that open a window at x,y; false for a command that isn't one.
+        /// </summary>
+        bool map_action_window(string name, int x, int y, string[] parts)
+        {
+            switch (name)
+            {
+                case "Relay":
+                    relay_form_is_open = true;
+                    open_window("Form20", () => new Form20(x - 350, y - 200));
+                    return true;
+                case "Panel":
+                    pactor_modem_panel_form_is_open = true;
+                    open_window("Form57", () => new Form57(x - 400, y - 150));
+                    return true;
+            }
+            return false;
+        }
+    }
+}

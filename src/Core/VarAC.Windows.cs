@@ -1,0 +1,126 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace VarAC
+{
+    public partial class VarAC
+    {
+        public static bool inquire_is_open;
+        public static bool image_gallery_form_is_open;
+        public static bool gestures_form_is_open;
+
+        /// <summary>
+        /// The open window with this Name, or null.
+        /// </summary>
+        public static Form find_open_form(string name)
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && !f.IsDisposed);
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Opens a window on its own STA thread, as the program's windows are opened; when a window
+        /// with that Name is already open it is brought to the front instead.
+        /// </summary>
+        public static Thread open_window(string name, Func<Form> make)
+        {
+            Form open = find_open_form(name);
+            if (open != null)
+            {
+                focus_form(open);
+                return null;
+            }
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Form form = make();
+                    if (form != null) Application.Run(form);
+                }
+                catch (Exception ex)
+                {
+                    write_log("ERROR opening window " + name + ": " + ex.Message + Environment.NewLine + ex.StackTrace);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>
+        /// Opens the inquire window (ask the linked station for information).
+        /// </summary>
+        public static void open_inquire(string inquire_type, int center_x, int center_y)
+        {
+            inquire_is_open = true;
+            open_window("Form38", () => new Form38(center_x, center_y, inquire_type));
+        }
+
+        /// <summary>
+        /// Opens the BBS file list of the linked station.
+        /// </summary>
+        public static void open_bbs_file_list(int center_x, int center_y)
+        {
+            bbs_file_list_is_open = true;
+            open_window("Form50", () => new Form50(center_x, center_y));
+        }
+
+        /// <summary>
+        /// Shows a picture in the image viewer; without a position it opens at the console's
+        /// centre.
+        /// </summary>
+        public static void show_image(string path, int x = int.MinValue, int y = int.MinValue)
+        {
+            if (!File.Exists(path))
+            {
+                write_log("Image not found: " + path);
+                return;
+            }
+            if (x == int.MinValue || y == int.MinValue)
+            {
+                System.Drawing.Point center = main_screen_center();
+                x = center.X;
+                y = center.Y;
+            }
+            open_window("Form32_" + path, () =>
+            {
+                Form32 viewer = new Form32(x, y, path);
+                viewer.Name = "Form32_" + path;
+                return viewer;
+            });
+        }
+
+        /// <summary>
+        /// Opens a web link or a folder with the desktop's opener.
+        /// </summary>
+        public static void open_link(string link)
+        {
+            try
+            {
+                if (Type.GetType("Mono.Runtime") != null && Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + link + "\"");
+                }
+                else
+                {
+                    Process.Start(link);
+                }
+            }
+            catch (Exception ex)
+            {
+                write_log("ERROR opening " + link + ": " + ex.Message);
+            }
+        }
+    }
+}

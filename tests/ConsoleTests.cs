@@ -1,0 +1,94 @@
+using System;
+using System.Data.SQLite;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace VarAC.Tests
+{
+    public class ConsoleTests
+    {
+        static void heard(string call, int type_id, string band, int minutes_ago, string locator)
+        {
+            using (SQLiteConnection conn = VarAC.db_connect())
+            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO cqframe (guid, cqframe_time, cqframe_type_id, frequency, from_callsign, snr, locator, band, is_emcomm) VALUES (@g, @t, @type, 14105000, @call, -5, @loc, @band, 0)", conn))
+            {
+                cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString());
+                cmd.Parameters.AddWithValue("@t", DateTime.UtcNow.AddMinutes(-minutes_ago));
+                cmd.Parameters.AddWithValue("@type", type_id);
+                cmd.Parameters.AddWithValue("@call", call);
+                cmd.Parameters.AddWithValue("@loc", locator);
+                cmd.Parameters.AddWithValue("@band", band);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void stations_heard_are_read_for_the_time_window_with_their_type()
+        {
+            TestRun.start();
+            heard("DL1AAA", 1, "20m", 10, "JN58");
+            heard("G4BBB", 2, "40m", 300, "IO91");
+            heard("G4BBB", 1, "40m", 5, "");
+            VarAC.map_data[] last_hour = VarAC.map_get_stations_data(60);
+            Assert.Equal(2, last_hour.Length);
+            Assert.Equal("CQ", last_hour.First(d => d.callsign == "DL1AAA").type);
+            // A frame without a locator takes the station's last known one.
+            Assert.Equal("IO91", last_hour.First(d => d.callsign == "G4BBB").locator);
+            VarAC.map_data[] last_day = VarAC.map_get_stations_data(1440);
+            Assert.Contains(last_day, d => d.callsign == "G4BBB" && d.type == "Beacon" && d.band == "40m");
+        }
+
+        [Fact]
+        public void notifications_are_listed_marked_read_and_deleted()
+        {
+            TestRun.start();
+            int version = VarAC.notification_version;
+            VarAC.add_notification(5, "DL1AAA", "New VMail", "Hello", "g1");
+            VarAC.add_notification(2, "G4BBB", "Chat", "Hi", "g2");
+            Assert.True(VarAC.notification_version > version);
+            var list = VarAC.map_get_notifications(10);
+            Assert.Equal(2, list.Count);
+            Assert.Equal("G4BBB", list[0].callsign);
+            Assert.True(list.All(n => n.is_new && !n.is_read));
+            VarAC.map_notification_read(list[1].id);
+            VarAC.map_notification_delete(list[0].id);
+            list = VarAC.map_get_notifications(10);
+            Assert.Single(list);
+            Assert.True(list[0].is_read);
+            VarAC.map_notifications_clear();
+            Assert.Empty(VarAC.map_get_notifications(10));
+        }
+
+        [Fact]
+        public void a_console_command_opens_its_window()
+        {
+            TestRun.start();
+            VarAC core = new VarAC();
+            core.map_action("Relay|400|300");
+            System.Windows.Forms.Form relay = null;
+            for (int i = 0; i < 100 && relay == null; i++)
+            {
+                Thread.Sleep(100);
+                relay = VarAC.find_open_form("Form20");
+            }
+            Assert.NotNull(relay);
+            relay.Invoke((Action)(() => relay.Close()));
+        }
+
+        [Fact]
+        public void queued_chat_messages_can_be_taken_back_and_tags_stay_queued()
+        {
+            TestRun.start();
+            VarAC core = new VarAC();
+            while (VarAC.message_queue.TryDequeue(out _)) { }
+            VarAC.message_queue.Enqueue("hello there");
+            VarAC.message_queue.Enqueue(VarAC.tag_is_typing);
+            VarAC.message_queue.Enqueue("second");
+            Assert.True(core.map_remove_from_queue("second"));
+            Assert.False(core.map_remove_from_queue("second"));
+            Assert.Equal(new[] { "hello there" }, core.map_take_chat_messages_from_queue().ToArray());
+            Assert.Equal(new[] { VarAC.tag_is_typing }, VarAC.message_queue.ToArray());
+        }
+    }
+}
