@@ -27,7 +27,6 @@ namespace VarAC
         public static bool mailbox_is_open;
         public static bool qso_log_performed_to_adif_and_loggers;
         public static bool relay_form_is_open;
-        public static bool relay_notification_broadcast_in_progress;
         public static bool snr_chart_is_open;
         public static bool vmail_disable_vmail_will_be_queued_popup;
         public static bool vmail_package_incoming;
@@ -39,7 +38,6 @@ namespace VarAC
         public static int mailbox_parking_count;
         public static int relay_messages_alert_count;
         public static string alert_tags_file_name = "";
-        public static string current_qso_guid = "";
         public static string mailbox_element_delimiter = "";
         public static string mailbox_field_null = "";
         public static string mailbox_outbox_guid_being_sent = "";

@@ -25,11 +25,6 @@ namespace VarAC
         public static int hamplay_player_number_move;
         public static string hamplay_game_pgn = "";
         public static string hamplay_received_move = "";
-        public static string tag_hamplay_abort_game = "<HAMPLAY_ABORT_GAME>";
-        public static string tag_hamplay_accept_invitation = "<HAMPLAY_ACCEPT_INVITATION>";
-        public static string tag_hamplay_invite = "<HAMPLAY_INVITE>";
-        public static string tag_hamplay_move = "<HAMPLAY_MOVE>";
-        public static string tag_hamplay_rematch = "<HAMPLAY_REMATCH>";
         public static void button_play_set_enabled_status(bool p0) {  }
         public static void hamplay_db_new_game(int p0, string p1, int p2) {  }
         public static void hamplay_db_update_moves(int p0, string p1, string p2, bool p3) {  }

@@ -14,7 +14,6 @@ namespace VarAC
         public static System.Threading.Thread send_vmail_thread;
         public static System.Threading.Thread software_upgrade_thread;
         public static bool callsign_diploma_is_open;
-        public static bool image_shrinker_form_is_open;
         public static bool parking_schedule_peeking_used;
         public static bool path_analyzer_is_open;
         public static bool play_sound_qsy_invitation;
