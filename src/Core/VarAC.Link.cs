@@ -135,7 +135,8 @@ namespace VarAC
         /// </summary>
         public static string button_connect_modem_state = "CONNECT";
         /// <summary>
-        /// Shown in the chat history when a message can't be shown whole.
+        /// The marker a shortened chat line carries; the chat history strips it before showing
+        /// the message whole.
         /// </summary>
         public static string text_message_too_long = "(message too long to show)";
 
@@ -186,6 +187,12 @@ namespace VarAC
         static StringBuilder link_in_length = new StringBuilder();
         static System.IO.MemoryStream link_in_bytes = new System.IO.MemoryStream();
         static DateTime link_in_started;
+
+        /// <summary>
+        /// Inquiries (Form38) that may be sent once per link and were sent in this one.
+        /// </summary>
+        public static bool last_heard_peeking_used;
+        public static bool last_connections_peeking_used;
 
         /// <summary>
         /// Link frame marks on the data port: a message is SOH, its byte length in digits, STX and
@@ -389,8 +396,11 @@ namespace VarAC
                 link_connect(call, "0");
                 return;
             }
-            Tuple<string, string, string> cq = Interlocked.Exchange(ref cq_alert_popup_connect_to_data, null);
-            if (cq != null) link_connect(cq.Item2, cq.Item3);
+            // Read and cleared without Interlocked: Mono's JIT can't do Exchange of this type.
+            Tuple<string, string, string> cq = cq_alert_popup_connect_to_data;
+            if (cq == null) return;
+            cq_alert_popup_connect_to_data = null;
+            link_connect(cq.Item2, cq.Item3);
         }
 
         /// <summary>
@@ -552,6 +562,12 @@ namespace VarAC
                 link_in_state = 0;
                 incoming_message_length = 0;
                 incoming_message_position = 0;
+                // The inquire window's once-per-connection requests are open again.
+                last_heard_peeking_used = false;
+                parking_schedule_peeking_used = false;
+                vmail_relay_peeking_used = false;
+                last_connections_peeking_used = false;
+                email_gateway_address_request_used = false;
                 link_last_activity_time = DateTime.UtcNow;
                 link_last_call_id_time = DateTime.MinValue;
                 link_last_sn_report_time = DateTime.MinValue;

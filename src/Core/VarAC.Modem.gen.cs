@@ -14,8 +14,6 @@ namespace VarAC
         public static PactorSpeedSNR pactor_speed_snr_last;
         public static System.Threading.Thread message_form_thread;
         public static bool enable_vmail_attachment;
-        public static bool last_connections_peeking_used;
-        public static bool last_heard_peeking_used;
         public static bool pactor_5_support;
         public static bool pactor_change_level_mid_link_expecting_reconnect;
         public static bool pactor_connected_to_modem;
