@@ -12,7 +12,7 @@ namespace VarAC
             try
             {
                 string ptt_rig_selected = Convert.ToString(combobox_rig_ptt.SelectedItem);
-                IniFile config = new IniFile(cat_commands_file_path);
+                IniFile config = new IniFile(VarAC.cat_commands_file_path);
                 var PTTOn = config.Read("PTTOn", ptt_rig_selected);
                 var PTTOff = config.Read("PTTOff", ptt_rig_selected);
                 var type = config.Read("CmdType", ptt_rig_selected);
@@ -76,7 +76,7 @@ namespace VarAC
             try
             {
                 string ptt_rig_selected = Convert.ToString(combobox_rig_ptt.SelectedItem);
-                IniFile config = new IniFile(cat_commands_file_path);
+                IniFile config = new IniFile(VarAC.cat_commands_file_path);
                 var PTTOn = config.Read("PTTOn", ptt_rig_selected);
                 var PTTOff = config.Read("PTTOff", ptt_rig_selected);
                 var type = config.Read("CmdType", ptt_rig_selected);

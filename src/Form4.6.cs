@@ -17,8 +17,8 @@ namespace VarAC
         /// Checks the dialog's inputs, then saves them. Every check before the configuration-file
         /// section returns before anything is written to that file. Blank fields may already have
         /// been filled with defaults in the form by then. After that point settings are written key
-        /// by key. The FlRig, Hamlib and PstRotator port checks and the azimuth check sit among
-        /// those writes, so a failure there leaves the keys written before it saved. The method
+        /// by key. The FlRig, Hamlib and PstRotator port checks and the azimuth check run just
+        /// before the first write, so no refused value leaves a partly written file. The method
         /// then updates the VARA modem's own VARA.ini files, closes the serial ports, and either
         /// restarts the application or closes the dialog.
         /// </summary>
@@ -551,6 +551,40 @@ namespace VarAC
             // ----------------------------
             //     START INI FILE UPDATE
             // ----------------------------
+            // The FlRig, Hamlib and PstRotator ports and the default azimuth are checked here,
+            // before the first write, so a refused value leaves the settings file untouched.
+            bool flrig_port_success = int.TryParse(textbox_flrig_port.Text, out port_num);
+            if (!flrig_port_success)
+            {
+                MessageBox.Show("FlRig port must be a number", "FlRig misconfiguration");
+                return;
+            }
+
+            bool hamlib_rigctld_port_success = int.TryParse(textbox_hamlib_rigctld_tcp_port.Text, out port_num);
+            if (!hamlib_rigctld_port_success)
+            {
+                MessageBox.Show("Hamlib rigctld port must be a number", "Hamlib rigctld misconfiguration");
+                return;
+            }
+
+            // The PstRotator port must be numeric even when the rotator is disabled.
+            bool pstrotator_port_success = int.TryParse(textbox_pstrotator_port.Text, out port_num);
+            if (!pstrotator_port_success)
+            {
+                MessageBox.Show("PstRotator port must be a number", "PstRotator misconfiguration");
+                return;
+            }
+
+            bool pstrotator_default_azimuth_entry = int.TryParse(textbox_pstrotator_default_azimuth.Text, out port_num);
+            // A number is required even when the default azimuth is disabled. Any integer passes,
+            // including values outside 0 to 359.
+            if (!pstrotator_default_azimuth_entry)
+            {
+                MessageBox.Show("Default azimuth must be a number", "PstRotator misconfiguration");
+                return;
+            }
+
+
             IniFile varac_ini_file_var = new IniFile(varac_ini_file);
 
 
@@ -779,25 +813,10 @@ namespace VarAC
             varac_ini_file_var.Write("UsbMode", Convert.ToString(combobox_usb_mode.SelectedItem), "RIG_CONTROL");
             varac_ini_file_var.Write("FlrigHost", textbox_flrig_host.Text, "RIG_FLRIG_CONFIG");
 
-            // From here on, a failed check returns after writing has begun. A non-numeric FlRig,
-            // Hamlib or PstRotator port, or a non-numeric azimuth, returns with every key above
-            // already stored and every key below left as it was.
-            bool flrig_port_success = int.TryParse(textbox_flrig_port.Text, out port_num);
-            if (!flrig_port_success)
-            {
-                MessageBox.Show("FlRig port must be a number", "FlRig misconfiguration");
-                return;
-            }
 
             varac_ini_file_var.Write("FlrigPort", textbox_flrig_port.Text, "RIG_FLRIG_CONFIG");
             varac_ini_file_var.Write("HamlibRigctldHost", textbox_hamlib_rigctld_tcp_host.Text, "RIG_HAMLIB_CONFIG");
 
-            bool hamlib_rigctld_port_success = int.TryParse(textbox_hamlib_rigctld_tcp_port.Text, out port_num);
-            if (!hamlib_rigctld_port_success)
-            {
-                MessageBox.Show("Hamlib rigctld port must be a number", "Hamlib rigctld misconfiguration");
-                return;
-            }
 
             varac_ini_file_var.Write("HamlibRigctldPort", textbox_hamlib_rigctld_tcp_port.Text, "RIG_HAMLIB_CONFIG");
             varac_ini_file_var.Write("ComPort", Convert.ToString(combobox_dtr_rts_port_name.SelectedItem), "DTR_RTS");
@@ -813,26 +832,11 @@ namespace VarAC
             }
             varac_ini_file_var.Write("PstRotatorHost", textbox_pstrotator_host.Text, "ROTATOR");
 
-            // The PstRotator port must be numeric even when the rotator is disabled.
-            bool pstrotator_port_success = int.TryParse(textbox_pstrotator_port.Text, out port_num);
-            if (!pstrotator_port_success)
-            {
-                MessageBox.Show("PstRotator port must be a number", "PstRotator misconfiguration");
-                return;
-            }
             varac_ini_file_var.Write("PstRotatorPort", textbox_pstrotator_port.Text, "ROTATOR");
             varac_ini_file_var.Write("AutoRotate", Convert.ToString(combobox_pstrotator_auto_rotate.SelectedItem), "ROTATOR");
 
             //Default azimuth - check for numeric entry
 
-            bool pstrotator_default_azimuth_entry = int.TryParse(textbox_pstrotator_default_azimuth.Text, out port_num);
-            // A number is required even when the default azimuth is disabled. Any integer passes,
-            // including values outside 0 to 359.
-            if (!pstrotator_default_azimuth_entry)
-            {
-                MessageBox.Show("Default azimuth must be a number", "PstRotator misconfiguration");
-                return;
-            }
             if (checkbox_pstrotator_default_azimuth_enabled.Checked)
             {
                 varac_ini_file_var.Write("DefaultAzimuthEnabled", "ON", "ROTATOR");

@@ -7,7 +7,6 @@ namespace VarAC
 {
 	public partial class Form4 : Form
 	{
-		public static string direction = "ltr";
 		public class ComboboxItem
 		{
 			public string Text

@@ -839,7 +839,7 @@ namespace VarAC
 
                 if (OmniRigEngine == null)
                 {
-                    OmniRigEngine = (OmniRig.OmniRigX)Activator.CreateInstance(Type.GetTypeFromProgID("OmniRig.OmniRigX"));
+                    OmniRigEngine = create_omnirig_engine();
 
                     // An engine reporting an interface version outside 257..665 is discarded.
                     // Callers then see a null engine and return without touching the rig.
