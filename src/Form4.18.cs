@@ -23,12 +23,12 @@ namespace VarAC
             // label_ptt_controled_by_modem_note
             // 
             this.label_ptt_controled_by_modem_note.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.label_ptt_controled_by_modem_note.Location = new System.Drawing.Point(170, 99);
+            this.label_ptt_controled_by_modem_note.Location = new System.Drawing.Point(250, 100);
             this.label_ptt_controled_by_modem_note.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_ptt_controled_by_modem_note.Name = "label_ptt_controled_by_modem_note";
-            this.label_ptt_controled_by_modem_note.Size = new System.Drawing.Size(190, 13);
+            this.label_ptt_controled_by_modem_note.Size = new System.Drawing.Size(110, 17);
             this.label_ptt_controled_by_modem_note.TabIndex = 402;
-            this.label_ptt_controled_by_modem_note.Text = "PTT is keyed by the PACTOR modem";
+            this.label_ptt_controled_by_modem_note.Text = "Keyed by the modem";
             this.label_ptt_controled_by_modem_note.Visible = false;
             // 
             // radiobutton_ptt_pactor
@@ -309,7 +309,7 @@ namespace VarAC
             this.label_what_is_load_last_frequency.AutoSize = true;
             this.label_what_is_load_last_frequency.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_what_is_load_last_frequency.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.label_what_is_load_last_frequency.Location = new System.Drawing.Point(130, 67);
+            this.label_what_is_load_last_frequency.Location = new System.Drawing.Point(150, 67);
             this.label_what_is_load_last_frequency.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_what_is_load_last_frequency.Name = "label_what_is_load_last_frequency";
             this.label_what_is_load_last_frequency.Size = new System.Drawing.Size(19, 13);
@@ -319,21 +319,21 @@ namespace VarAC
             // 
             // label_frequency_offset_hz
             // 
+            this.label_frequency_offset_hz.AutoSize = true;
             this.label_frequency_offset_hz.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.label_frequency_offset_hz.Location = new System.Drawing.Point(200, 68);
+            this.label_frequency_offset_hz.Location = new System.Drawing.Point(215, 68);
             this.label_frequency_offset_hz.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_frequency_offset_hz.Name = "label_frequency_offset_hz";
-            this.label_frequency_offset_hz.Size = new System.Drawing.Size(60, 13);
+            this.label_frequency_offset_hz.Size = new System.Drawing.Size(58, 13);
             this.label_frequency_offset_hz.TabIndex = 424;
             this.label_frequency_offset_hz.Text = "Offset Hz";
-            this.label_frequency_offset_hz.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label_what_is_freq_offset
             // 
             this.label_what_is_freq_offset.AutoSize = true;
             this.label_what_is_freq_offset.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_what_is_freq_offset.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.label_what_is_freq_offset.Location = new System.Drawing.Point(262, 68);
+            this.label_what_is_freq_offset.Location = new System.Drawing.Point(270, 68);
             this.label_what_is_freq_offset.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_what_is_freq_offset.Name = "label_what_is_freq_offset";
             this.label_what_is_freq_offset.Size = new System.Drawing.Size(19, 13);
@@ -344,7 +344,7 @@ namespace VarAC
             // textbox_frequency_offset_hz
             // 
             this.textbox_frequency_offset_hz.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.textbox_frequency_offset_hz.Location = new System.Drawing.Point(285, 65);
+            this.textbox_frequency_offset_hz.Location = new System.Drawing.Point(295, 65);
             this.textbox_frequency_offset_hz.Margin = new System.Windows.Forms.Padding(2);
             this.textbox_frequency_offset_hz.Name = "textbox_frequency_offset_hz";
             this.textbox_frequency_offset_hz.Size = new System.Drawing.Size(61, 20);
@@ -368,7 +368,7 @@ namespace VarAC
             this.combobox_read_freq_interval_sec.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.combobox_read_freq_interval_sec.FormattingEnabled = true;
             this.combobox_read_freq_interval_sec.Items.AddRange(new object[] { "2", "3", "4", "5", "6", "7", "8", "9", "10" });
-            this.combobox_read_freq_interval_sec.Location = new System.Drawing.Point(140, 89);
+            this.combobox_read_freq_interval_sec.Location = new System.Drawing.Point(150, 89);
             this.combobox_read_freq_interval_sec.Margin = new System.Windows.Forms.Padding(2);
             this.combobox_read_freq_interval_sec.Name = "combobox_read_freq_interval_sec";
             this.combobox_read_freq_interval_sec.Size = new System.Drawing.Size(50, 21);
@@ -378,7 +378,7 @@ namespace VarAC
             // 
             this.label_read_frequency_seconds.AutoSize = true;
             this.label_read_frequency_seconds.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.label_read_frequency_seconds.Location = new System.Drawing.Point(195, 93);
+            this.label_read_frequency_seconds.Location = new System.Drawing.Point(205, 93);
             this.label_read_frequency_seconds.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_read_frequency_seconds.Name = "label_read_frequency_seconds";
             this.label_read_frequency_seconds.Size = new System.Drawing.Size(46, 13);
@@ -390,7 +390,7 @@ namespace VarAC
             this.label_what_is_read_frequency_every_few_seconds.AutoSize = true;
             this.label_what_is_read_frequency_every_few_seconds.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_what_is_read_frequency_every_few_seconds.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.label_what_is_read_frequency_every_few_seconds.Location = new System.Drawing.Point(245, 93);
+            this.label_what_is_read_frequency_every_few_seconds.Location = new System.Drawing.Point(255, 93);
             this.label_what_is_read_frequency_every_few_seconds.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_what_is_read_frequency_every_few_seconds.Name = "label_what_is_read_frequency_every_few_seconds";
             this.label_what_is_read_frequency_every_few_seconds.Size = new System.Drawing.Size(19, 13);
@@ -414,7 +414,7 @@ namespace VarAC
             this.label_what_is_antenna_selector_band_change_enabled.AutoSize = true;
             this.label_what_is_antenna_selector_band_change_enabled.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_what_is_antenna_selector_band_change_enabled.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.label_what_is_antenna_selector_band_change_enabled.Location = new System.Drawing.Point(150, 115);
+            this.label_what_is_antenna_selector_band_change_enabled.Location = new System.Drawing.Point(165, 115);
             this.label_what_is_antenna_selector_band_change_enabled.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_what_is_antenna_selector_band_change_enabled.Name = "label_what_is_antenna_selector_band_change_enabled";
             this.label_what_is_antenna_selector_band_change_enabled.Size = new System.Drawing.Size(19, 13);
@@ -588,7 +588,7 @@ namespace VarAC
             this.label_pactor_auto_restart_limit.Location = new System.Drawing.Point(29, 398);
             this.label_pactor_auto_restart_limit.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_pactor_auto_restart_limit.Name = "label_pactor_auto_restart_limit";
-            this.label_pactor_auto_restart_limit.Size = new System.Drawing.Size(163, 13);
+            this.label_pactor_auto_restart_limit.Size = new System.Drawing.Size(163, 17);
             this.label_pactor_auto_restart_limit.TabIndex = 446;
             this.label_pactor_auto_restart_limit.Text = "Modem auto-reconnect attempts";
             // 
@@ -615,7 +615,7 @@ namespace VarAC
             this.label_pactor_is_currently_connected.Location = new System.Drawing.Point(120, 0);
             this.label_pactor_is_currently_connected.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_pactor_is_currently_connected.Name = "label_pactor_is_currently_connected";
-            this.label_pactor_is_currently_connected.Size = new System.Drawing.Size(300, 13);
+            this.label_pactor_is_currently_connected.Size = new System.Drawing.Size(300, 17);
             this.label_pactor_is_currently_connected.TabIndex = 448;
             this.label_pactor_is_currently_connected.Text = "The PACTOR modem is connected: link settings are locked";
             this.label_pactor_is_currently_connected.Visible = false;
@@ -937,7 +937,7 @@ namespace VarAC
             this.combobox_vara_auto_restart_limit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.combobox_vara_auto_restart_limit.FormattingEnabled = true;
             this.combobox_vara_auto_restart_limit.Items.AddRange(new object[] { "0", "1", "2", "3", "5", "10", "20", "UNLIMITED" });
-            this.combobox_vara_auto_restart_limit.Location = new System.Drawing.Point(200, 242);
+            this.combobox_vara_auto_restart_limit.Location = new System.Drawing.Point(230, 242);
             this.combobox_vara_auto_restart_limit.Margin = new System.Windows.Forms.Padding(2);
             this.combobox_vara_auto_restart_limit.Name = "combobox_vara_auto_restart_limit";
             this.combobox_vara_auto_restart_limit.Size = new System.Drawing.Size(100, 21);
@@ -1023,14 +1023,14 @@ namespace VarAC
             // 
             // label_custom_map
             // 
+            this.label_custom_map.AutoSize = true;
             this.label_custom_map.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.label_custom_map.Location = new System.Drawing.Point(210, 24);
+            this.label_custom_map.Location = new System.Drawing.Point(230, 24);
             this.label_custom_map.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_custom_map.Name = "label_custom_map";
-            this.label_custom_map.Size = new System.Drawing.Size(88, 13);
+            this.label_custom_map.Size = new System.Drawing.Size(64, 13);
             this.label_custom_map.TabIndex = 480;
             this.label_custom_map.Text = "Custom map";
-            this.label_custom_map.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // textbox_pskreport_custom_link
             // 

@@ -24,25 +24,25 @@ namespace VarAC
             // 
             // label_dxcluster_username
             // 
+            this.label_dxcluster_username.AutoSize = true;
             this.label_dxcluster_username.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_dxcluster_username.Location = new System.Drawing.Point(9, 90);
             this.label_dxcluster_username.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_dxcluster_username.Name = "label_dxcluster_username";
-            this.label_dxcluster_username.Size = new System.Drawing.Size(89, 13);
+            this.label_dxcluster_username.Size = new System.Drawing.Size(52, 13);
             this.label_dxcluster_username.TabIndex = 502;
             this.label_dxcluster_username.Text = "Username";
-            this.label_dxcluster_username.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label_dxcluster_host
             // 
+            this.label_dxcluster_host.AutoSize = true;
             this.label_dxcluster_host.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_dxcluster_host.Location = new System.Drawing.Point(9, 60);
             this.label_dxcluster_host.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_dxcluster_host.Name = "label_dxcluster_host";
-            this.label_dxcluster_host.Size = new System.Drawing.Size(89, 13);
+            this.label_dxcluster_host.Size = new System.Drawing.Size(28, 13);
             this.label_dxcluster_host.TabIndex = 503;
             this.label_dxcluster_host.Text = "Host";
-            this.label_dxcluster_host.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // textbox_dxcluster_port
             // 
@@ -64,14 +64,14 @@ namespace VarAC
             // 
             // label_dxcluster_port
             // 
+            this.label_dxcluster_port.AutoSize = true;
             this.label_dxcluster_port.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label_dxcluster_port.Location = new System.Drawing.Point(390, 60);
             this.label_dxcluster_port.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_dxcluster_port.Name = "label_dxcluster_port";
-            this.label_dxcluster_port.Size = new System.Drawing.Size(89, 13);
+            this.label_dxcluster_port.Size = new System.Drawing.Size(28, 13);
             this.label_dxcluster_port.TabIndex = 506;
             this.label_dxcluster_port.Text = "Port";
-            this.label_dxcluster_port.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label_dxcluster_password_help
             // 
@@ -1085,7 +1085,7 @@ namespace VarAC
             this.label_send_test_email_status.Location = new System.Drawing.Point(255, 189);
             this.label_send_test_email_status.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_send_test_email_status.Name = "label_send_test_email_status";
-            this.label_send_test_email_status.Size = new System.Drawing.Size(115, 13);
+            this.label_send_test_email_status.Size = new System.Drawing.Size(115, 17);
             this.label_send_test_email_status.TabIndex = 634;
             this.label_send_test_email_status.Text = "";
             // 
@@ -1312,7 +1312,7 @@ namespace VarAC
             this.label_receive_test_email_status.Location = new System.Drawing.Point(255, 215);
             this.label_receive_test_email_status.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_receive_test_email_status.Name = "label_receive_test_email_status";
-            this.label_receive_test_email_status.Size = new System.Drawing.Size(115, 13);
+            this.label_receive_test_email_status.Size = new System.Drawing.Size(115, 17);
             this.label_receive_test_email_status.TabIndex = 653;
             this.label_receive_test_email_status.Text = "";
         }

@@ -251,7 +251,7 @@ namespace VarAC
             this.label_ai_test_status.Location = new System.Drawing.Point(655, 77);
             this.label_ai_test_status.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_ai_test_status.Name = "label_ai_test_status";
-            this.label_ai_test_status.Size = new System.Drawing.Size(100, 13);
+            this.label_ai_test_status.Size = new System.Drawing.Size(100, 17);
             this.label_ai_test_status.TabIndex = 718;
             this.label_ai_test_status.Text = "";
             // 
@@ -1611,7 +1611,7 @@ namespace VarAC
             this.label_backup_progress.Location = new System.Drawing.Point(150, 130);
             this.label_backup_progress.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label_backup_progress.Name = "label_backup_progress";
-            this.label_backup_progress.Size = new System.Drawing.Size(220, 13);
+            this.label_backup_progress.Size = new System.Drawing.Size(220, 17);
             this.label_backup_progress.TabIndex = 829;
             this.label_backup_progress.Text = "";
             // 

@@ -30,6 +30,20 @@ namespace VarAC
         private bool ai_model_alert_shown = false;
 
         /// <summary>
+        /// The tab to show once the window has loaded (set through select_tab).
+        /// </summary>
+        private string tab_to_select = "";
+
+        /// <summary>
+        /// Asks for a tab to be shown when the window loads: a tab page's Name (such as
+        /// "tab_gps") or its text. An unknown name keeps the first tab.
+        /// </summary>
+        public void select_tab(string tab)
+        {
+            tab_to_select = tab ?? "";
+        }
+
+        /// <summary>
         /// Fills the serial-port lists, shows the controls of the running modem type, applies the
         /// language file and its direction, then loads the settings file into the form. If the
         /// load fails (for example the CAT commands file is missing), the reason is logged and
@@ -38,6 +52,7 @@ namespace VarAC
         private void Form4_Load(object sender, EventArgs e)
         {
             fill_serial_port_lists();
+            fit_label_heights();
             show_modem_type_elements();
             apply_localization();
 
@@ -51,6 +66,14 @@ namespace VarAC
                 VarAC.write_log("Settings: Unable to load the settings into the form: " + ex.Message + Environment.NewLine + ex.StackTrace);
                 button_config_save.Enabled = false;
                 MessageBox.Show(ex.Message, "Settings");
+            }
+
+            foreach (TabPage page in settings_tabs.TabPages)
+            {
+                if (tab_to_select != "" && (string.Equals(page.Name, tab_to_select, StringComparison.OrdinalIgnoreCase) || string.Equals(page.Text, tab_to_select, StringComparison.OrdinalIgnoreCase)))
+                {
+                    settings_tabs.SelectedTab = page;
+                }
             }
         }
 
@@ -88,12 +111,32 @@ namespace VarAC
         }
 
         /// <summary>
+        /// Mono draws no text at all in a fixed-size label shorter than its font's line, which
+        /// most labels of this form are with Mono's substitute font; those labels are made tall
+        /// enough to show their text.
+        /// </summary>
+        private void fit_label_heights()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            foreach (Control control in all_controls(this))
+            {
+                Label label = control as Label;
+                if (label != null && !label.AutoSize && label.Height < label.Font.Height + 3)
+                {
+                    label.Height = label.Font.Height + 3;
+                }
+            }
+        }
+
+        /// <summary>
         /// Only the running modem type's settings are loaded and saved, so only its tab is shown,
         /// and the PACTOR PTT and frequency choices appear only under PACTOR.
         /// </summary>
         private void show_modem_type_elements()
         {
             bool pactor = VarAC.main_modem_type == "PACTOR";
+            // The tab being removed must not be the selected one (Mono then shows an empty page).
+            settings_tabs.SelectedTab = tab_rig;
             if (pactor)
                 settings_tabs.TabPages.Remove(tab_vara);
             else

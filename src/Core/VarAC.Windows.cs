@@ -122,5 +122,28 @@ namespace VarAC
                 write_log("ERROR opening " + link + ": " + ex.Message);
             }
         }
+
+        /// <summary>
+        /// Opens the settings window (Form4) on the profile's settings file, on its own STA thread
+        /// like the other windows, centred on x,y and showing the named tab (a tab page's Name such
+        /// as "tab_gps"; empty keeps the first). An open settings window is brought to the front
+        /// instead. Groups whose feature is off are greyed out. Closing the window sets
+        /// load_configs.
+        /// </summary>
+        public static void open_settings(int x, int y, string tab = "")
+        {
+            open_window("Form4", () =>
+            {
+                Form4 settings = new Form4(varac_ini_file);
+                settings.StartPosition = FormStartPosition.Manual;
+                settings.Location = new System.Drawing.Point(Math.Max(0, x - settings.Width / 2), Math.Max(0, y - settings.Height / 2));
+                if (!feature_path_finder) settings.feature_deactivate_settings_path_finder();
+                if (!feature_call_out) settings.feature_deactivate_settings_call_out();
+                if (!feature_vmail) settings.feature_deactivate_settings_vmail();
+                if (!feature_send_file) settings.feature_deactivate_settings_send_file();
+                settings.select_tab(tab);
+                return settings;
+            });
+        }
     }
 }
