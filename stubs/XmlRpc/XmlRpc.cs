@@ -167,7 +167,7 @@ namespace CookComputing.XmlRpc
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("<?xml version=\"1.0\"?>\n<methodCall><methodName>");
-            sb.Append(SecurityElementEscape(method_name));
+            sb.Append(escape_xml(method_name));
             sb.Append("</methodName><params>");
             foreach (object arg in args)
             {
@@ -185,11 +185,11 @@ namespace CookComputing.XmlRpc
             if (arg is bool b) sb.Append("<boolean>").Append(b ? "1" : "0").Append("</boolean>");
             else if (arg is int || arg is short || arg is byte) sb.Append("<i4>").Append(Convert.ToInt32(arg).ToString(CultureInfo.InvariantCulture)).Append("</i4>");
             else if (arg is double || arg is float) sb.Append("<double>").Append(Convert.ToDouble(arg).ToString("R", CultureInfo.InvariantCulture)).Append("</double>");
-            else sb.Append("<string>").Append(SecurityElementEscape(Convert.ToString(arg, CultureInfo.InvariantCulture) ?? "")).Append("</string>");
+            else sb.Append("<string>").Append(escape_xml(Convert.ToString(arg, CultureInfo.InvariantCulture) ?? "")).Append("</string>");
             sb.Append("</value>");
         }
 
-        private static string SecurityElementEscape(string s)
+        private static string escape_xml(string s)
         {
             return System.Security.SecurityElement.Escape(s);
         }
