@@ -10,10 +10,7 @@ namespace VarAC
         public bool qso_log_auto;
         public static System.Collections.Generic.Dictionary<string, System.Tuple<string, string, string, System.Tuple<bool, bool, bool, bool>, string>> dictionary_alerts_tags = new System.Collections.Generic.Dictionary<string, System.Tuple<string, string, string, System.Tuple<bool, bool, bool, bool>, string>>();
         public static System.Collections.Generic.List<System.Tuple<System.DateTime, int, System.Tuple<long, bool>, string, string, int, System.Tuple<string, string, bool, bool, bool, string, bool>>> read_last_heard_from_db(int p0, string p1, int p2) { return default; }
-        public static System.Collections.Generic.List<System.Tuple<System.DateTime, int>> history_his_sn_arr = new System.Collections.Generic.List<System.Tuple<System.DateTime, int>>();
-        public static System.Collections.Generic.List<System.Tuple<System.DateTime, int>> history_my_sn_arr = new System.Collections.Generic.List<System.Tuple<System.DateTime, int>>();
         public static System.Data.DataTable get_mailbox_vmails(int p0) { return default; }
-        public static System.Threading.Thread snr_chart_form_thread;
         public static System.Tuple<System.Tuple<string, string, string>, System.Tuple<string, string, string, string, string>, System.Tuple<string, string, long>, System.Tuple<string, string>, System.Tuple<int, bool, object, bool, bool, string>> get_vmail_by_guid(string guid) { return default; }
         public static System.Tuple<System.Tuple<string, string>, System.Tuple<string, long>, System.Tuple<System.DateTime, System.DateTime>, System.Tuple<int?, int?>, bool> get_qso_details(string p0) { return default; }
         public static System.Tuple<bool, bool, string, string> check_previos_qso_with_callsign(string p0, string p1) { return default; }
@@ -31,7 +28,6 @@ namespace VarAC
         public static bool qso_log_performed_to_adif_and_loggers;
         public static bool relay_form_is_open;
         public static bool relay_notification_broadcast_in_progress;
-        public static bool snr_chart_is_open;
         public static bool vmail_disable_vmail_will_be_queued_popup;
         public static bool vmail_package_incoming;
         public static bool vmail_relay_peeking_used;
@@ -66,7 +62,6 @@ namespace VarAC
         public static void delete_vmail(string p0, bool p1 = default) {  }
         public static void enqueue_guid_to_relay_queue(string p0) {  }
         public static void generate_qsl_by_qso_guid(string p0) {  }
-        public static void load_snr_data_by_qso_guid(string p0) {  }
         public static void refresh_alerts_count() {  }
         public static void refresh_mailbox_counters() {  }
         public static void refresh_relay_notification_count() {  }

@@ -8,7 +8,6 @@ namespace VarAC
     public partial class VarAC
     {
         public static System.Collections.Generic.Dictionary<string, string> dictionary_canned_messages = new System.Collections.Generic.Dictionary<string, string>();
-        public static System.Collections.Generic.List<string> get_callsigns_list_by_preference(string mode) { return default; }
         public static System.Drawing.Color color_background;
         public static System.Drawing.Color color_button_enabled_foreground;
         public static System.Drawing.Color color_button_set1_background;

@@ -18,7 +18,6 @@ namespace VarAC
         public static bool image_shrinker_form_is_open;
         public static bool inquire_is_open;
         public static bool parking_schedule_peeking_used;
-        public static bool path_analyzer_is_open;
         public static bool play_sound_qsy_invitation;
         public static bool tip_popup_form_thread_stop_signal;
         public static void focus_form(System.Windows.Forms.Form p0) {  }
@@ -26,8 +25,6 @@ namespace VarAC
         public static void open_broadcast(string p0, string p1, int p2 = default, int p3 = default) {  }
         public static void open_inquire(string p0, int p1, int p2) {  }
         public static void open_link(string p0) {  }
-        public static void open_path_analyze(string p0, string p1, int p2, int p3) {  }
-        public static void open_snr_chart_form(string p0, string p1, string p2, string p3) {  }
         public static void play_sound(System.IO.Stream sound, int mode = 0) {  }
     }
 }
