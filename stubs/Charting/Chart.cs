@@ -42,6 +42,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         readonly Font label_font = new Font(FontFamily.GenericSansSerif, 8f);
         string shown_tool_tip = "";
         bool initializing;
+        Control handle_parent;
 
         public Chart()
         {
@@ -55,6 +56,25 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Legends.changed = invalidate_chart;
             Titles = new TitleCollection();
             Titles.changed = invalidate_chart;
+        }
+
+        /// <summary>
+        /// Under Mono a hidden control gets no window handle, and Invoke from another thread then
+        /// runs on that thread; so the chart makes its handle together with its parent's.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (handle_parent != null) handle_parent.HandleCreated -= parent_handle_created;
+            handle_parent = Parent;
+            if (handle_parent == null) return;
+            handle_parent.HandleCreated += parent_handle_created;
+            if (handle_parent.IsHandleCreated) parent_handle_created(handle_parent, EventArgs.Empty);
+        }
+
+        void parent_handle_created(object sender, EventArgs e)
+        {
+            if (!IsHandleCreated && !IsDisposed) CreateHandle();
         }
 
         public ChartAreaCollection ChartAreas { get; }
@@ -118,7 +138,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (text != shown_tool_tip)
             {
                 shown_tool_tip = text;
-                tool_tip_window.SetToolTip(this, text == "" ? null : text);
+                if (text == "") tool_tip_window.Hide(this);
+                else tool_tip_window.Show(text, this, e.X + 12, e.Y + 18);
             }
         }
 
@@ -278,12 +299,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             axis_scale scale_y = make_scale(axis_y, y_min, y_max, false, bottom - top, font_height * 2.2f);
             List<double> ticks_y = ticks(scale_y, scale_y.interval);
             float y_label_width = ticks_y.Count == 0 ? 0 : ticks_y.Max(v => g.MeasureString(format_value(v, scale_y), font).Width);
+            string sample = x_is_date ? (axis_x.LabelStyle.Format == "" ? "00:00:00" : DateTime.Today.ToString(axis_x.LabelStyle.Format)) : format_value(double.IsNaN(x_max) ? 1 : x_max, new axis_scale { format = axis_x.LabelStyle.Format });
+            float sample_width = g.MeasureString(sample, font).Width;
             float left = rest.Left + y_title_width + y_label_width + 6;
-            float right = rest.Right - 14;
+            float right = rest.Right - Math.Max(14, sample_width / 2 + 2);
             if (right - left < 10) return;
 
-            string sample = x_is_date ? (axis_x.LabelStyle.Format == "" ? "00:00:00" : DateTime.Today.ToString(axis_x.LabelStyle.Format)) : format_value(double.IsNaN(x_max) ? 1 : x_max, new axis_scale { format = axis_x.LabelStyle.Format });
-            axis_scale scale_x = make_scale(axis_x, x_min, x_max, x_is_date, right - left, g.MeasureString(sample, font).Width + 14);
+            axis_scale scale_x = make_scale(axis_x, x_min, x_max, x_is_date, right - left, sample_width + 14);
             List<double> ticks_x = ticks(scale_x, scale_x.interval);
             RectangleF plot = RectangleF.FromLTRB(left, top, right, bottom);
             Func<double, float> to_x = v => (float)(left + (v - scale_x.min) / (scale_x.max - scale_x.min) * (right - left));
@@ -446,8 +468,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 double raw = (max - min) / labels;
                 scale.interval = is_date ? nice_time_interval(raw) : nice_interval(raw);
             }
-            if (auto_min) min = Math.Floor(min / scale.interval + 1e-9) * scale.interval;
-            if (auto_max) max = Math.Ceiling(max / scale.interval - 1e-9) * scale.interval;
+            if (auto_min) min = Math.Floor(min / scale.interval + 1e-6) * scale.interval;
+            if (auto_max) max = Math.Ceiling(max / scale.interval - 1e-6) * scale.interval;
             if (max <= min) max = min + scale.interval;
             scale.min = min;
             scale.max = max;
@@ -487,12 +509,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             List<double> values = new List<double>();
             if (interval <= 0) return values;
-            double first = Math.Ceiling(scale.min / interval - 1e-9) * interval;
+            double first = Math.Ceiling(scale.min / interval - 1e-6);
             for (int i = 0; i < 1000; i++)
             {
-                double v = first + i * interval;
-                if (v > scale.max + interval * 1e-9) break;
-                if (Math.Abs(v) < interval * 1e-9) v = 0;
+                double v = (first + i) * interval;
+                if (v > scale.max + interval * 1e-6) break;
                 values.Add(v);
             }
             return values;
