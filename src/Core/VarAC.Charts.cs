@@ -77,54 +77,30 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Opens the SNR chart (Form21) near the mouse, on its own STA thread. graph_type is
-        /// "REALTIME" (the running link) or "HISTORICAL" (the QSO loaded by load_snr_data_by_qso_guid,
-        /// with its frequency as shown in the log, the partner's callsign and the QSO time). One SNR
-        /// chart is open at a time: an open REALTIME chart asked for again is brought to the front,
-        /// otherwise the open chart is closed and the asked one opens.
+        /// Opens the SNR chart (Form21) at the centre of the main screen, on its own STA thread.
+        /// graph_type is "REALTIME" (the running link) or "HISTORICAL" (the QSO loaded by
+        /// load_snr_data_by_qso_guid, with its frequency as shown in the log, the partner's callsign
+        /// and the QSO time). One SNR chart is open at a time: an open REALTIME chart asked for again
+        /// is brought to the front, otherwise the open chart is closed and the asked one opens.
         /// </summary>
         public static void open_snr_chart_form(string graph_type, string frequency, string with_callsign, string qso_time)
         {
-            if (snr_chart_is_open)
+            Form open_chart = find_open_form("Form21");
+            if (open_chart != null)
             {
-                List<Form> open_charts = new List<Form>();
-                try { open_charts = Application.OpenForms.OfType<Form21>().Cast<Form>().ToList(); }
-                catch (Exception) { }
-                if (graph_type == "REALTIME" && open_charts.OfType<Form21>().Any(f => f.graph_type == "REALTIME"))
+                if (graph_type == "REALTIME" && ((Form21)open_chart).graph_type == "REALTIME")
                 {
-                    foreach (Form f in open_charts) { focus_form(f); }
+                    focus_form(open_chart);
                     return;
                 }
-                foreach (Form f in open_charts)
-                {
-                    try { f.Invoke((Action)f.Close); }
-                    catch (Exception ex) { write_log("Error: unable to close the open SNR chart: " + ex.Message); }
-                }
+                try { open_chart.Invoke((Action)open_chart.Close); }
+                catch (Exception ex) { write_log("Error: unable to close the open SNR chart: " + ex.Message); }
             }
 
-            long frequency_value = 0;
-            try { frequency_value = convert_freq_string_to_long(frequency); }
-            catch (Exception ex) { write_log("Error: SNR chart frequency \"" + frequency + "\" not understood: " + ex.Message); }
-            Point mouse = Cursor.Position;
-            int x = Math.Max(0, mouse.X - 250);
-            int y = Math.Max(0, mouse.Y - 170);
-
+            long frequency_value = convert_freq_string_to_long(frequency);
+            Point center = main_screen_center();
             snr_chart_is_open = true;
-            snr_chart_form_thread = new Thread(() =>
-            {
-                try
-                {
-                    Form21 form = new Form21(x, y, graph_type, frequency_value, with_callsign, qso_time);
-                    Application.Run(form);
-                }
-                catch (Exception ex)
-                {
-                    snr_chart_is_open = false;
-                    write_log("Error: SNR chart window: " + ex.Message + Environment.NewLine + ex.StackTrace);
-                }
-            });
-            snr_chart_form_thread.SetApartmentState(ApartmentState.STA);
-            snr_chart_form_thread.Start();
+            snr_chart_form_thread = open_window("Form21", () => new Form21(center.X - 250, center.Y - 170, graph_type, frequency_value, with_callsign, qso_time));
         }
 
         /// <summary>
@@ -133,32 +109,8 @@ namespace VarAC
         /// </summary>
         public static void open_path_analyze(string callsign, string band, int x, int y)
         {
-            if (path_analyzer_is_open)
-            {
-                try
-                {
-                    foreach (Form f in Application.OpenForms.OfType<Form48>().ToList()) { focus_form(f); }
-                }
-                catch (Exception) { }
-                return;
-            }
-
             path_analyzer_is_open = true;
-            Thread path_analyzer_form_thread = new Thread(() =>
-            {
-                try
-                {
-                    Form48 form = new Form48(Math.Max(0, x - 440), Math.Max(0, y - 250), callsign, band);
-                    Application.Run(form);
-                }
-                catch (Exception ex)
-                {
-                    path_analyzer_is_open = false;
-                    write_log("Error: path analyzer window: " + ex.Message + Environment.NewLine + ex.StackTrace);
-                }
-            });
-            path_analyzer_form_thread.SetApartmentState(ApartmentState.STA);
-            path_analyzer_form_thread.Start();
+            open_window("Form48", () => new Form48(Math.Max(0, x - 440), Math.Max(0, y - 250), callsign, band));
         }
 
         /// <summary>
