@@ -37,6 +37,7 @@ namespace VarAC
                 if (c is Button b)
                 {
                     b.FlatStyle = VarAC.button_style;
+                    fit_text(b);
                     if (b == default_button && b.Enabled)
                     {
                         b.BackColor = VarAC.color_button_set1_background;
@@ -71,6 +72,19 @@ namespace VarAC
             if (l == null) return c;
             if (System.Math.Abs(c.GetBrightness() - l.back.GetBrightness()) < 0.25f) return l.fore;
             return c;
+        }
+
+        static readonly bool on_mono = System.Type.GetType("Mono.Runtime") != null;
+
+        // Mono draws no text at all on a button too low for its font's line, so the font is
+        // made smaller until the line fits.
+        static void fit_text(Button b)
+        {
+            if (!on_mono) return;
+            while (b.Font.Height > b.Height - 8 && b.Font.Size > 6f)
+            {
+                b.Font = new Font(b.Font.FontFamily, b.Font.Size - 0.5f, b.Font.Style);
+            }
         }
 
         static IEnumerable<Control> all_controls(Control parent)
