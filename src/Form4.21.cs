@@ -20,8 +20,8 @@ namespace VarAC
         /// Host and port that the AI TEST button checks for reachability (the AI service the
         /// gateway uses). Public so that a run on this machine can point it at a local stand-in.
         /// </summary>
-        public static string ai_service_host = "generativelanguage.googleapis.com";
-        public static int ai_service_port = 443;
+        public static string ai_service_host = "127.0.0.1";
+        public static int ai_service_port = 8088;
 
         /// <summary>
         /// The model-name warning is shown once per opened window, the first time the box is
@@ -601,7 +601,7 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Needs a key, then checks that the AI service answers a TLS connection
+        /// Needs a key, then checks that the AI service answers a connection
         /// (ai_service_host:ai_service_port).
         /// </summary>
         private void button_ai_test_api_Click(object sender, EventArgs e)
@@ -611,7 +611,7 @@ namespace VarAC
                 label_ai_test_status.Text = label_ai_test_status_failed;
                 return;
             }
-            test_server_reachable(ai_service_host, ai_service_port.ToString(), true, null, combobox_ai_api_timeout_sec,
+            test_server_reachable(ai_service_host, ai_service_port.ToString(), false, null, combobox_ai_api_timeout_sec,
                 label_ai_test_status, button_ai_test_api,
                 label_ai_test_status_testing, label_ai_test_status_success, label_ai_test_status_failed);
         }

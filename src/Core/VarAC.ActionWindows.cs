@@ -16,6 +16,9 @@ namespace VarAC
                     relay_form_is_open = true;
                     open_window("Form20", () => new Form20(x - 350, y - 200));
                     return true;
+                case "Settings":
+                    open_settings(x, y, parts.Length > 3 ? parts[3] : "");
+                    return true;
                 case "Panel":
                     pactor_modem_panel_form_is_open = true;
                     open_window("Form57", () => new Form57(x - 400, y - 150));

@@ -70,8 +70,8 @@ namespace VarAC
         public static byte[] encode_ax25_message(string p0, string p1, string p2, string p3) { return default; }
         public static byte[] pactor_fft_bins = new byte[0];
         public static double path_finder_wait_time_seconds;
-        public static int api_default_lan_port;
-        public static int api_default_port;
+        public static int api_default_lan_port = 8766;
+        public static int api_default_port = 8765;
         public static int file_incoming_file_size_limit;
         public static int his_sn_first;
         public static int incoming_message_length;

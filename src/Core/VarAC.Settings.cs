@@ -172,6 +172,27 @@ namespace VarAC
             ini.Write("LinuxCompatibleMode", "ON", "OTHER");
             ini.Write("DBBusyTimeoutSeconds", "30", "OTHER");
             ini.Write("BackupRetention", "10", "DATA_RETENTIONS");
+            ini.Write("BackupDirectory", varac_run_dir + "backup", "DATA_RETENTIONS");
+            ini.Write("FrequencyOffsetHZ", "0", "RIG_CONTROL");
+            ini.Write("FlrigHost", "127.0.0.1", "RIG_FLRIG_CONFIG");
+            ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
+            ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
+            ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
+            ini.Write("PstRotatorPort", "12000", "ROTATOR");
+            ini.Write("DefaultAzimuth", "0", "ROTATOR");
+            ini.Write("LoggerApp", "NONE", "QSO_LOGGING");
+            ini.Write("LoggerAppSecondary", "NONE", "QSO_LOGGING");
+            ini.Write("IncomingFilesSizeLimit", "100", "FILE_TRANSFER");
+            ini.Write("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
+            ini.Write("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
+            ini.Write("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
+            ini.Write("QSLCardDefaultSaveDir", varac_run_dir + "qsl", "QSL_CARD");
+            ini.Write("BBSDirectory", varac_run_dir + "bbs", "BBS");
+            foreach (string dir in new[] { "backup", "incoming", "outgoing", "attachments", "qsl", "bbs" })
+            {
+                System.IO.Directory.CreateDirectory(varac_run_dir + dir);
+            }
             write_log("Profile created: " + ini_path);
         }
 
@@ -243,6 +264,7 @@ namespace VarAC
             emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
 
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
+            if (main_modem_type == "") main_modem_type = "VARA";
             beacon_start_upon_startup = on("StartBeaconUponStartup", "BEACON", false);
             file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 100);
             file_outgoing_dir = read("OutgoingFilesDir", "FILE_TRANSFER", varac_run_dir + "outgoing");
