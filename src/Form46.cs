@@ -689,6 +689,32 @@ namespace VarAC
                     "CREATE INDEX IF NOT EXISTS notification_creation_time_idx on notification (creation_time)"
                 }
             });
+
+            // HamPlay games kept to be resumed (chess, battleship): the moves so far, comma separated.
+            desiredSchema.Tables.Add(new DesiredTable
+            {
+                Name = "hamplay_game",
+                Columns = new List<DesiredColumn>
+                {
+                    new DesiredColumn { Name = "id",                         Type = "INTEGER PRIMARY KEY AUTOINCREMENT" },
+                    new DesiredColumn { Name = "guid",                       Type = "TEXT NOT NULL" },
+                    new DesiredColumn { Name = "game_number",                Type = "INTEGER NOT NULL" },
+                    new DesiredColumn { Name = "callsign",                   Type = "TEXT NOT NULL" },
+                    new DesiredColumn { Name = "my_player_number",           Type = "INTEGER NOT NULL DEFAULT 1" },
+                    new DesiredColumn { Name = "moves",                      Type = "TEXT NOT NULL DEFAULT ''" },
+                    new DesiredColumn { Name = "finished",                   Type = "BOOLEAN NOT NULL DEFAULT FALSE" },
+                    new DesiredColumn { Name = "creation_time",              Type = "DATETIME NOT NULL" },
+                    new DesiredColumn { Name = "update_time",                Type = "DATETIME NOT NULL" },
+                    new DesiredColumn { Name = "is_deleted",                 Type = "BOOLEAN NOT NULL DEFAULT FALSE" }
+                },
+                ForeignKeys = new List<string>
+                {
+                },
+                Indexes = new List<string>
+                {
+                    "CREATE INDEX IF NOT EXISTS hamplay_game_game_number_callsign_idx on hamplay_game (game_number, callsign)"
+                }
+            });
         }
 
         /// <summary>

@@ -16,6 +16,9 @@ namespace VarAC
                     relay_form_is_open = true;
                     open_window("Form20", () => new Form20(x - 350, y - 200));
                     return true;
+                case "LinkLogList":
+                    open_window("QSOLogList", () => make_qso_log_list(x, y));
+                    return true;
                 case "Panel":
                     pactor_modem_panel_form_is_open = true;
                     open_window("Form57", () => new Form57(x - 400, y - 150));

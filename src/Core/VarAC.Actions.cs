@@ -43,8 +43,7 @@ namespace VarAC
                         mute_all_sounds = !mute_all_sounds;
                         return;
                     case "LogClear":
-                        map_log_clear(map_app_log);
-                        map_log_clear(map_modem_log);
+                        qso_log_clear();
                         return;
                     case "AutoLog":
                         qso_log_auto = arg == "ON";

@@ -7,11 +7,9 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public static System.Collections.Generic.List<string> hamplay_moves_from_string(string p0) { return default; }
         public static System.Threading.Thread hamplay_active_game_form_thread;
         public static System.Threading.Thread hamplay_receive_move_thread;
         public static bool hamplay_active_game_is_open;
-        public static bool hamplay_db_load_game(int p0, string p1, out int p2, out string p3, out bool p4) { p2 = default; p3 = default; p4 = default; return default; }
         public static bool hamplay_game_active;
         public static bool hamplay_receive_move_thread_stop_signal;
         public static bool hamplay_resuming;
@@ -23,7 +21,6 @@ namespace VarAC
         public static int hamplay_game_number_tic_tac_toe_3X3;
         public static int hamplay_my_player_number;
         public static int hamplay_player_number_move;
-        public static string hamplay_game_pgn = "";
         public static string hamplay_received_move = "";
         public static string tag_hamplay_abort_game = "<HAMPLAY_ABORT_GAME>";
         public static string tag_hamplay_accept_invitation = "<HAMPLAY_ACCEPT_INVITATION>";
@@ -31,8 +28,6 @@ namespace VarAC
         public static string tag_hamplay_move = "<HAMPLAY_MOVE>";
         public static string tag_hamplay_rematch = "<HAMPLAY_REMATCH>";
         public static void button_play_set_enabled_status(bool p0) {  }
-        public static void hamplay_db_new_game(int p0, string p1, int p2) {  }
-        public static void hamplay_db_update_moves(int p0, string p1, string p2, bool p3) {  }
         public static void hamplay_end_game() {  }
     }
 }

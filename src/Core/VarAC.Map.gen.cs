@@ -7,7 +7,6 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public bool map_log_link() { return default; }
         public static System.Collections.Generic.Dictionary<string, string> map_setting_tooltips = new System.Collections.Generic.Dictionary<string, string>();
         public static System.DateTime map_log_waiting_time;
         public static System.DateTime map_ping_result_time;
@@ -23,7 +22,6 @@ namespace VarAC
         public static string frequency_scanner_icon = "";
         public static string map_closing_text = "";
         public static string map_ping_result = "";
-        public static void map_qsl_card() {  }
         public void open_callsign_diploma(string callsign, string stars, int center_x, int center_y) {  }
     }
 }

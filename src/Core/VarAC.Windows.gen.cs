@@ -8,7 +8,6 @@ namespace VarAC
     public partial class VarAC
     {
         public class ComboboxItem { public string Text; public string Value; }
-        public static System.Threading.Thread callsign_history_form_thread;
         public static System.Threading.Thread dxcluster_form_thread;
         public static System.Threading.Thread read_vmail_thread;
         public static System.Threading.Thread send_vmail_thread;

@@ -67,6 +67,7 @@ namespace VarAC
         // A window that changed the settings sets load_configs; they are read again here.
         void settings_timer_Tick(object sender, EventArgs e)
         {
+            qso_log_take_set_fields();
             if (!load_configs) return;
             load_settings();
             load_localization();
