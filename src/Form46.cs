@@ -721,7 +721,7 @@ namespace VarAC
         /// Creates the tables, columns and indexes of the desired schema that the open database
         /// lacks; the program runs it at start, so a new database gets the whole schema.
         /// </summary>
-        internal static void apply_schema(SQLiteConnection connection)
+        public static void apply_schema(SQLiteConnection connection)
         {
             using (Form46 fixer = new Form46(start_screen_position_x, start_screen_position_y))
             {

@@ -23,7 +23,11 @@ namespace VarAC
         public class map_held_vmail { public int count; public bool urgent; }
         public class cluster_view_instance { public bool email_gateway; public int frequency; public string gps_nmea; public int id; public string name; public bool sender_node; }
         public class cluster_view_message { public int status_id; public DateTime time; }
-        public enum remote_station_state { RX = 0, TX = 1 }
+        /// <summary>
+        /// A frame line of the beacon log as read_last_heard_from_db gives it (Item2): TX is a
+        /// beacon the station sent (cqframe type 2).
+        /// </summary>
+        public enum remote_station_state { RX = 0, TX = 2 }
 
         /// <summary>
         /// The notice the console shows next: its type ("INFO"/"WARNING"), text and time.

@@ -1,0 +1,60 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using Xunit;
+
+namespace VarAC.Tests
+{
+    public class QsoLogTests
+    {
+        [Fact]
+        public void logging_a_link_writes_an_adif_record_and_the_qso_row()
+        {
+            string dir = TestRun.start();
+            VarAC.mycallsign = "N0CALL";
+            VarAC.myfullcallsign = "N0CALL";
+            string guid = HistoryTests.qso("DL1AAA", "20m", 1);
+            VarAC.current_qso_guid = guid;
+            VarAC core = new VarAC();
+            core.map_set_log_field("Callsign", "DL1AAA");
+            core.map_set_log_field("Name", "Hans");
+            core.map_set_log_field("Locator", "JN58TD");
+            core.map_set_log_field("RstSent", "-05");
+            core.map_set_log_field("RstRcvd", "+03");
+            core.map_set_log_field("Start", "2024-03-01 10:15:00");
+            Assert.True(core.map_log_link());
+            Assert.True(VarAC.qso_log_performed_to_adif_and_loggers);
+
+            string adif = File.ReadAllText(Path.Combine(dir, VarAC.software_name + "_qso_log.adi"));
+            Assert.Contains("<EOH>", adif);
+            Assert.Contains("<CALL:6>DL1AAA", adif);
+            Assert.Contains("<QSO_DATE:8>20240301", adif);
+            Assert.Contains("<TIME_ON:6>101500", adif);
+            Assert.Contains("<BAND:3>20m", adif);
+            Assert.Contains("<FREQ:9>14.105000", adif);
+            Assert.Contains("<RST_SENT:3>-05", adif);
+            Assert.Contains("<NAME:4>Hans", adif);
+            Assert.Contains("<STATION_CALLSIGN:6>N0CALL", adif);
+            Assert.EndsWith("<EOR>" + Environment.NewLine, adif);
+
+            using (SQLiteConnection conn = VarAC.db_connect())
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT name || '|' || snr_received FROM qso WHERE guid = @g", conn))
+            {
+                cmd.Parameters.AddWithValue("@g", guid);
+                Assert.Equal("Hans|3", Convert.ToString(cmd.ExecuteScalar()));
+            }
+            VarAC.current_qso_guid = "";
+        }
+
+        [Fact]
+        public void a_link_without_a_valid_callsign_is_not_logged()
+        {
+            TestRun.start();
+            VarAC core = new VarAC();
+            core.map_set_log_field("Callsign", "");
+            Assert.False(core.map_log_link());
+            core.map_set_log_field("Callsign", "NOT A CALL");
+            Assert.False(core.map_log_link());
+        }
+    }
+}
