@@ -400,7 +400,7 @@ namespace VarAC
                 // Scales the 14 px row height from 96 dpi, e.g. at 144 dpi 14 × 1.5 = 21 px. On
                 // failure the designer heights stay.
                 float dpiX = g.DpiX / 96;
-                float dpiY = g.DpiY / 96;
+                float dpiY = Math.Max(g.DpiY / 96, (this.dg_ch_adif_history.Font.Height + 5) / 14f); // Mono draws no text in a row lower than its font
                 this.dg_ch_last_heard_beacons.RowTemplate.Height = Convert.ToInt32(14f * dpiY);
                 this.dg_ch_last_heard_cq.RowTemplate.Height = Convert.ToInt32(14f * dpiY);
                 this.dg_ch_adif_history.RowTemplate.Height = Convert.ToInt32(14f * dpiY);
@@ -416,6 +416,7 @@ namespace VarAC
             dg_ch_adif_history.AddContextCHMenuDg();
             dg_broadcasts.AddContextCHMenuDg();
             dg_ch_data_stream_log.AddContextCHMenuDg();
+            IntPtr chat_grid_window = dg_ch_data_stream_log.Handle; // Mono: the hidden grid gets its window on this thread, not on the chat loader's
 
 
             // first_load is true only during this initial fill.
@@ -657,7 +658,7 @@ namespace VarAC
             if (this.dg_ch_data_stream_log.InvokeRequired)
             {
                 var d = new set_dg_ch_data_stream_log_visible_callback(set_dg_ch_data_stream_log_visible);
-                this.Invoke(d, new object[] { });
+                this.dg_ch_data_stream_log.Invoke(d, new object[] { }); // the grid: under Mono the form answers InvokeRequired false until it is shown
             }
             else
             {
@@ -687,7 +688,7 @@ namespace VarAC
             if (this.dg_ch_data_stream_log.InvokeRequired)
             {
                 var d = new write_dg_ch_data_stream_log_callback(write_dg_ch_data_stream_log);
-                this.Invoke(d, new object[] { guid, msg, msg_type, with_timestamp, insertion_type, callsign, time, history_load_skip_db_write, qso_guid, chat_id, reply_on_chat_id, file_path, show_full_date_time, reaction_id});
+                this.dg_ch_data_stream_log.Invoke(d, new object[] { guid, msg, msg_type, with_timestamp, insertion_type, callsign, time, history_load_skip_db_write, qso_guid, chat_id, reply_on_chat_id, file_path, show_full_date_time, reaction_id});
             }
             else
             {

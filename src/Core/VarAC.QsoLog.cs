@@ -265,7 +265,7 @@ namespace VarAC
                 StringBuilder text = new StringBuilder();
                 if (!File.Exists(path) || new FileInfo(path).Length == 0)
                 {
-                    string version = Application.ProductVersion;
+                    string version = Application.ProductVersion.Split('+')[0];
                     text.Append(software_name + " QSO log" + Environment.NewLine);
                     text.Append("<ADIF_VER:5>3.1.4 <PROGRAMID:" + software_name.Length + ">" + software_name + " <PROGRAMVERSION:" + version.Length + ">" + version + Environment.NewLine);
                     text.Append("<EOH>" + Environment.NewLine);
@@ -362,6 +362,7 @@ namespace VarAC
             {
                 dg.Columns.Add(columns[i, 0], text("table_column_" + columns[i, 0], columns[i, 1]));
             }
+            dg.Columns["qso_time"].FillWeight = 160;
             try
             {
                 using (SQLiteConnection conn = db_connect())
