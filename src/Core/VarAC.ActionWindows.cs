@@ -19,6 +19,9 @@ namespace VarAC
                 case "Settings":
                     open_settings(x, y, parts.Length > 3 ? parts[3] : "");
                     return true;
+                case "LinkLogList":
+                    open_window("QSOLogList", () => make_qso_log_list(x, y));
+                    return true;
                 case "Panel":
                     pactor_modem_panel_form_is_open = true;
                     open_window("Form57", () => new Form57(x - 400, y - 150));
