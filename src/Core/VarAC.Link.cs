@@ -662,7 +662,7 @@ namespace VarAC
             }
             link_core.his_sn_last = sn;
             if (his_sn_first == 9999) his_sn_first = sn;
-            qso_snr_insert("SENT", sn);
+            qso_snr_insert(snr_direction_his, sn);
         }
 
         /// <summary>
@@ -674,7 +674,7 @@ namespace VarAC
             lock (my_sn_arr) my_sn_arr.Add(Tuple.Create(DateTime.UtcNow, sn));
             link_core.my_sn_last = sn;
             if (my_sn_first == 9999) my_sn_first = sn;
-            qso_snr_insert("RECEIVED", sn);
+            qso_snr_insert(snr_direction_my, sn);
         }
 
         // Sends this station's SNR report (how it hears the other one). "forced" sends it even

@@ -97,8 +97,8 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Stores one SNR reading of the current QSO: direction "SENT" is how this station hears
-        /// the other one (the report it sends), "RECEIVED" how the other one hears this station.
+        /// Stores one SNR reading of the current QSO: direction snr_direction_his is how this
+        /// station hears the other one, snr_direction_my how the other one hears this station.
         /// </summary>
         static void qso_snr_insert(string direction, int snr)
         {

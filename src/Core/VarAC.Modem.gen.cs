@@ -21,8 +21,8 @@ namespace VarAC
         public static bool pactor_modem_panel_form_is_open;
         public static bool pactor_waterfall_paused;
         public static byte[] pactor_fft_bins = new byte[0];
-        public static int api_default_lan_port;
-        public static int api_default_port;
+        public static int api_default_lan_port = 8766;
+        public static int api_default_port = 8765;
         public static int pactor_fft_sequence;
         public static int pactor_level_currently_selected;
         public static int pactor_level_last;
