@@ -183,7 +183,7 @@ namespace VarAC
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
             ini.Write("LoggerApp", "NONE", "QSO_LOGGING");
             ini.Write("LoggerAppSecondary", "NONE", "QSO_LOGGING");
-            ini.Write("IncomingFilesSizeLimit", "100", "FILE_TRANSFER");
+            ini.Write("IncomingFilesSizeLimit", "50000", "FILE_TRANSFER");
             ini.Write("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
             ini.Write("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
             ini.Write("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
@@ -266,7 +266,7 @@ namespace VarAC
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
             if (main_modem_type == "") main_modem_type = "VARA";
             beacon_start_upon_startup = on("StartBeaconUponStartup", "BEACON", false);
-            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 100);
+            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 50000);
             file_outgoing_dir = read("OutgoingFilesDir", "FILE_TRANSFER", varac_run_dir + "outgoing");
             enable_vmail_attachment = read("AttachmentsDirectory", "VMAIL", "") != "";
             rig_freq_control_type = read("RigFreqControlType", "RIG_CONTROL", "NONE");
