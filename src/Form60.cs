@@ -18,9 +18,12 @@ namespace VarAC
         Timer refresh_timer;
 
         string direction = "ltr";
+        /// <summary>
+        /// Instances not seen for longer than this many days are not listed.
+        /// </summary>
+        int instance_list_days = 30;
         string text_online = "Online";
         string text_offline = "Offline";
-        string text_busy = "Busy";
         string text_this_one = "(this one)";
         string text_messages = "Relayed messages in the last 24 hours: {{count}}, failed: {{failed}}";
         string text_cluster_off = "The cluster is off: this instance does not share its database (Settings, Cluster tab).";
@@ -115,7 +118,6 @@ namespace VarAC
             button_close.Text = text("button_close", button_close.Text);
             text_online = text("online", text_online);
             text_offline = text("offline", text_offline);
-            text_busy = text("busy", text_busy);
             text_this_one = text("this_one", text_this_one);
             text_messages = text("messages", text_messages);
             text_cluster_off = text("cluster_off", text_cluster_off);
@@ -143,7 +145,7 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Reads the instances and the relayed-message counts from the database into the view;
+        /// Reads the instances (the core's map_get_instances) and the relayed-message counts into the view;
         /// an instance counts as online while its keepalive is within the cluster's grace.
         /// </summary>
         void load_instances()
@@ -154,29 +156,19 @@ namespace VarAC
                 int selected = dg_instances.CurrentRow != null ? dg_instances.CurrentRow.Index : -1;
                 dg_instances.Rows.Clear();
                 int count = 0, failed = 0;
+                foreach (VarAC.map_instance m in VarAC.map_get_instances(instance_list_days))
+                {
+                    string name = m.name ?? "";
+                    if (m.id == VarAC.varac_cluster_instance_number) name = (name + " " + text_this_one).Trim();
+                    bool seen = m.last_seen > DateTime.MinValue;
+                    bool online = m.id == VarAC.varac_cluster_instance_number || (seen && (DateTime.UtcNow - m.last_seen).TotalSeconds <= grace);
+                    int row = dg_instances.Rows.Add(m.id, name, online ? text_online : text_offline, m.mode ?? "",
+                        m.frequency > 0 ? VarAC.convert_freq_long_to_string(m.frequency) : "",
+                        seen ? m.last_seen.ToString(VarAC.datetime_format) : "");
+                    dg_instances.Rows[row].Cells["instance_status"].Style.ForeColor = online ? Color.LimeGreen : Color.Gray;
+                }
                 using (SQLiteConnection conn = VarAC.db_connect())
                 {
-                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT id, name, busy, last_keepalive_time, frequency, mode FROM instance WHERE is_deleted = 0 OR is_deleted IS NULL ORDER BY id", conn))
-                    using (SQLiteDataReader rdr = cmd.ExecuteReader())
-                    {
-                        while (rdr.Read())
-                        {
-                            int id = Convert.ToInt32(rdr["id"]);
-                            string name = rdr["name"] == DBNull.Value ? "" : rdr["name"].ToString();
-                            if (id == VarAC.varac_cluster_instance_number) name = (name + " " + text_this_one).Trim();
-                            bool busy = rdr["busy"] != DBNull.Value && Convert.ToBoolean(rdr["busy"]);
-                            DateTime? last_seen = null;
-                            if (rdr["last_keepalive_time"] != DBNull.Value) last_seen = Convert.ToDateTime(rdr["last_keepalive_time"]);
-                            bool online = id == VarAC.varac_cluster_instance_number
-                                || (last_seen.HasValue && (DateTime.UtcNow - last_seen.Value).TotalSeconds <= grace);
-                            string status = online ? (busy ? text_busy : text_online) : text_offline;
-                            long frequency = rdr["frequency"] == DBNull.Value ? 0 : Convert.ToInt64(rdr["frequency"]);
-                            int row = dg_instances.Rows.Add(id, name, status, rdr["mode"] == DBNull.Value ? "" : rdr["mode"].ToString(),
-                                frequency > 0 ? VarAC.convert_freq_long_to_string(frequency) : "",
-                                last_seen.HasValue ? last_seen.Value.ToString(VarAC.datetime_format) : "");
-                            dg_instances.Rows[row].Cells["instance_status"].Style.ForeColor = online ? Color.LimeGreen : Color.Gray;
-                        }
-                    }
                     using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*), SUM(CASE WHEN message_status_id = 5 THEN 1 ELSE 0 END) FROM cluster_interconnect WHERE creation_time >= @since", conn))
                     {
                         cmd.Parameters.AddWithValue("@since", DateTime.UtcNow.AddDays(-1));

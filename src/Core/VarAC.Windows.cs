@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -6,6 +9,143 @@ namespace VarAC
 {
     public partial class VarAC
     {
+        public static bool inquire_is_open;
+        public static bool image_gallery_form_is_open;
+        public static bool gestures_form_is_open;
+
+        /// <summary>
+        /// The open window with this Name, or null.
+        /// </summary>
+        public static Form find_open_form(string name)
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && !f.IsDisposed);
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Opens a window on its own STA thread, as the program's windows are opened; when a window
+        /// with that Name is already open it is brought to the front instead.
+        /// </summary>
+        public static Thread open_window(string name, Func<Form> make)
+        {
+            Form open = find_open_form(name);
+            if (open != null)
+            {
+                focus_form(open);
+                return null;
+            }
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Form form = make();
+                    if (form != null) Application.Run(form);
+                }
+                catch (Exception ex)
+                {
+                    write_log("ERROR opening window " + name + ": " + ex.Message + Environment.NewLine + ex.StackTrace);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>
+        /// Opens the inquire window (ask the linked station for information).
+        /// </summary>
+        public static void open_inquire(string inquire_type, int center_x, int center_y)
+        {
+            inquire_is_open = true;
+            open_window("Form38", () => new Form38(center_x, center_y, inquire_type));
+        }
+
+        /// <summary>
+        /// Opens the BBS file list of the linked station.
+        /// </summary>
+        public static void open_bbs_file_list(int center_x, int center_y)
+        {
+            bbs_file_list_is_open = true;
+            open_window("Form50", () => new Form50(center_x, center_y));
+        }
+
+        /// <summary>
+        /// Shows a picture in the image viewer; without a position it opens at the console's
+        /// centre.
+        /// </summary>
+        public static void show_image(string path, int x = int.MinValue, int y = int.MinValue)
+        {
+            if (!File.Exists(path))
+            {
+                write_log("Image not found: " + path);
+                return;
+            }
+            if (x == int.MinValue || y == int.MinValue)
+            {
+                System.Drawing.Point center = main_screen_center();
+                x = center.X;
+                y = center.Y;
+            }
+            open_window("Form32_" + path, () =>
+            {
+                Form32 viewer = new Form32(x, y, path);
+                viewer.Name = "Form32_" + path;
+                return viewer;
+            });
+        }
+
+        /// <summary>
+        /// Opens a web link or a folder with the desktop's opener.
+        /// </summary>
+        public static void open_link(string link)
+        {
+            try
+            {
+                if (Type.GetType("Mono.Runtime") != null && Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + link + "\"");
+                }
+                else
+                {
+                    Process.Start(link);
+                }
+            }
+            catch (Exception ex)
+            {
+                write_log("ERROR opening " + link + ": " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Opens the settings window (Form4) on the profile's settings file, on its own STA thread
+        /// like the other windows, centred on x,y and showing the named tab (a tab page's Name such
+        /// as "tab_gps"; empty keeps the first). An open settings window is brought to the front
+        /// instead. Groups whose feature is off are greyed out. Closing the window sets
+        /// load_configs.
+        /// </summary>
+        public static void open_settings(int x, int y, string tab = "")
+        {
+            open_window("Form4", () =>
+            {
+                Form4 settings = new Form4(varac_ini_file);
+                settings.StartPosition = FormStartPosition.Manual;
+                settings.Location = new System.Drawing.Point(Math.Max(0, x - settings.Width / 2), Math.Max(0, y - settings.Height / 2));
+                if (!feature_path_finder) settings.feature_deactivate_settings_path_finder();
+                if (!feature_call_out) settings.feature_deactivate_settings_call_out();
+                if (!feature_vmail) settings.feature_deactivate_settings_vmail();
+                if (!feature_send_file) settings.feature_deactivate_settings_send_file();
+                settings.select_tab(tab);
+                return settings;
+            });
+        }
+
         /// <summary>
         /// An entry of a drop-down list: the text shown and the value it stands for.
         /// </summary>
@@ -21,34 +161,23 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Opens the broadcast window (Form23) on its own thread, addressed to to ("" for all
-        /// stations) via the digipeaters via, centred on x, y (the main screen's centre when
-        /// they are not given).
+        /// Opens the broadcast window (Form23) addressed to to ("" for all stations) via the
+        /// digipeaters via, centred on x, y (the main screen's centre when they are not given).
         /// </summary>
         public static void open_broadcast(string to, string via, int x = default, int y = default)
         {
-            try
+            if (x == 0 && y == 0)
             {
-                if (x == 0 && y == 0)
-                {
-                    System.Drawing.Point center = main_screen_center();
-                    x = center.X;
-                    y = center.Y;
-                }
-                Thread broadcast_thread = new Thread(() =>
-                {
-                    Form23 broadcast = new Form23(to, via, x - 240, y - 130);
-                    broadcast.TopMost = true;
-                    Application.Run(broadcast);
-                });
-                broadcast_thread.SetApartmentState(ApartmentState.STA);
-                broadcast_thread.Name = "Broadcast Form";
-                broadcast_thread.Start();
+                System.Drawing.Point center = main_screen_center();
+                x = center.X;
+                y = center.Y;
             }
-            catch (Exception ex)
+            open_window("Form23", () =>
             {
-                write_log("Error: unable to open the broadcast window: " + ex.Message);
-            }
+                Form23 broadcast = new Form23(to, via, x - 240, y - 130);
+                broadcast.TopMost = true;
+                return broadcast;
+            });
         }
     }
 }
