@@ -45,18 +45,18 @@ namespace VarAC
         public static string myemail = "";
 
         // The look every window takes.
-        public static Color color_background = Color.FromArgb(32, 36, 44);
-        public static Color color_foreground = Color.FromArgb(230, 232, 236);
+        public static Color color_background = Color.FromArgb(240, 240, 240);
+        public static Color color_foreground = Color.Black;
         public static Color color_button_enabled_foreground = Color.White;
         public static Color color_button_set1_background = Color.FromArgb(40, 110, 190);
-        public static Color color_button_set2_background = Color.FromArgb(90, 96, 108);
-        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(70, 60, 30);
+        public static Color color_button_set2_background = Color.FromArgb(110, 116, 128);
+        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(255, 245, 200);
         public static FlatStyle button_style = FlatStyle.Flat;
-        public static bool dark_mode = true;
-        public static string data_stream_background_color = "Black";
-        public static string data_stream_my_font_color = "DeepSkyBlue";
-        public static string data_stream_his_font_color = "LightGreen";
-        public static string data_stream_info_color = "Gold";
+        public static bool dark_mode;
+        public static string data_stream_background_color = "White";
+        public static string data_stream_my_font_color = "Blue";
+        public static string data_stream_his_font_color = "DarkGreen";
+        public static string data_stream_info_color = "DarkOrange";
         public static string data_stream_separator_color = "Gray";
         public static float data_stream_font_size = 10f;
         public static float mailbox_font_size = 9f;
