@@ -27,7 +27,7 @@ namespace VarAC
 
         private void Form56_FormClosing(object sender, FormClosingEventArgs e)
         {
-            VarAC.callsign_diploma_is_open = false;
+            VarAC.modem_upgrade_notice_is_open = false;
         }
 
         private void Form56_Load(object sender, EventArgs e)

@@ -18,6 +18,7 @@ namespace VarAC
             try
             {
                 if (debug_mode) write_log("Console action: " + action);
+                if (action.StartsWith("Connect:") && ale_connect(action.Substring("Connect:".Length))) return;
                 if (map_action_link(action)) return;
                 string[] parts = action.Split('|');
                 string name = parts[0];
@@ -47,6 +48,9 @@ namespace VarAC
                         return;
                     case "AutoLog":
                         qso_log_auto = arg == "ON";
+                        return;
+                    case "Schedule":
+                        frequency_scheduler_toggle();
                         return;
                     case "PathFinder":
                         open_window("Form31", () => new Form31(x - 250, y - 150, ""));
@@ -83,6 +87,7 @@ namespace VarAC
             settings.items.Add(item("my_info_tool_strip_menu_item", menu_text("my_info", "My information")));
             settings.items.Add(item("canned_messages_tool_strip_menu_item", menu_text("canned_messages", "Canned messages")));
             settings.items.Add(item("profiles_tool_strip_menu_item", menu_text("profiles", "Profiles")));
+            settings.items.Add(item("frequency_scheduler_tool_strip_menu_item", menu_text("frequency_scheduler", "Frequency Scheduler / Scanner")));
             var tools = item("tools_tool_strip_menu_item", menu_text("tools", "Tools"));
             tools.items.Add(item("gestures_tool_strip_menu_item", menu_text("gestures", "Gestures catalog")));
             tools.items.Add(item("image_gallery_tool_strip_menu_item", menu_text("image_gallery", "Received files")));
@@ -114,6 +119,7 @@ namespace VarAC
                 case "my_info_tool_strip_menu_item": open_my_info(); return;
                 case "canned_messages_tool_strip_menu_item": open_window("Form7", () => new Form7(varac_ini_file)); return;
                 case "profiles_tool_strip_menu_item": map_action("Profiles|" + c.X + "|" + c.Y); return;
+                case "frequency_scheduler_tool_strip_menu_item": map_action("FrequencyScheduler|" + c.X + "|" + c.Y); return;
                 case "gestures_tool_strip_menu_item":
                     gestures_form_is_open = true;
                     open_window("Form6", () => new Form6());

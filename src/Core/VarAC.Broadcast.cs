@@ -212,7 +212,7 @@ namespace VarAC
         static bool air_is_free()
         {
             if (!freq_not_busy) freq_busy_last_time = DateTime.UtcNow;
-            return air_frame == null && !disable_ptt && freq_not_busy && !ptt_is_on && !trying_to_connect_station && !link_waiting_for_clear_frequency && modem_kiss_client != null;
+            return air_frame == null && !disable_ptt && !varac_cluster_instance_is_busy && freq_not_busy && !ptt_is_on && !trying_to_connect_station && !link_waiting_for_clear_frequency && modem_kiss_client != null;
         }
 
         // A frame went to the modem: the air is taken until the modem's PTT went on and off.
@@ -352,9 +352,9 @@ namespace VarAC
             {
                 data = "";
                 if (diploma_announce && diploma_code != "") data += "DIP:" + diploma_code.Substring(0, 1);
-                if (frequency_scheduler_scanner_status == "SCANNER" && frequency_scanner_icon != "") data += " " + frequency_scanner_icon;
+                if ((frequency_scheduler_scanner_status == "SCANNER" || frequency_scheduler_scanner_status == "ALE") && frequency_scanner_announce && frequency_scanner_icon != "") data += " " + frequency_scanner_icon;
             }
-            return tag + mylocator + "|" + (emcomm ? "1" : "0") + "|" + (email_gateway_enabled ? "1" : "0") + "|" + (ai_activated ? "1" : "0") + "|" + (bbs_enabled ? "1" : "0") + "|" + data.Trim() + ">";
+            return tag + mylocator + "|" + (emcomm ? "1" : "0") + "|" + (email_gateway_enabled ? "1" : "0") + "|" + (ai_activated ? "1" : "0") + "|" + (bbs_announced() ? "1" : "0") + "|" + data.Trim() + ">";
         }
 
         /// <summary>

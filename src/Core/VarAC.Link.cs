@@ -451,6 +451,7 @@ namespace VarAC
                 reason = link_text("notice_invalid_callsign", "\"{{callsign}}\" isn't a valid callsign.").Replace("{{callsign}}", callsign);
             else if (link_base_callsign(callsign) == link_base_callsign(mycallsign)) reason = link_text("notice_own_callsign", "That is your own callsign.");
             else if (disable_ptt) reason = link_text("notice_ptt_disabled", "The PTT is disabled, nothing can be transmitted.");
+            else if (varac_cluster_instance_is_busy) reason = link_text("notice_cluster_busy", "Another instance of the cluster ({{instance}}) is on the air.").Replace("{{instance}}", varac_cluster_busy_instances);
             if (reason == "") return true;
             write_log(header + ": " + reason);
             show_map_notice("WARNING", header, reason);

@@ -16,10 +16,7 @@ namespace VarAC
         public static int map_center_x;
         public static int map_center_y;
         public static string ai_gateway_icon = "";
-        public static string bbs_icon = "";
         public static string email_gateway_icon = "";
-        public static string frequency_scanner_icon = "";
         public static string map_closing_text = "";
-        public void open_callsign_diploma(string callsign, string stars, int center_x, int center_y) {  }
     }
 }

@@ -32,7 +32,6 @@ namespace VarAC
         public static int pskreporter_self_report_interval_seconds;
         public static int pskreporter_self_report_minimum_time_sec;
         public static int[] pactor_panel_leds = new int[0];
-        public static string bbs_download_file_name_from_other_form = "";
         public static string pactor_link_status = "";
         public static string pactor_message_terminator = "";
         public static string pactor_modem_panel_connect_data = "";

@@ -112,7 +112,7 @@ namespace VarAC
             Tuple.Create(tag_hamplay_abort_game, false), Tuple.Create(tag_hamplay_rematch, false),
             Tuple.Create(tag_call_id, true), Tuple.Create(tag_verbose_snr_invite, false), Tuple.Create(tag_verbose_snr_accept, false),
             Tuple.Create(tag_verbose_snr_reject, false), Tuple.Create(tag_qsy, true), Tuple.Create(tag_qsy_accept, true),
-            Tuple.Create(tag_qsy_reject, false),
+            Tuple.Create(tag_qsy_reject, false), Tuple.Create(tag_bbs_list, true), Tuple.Create(tag_bbs_list_rejected, false), Tuple.Create(tag_bbs_file_request, true),
         };
 
         /// <summary>

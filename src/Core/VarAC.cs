@@ -60,6 +60,10 @@ namespace VarAC
                 settings_timer.Start();
                 CreateHandle();
                 open_console();
+                frequency_scheduler_start_up();
+                bbs_start();
+                cluster_start();
+                show_tip_at_start();
             }
             base.SetVisibleCore(!dashboard_hidden && value);
         }

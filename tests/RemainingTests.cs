@@ -1,0 +1,117 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VarAC.Tests
+{
+    public class RemainingTests
+    {
+        static void heard(string call, long freq, int? snr, int minutes_ago)
+        {
+            using (SQLiteConnection conn = VarAC.db_connect())
+            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO cqframe (guid, cqframe_time, cqframe_type_id, frequency, from_callsign, snr, band, is_emcomm) VALUES (@g, @t, 2, @f, @call, @snr, '20m', 0)", conn))
+            {
+                cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString());
+                cmd.Parameters.AddWithValue("@t", DateTime.UtcNow.AddMinutes(-minutes_ago));
+                cmd.Parameters.AddWithValue("@f", freq);
+                cmd.Parameters.AddWithValue("@call", call);
+                cmd.Parameters.AddWithValue("@snr", snr.HasValue ? (object)snr.Value : DBNull.Value);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static T control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void scheduler_rows_saved_in_the_window_are_loaded_again()
+        {
+            TestRun.start();
+            using (Form10 form = new Form10(0, 0))
+            {
+                form.Show();
+                control<TextBox>(form, "textbox_scan_freq1").Text = "14105000";
+                control<CheckBox>(form, "checkbox_scan_freq_enabled_1").Checked = true;
+                control<TextBox>(form, "textbox_scan_freq2").Text = "7105000";
+                control<ComboBox>(form, "combobox_scan_wait_time_2").SelectedItem = "30";
+                control<CheckBox>(form, "checkbox_scan_freq_send_beacon_2").Checked = true;
+                control<MaskedTextBox>(form, "maskedtextbox_scan_freq_start_utc_time_2").Text = "0600";
+                control<MaskedTextBox>(form, "maskedtextbox_scan_freq_end_utc_time_2").Text = "0900";
+                control<Button>(form, "button_save_and_close").PerformClick();
+            }
+            VarAC.frequency_scanner_list.Clear();
+            VarAC.load_frequency_scheduler();
+            Assert.Equal(new[] { "14105000|5|0|0|00:00|00:00", "7105000|30|1|0|06:00|09:00" }, VarAC.frequency_scanner_list);
+            Assert.Equal(new[] { 2 }, VarAC.hashtable_parking_schedule.Keys.Cast<int>());
+            Assert.Equal(new[] { "SCHEDULER", "SCANNER" }, VarAC.frequency_scheduler_steps());
+            using (Form10 form = new Form10(0, 0))
+            {
+                form.Show();
+                Assert.Equal("7105000", control<TextBox>(form, "textbox_scan_freq2").Text);
+                Assert.Equal("30", control<ComboBox>(form, "combobox_scan_wait_time_2").SelectedItem);
+                Assert.Equal("06:00", control<MaskedTextBox>(form, "maskedtextbox_scan_freq_start_utc_time_2").Text);
+            }
+        }
+
+        [Fact]
+        public void ale_candidates_come_best_first_and_the_unusable_last()
+        {
+            string dir = TestRun.start();
+            string allowed = Path.Combine(dir, "allowed.txt");
+            File.WriteAllText(allowed, "1000000-30000000\n");
+            VarAC.auto_qsy_allowed_frequency_list_file_name = allowed;
+            VarAC.current_freq = 14105000;
+            VarAC.frequency_scanner_list = new[] { 14105000L, 14108000L, 14111000L }.Select(f => f + "|10|1|0|00:00|00:00").ToList();
+            heard("DL1AAA", 14105000, -12, 30);
+            heard("DL1AAA", 14105000, -10, 20);
+            heard("DL1AAA/P", 14108000, -3, 90);
+            heard("DL1AAA", 14111000, -19, 5);
+            heard("DL1AAA", 14114000, 2, 5);
+            heard("G4BBB", 14105000, 5, 5);
+            var list = VarAC.ale_candidates("DL1AAA");
+            Assert.Equal(new[] { 14108000L, 14105000L, 14114000L, 14111000L }, list.Select(c => c.frequency));
+            Assert.Equal(-11, list[1].avg_snr);
+            Assert.Equal(2, list[1].beacons);
+            Assert.Equal("", list[0].reason);
+            Assert.Contains("scanner", list[2].reason);
+            Assert.Contains("threshold", list[3].reason);
+        }
+
+        [Fact]
+        public void a_licence_code_typed_into_the_licence_window_is_refused()
+        {
+            TestRun.start();
+            using (Form53 form = new Form53(0, 0, false))
+            {
+                control<TextBox>(form, "textbox_license_code").Text = "Szk5QUJDfDR8MjA5OS0wMS0wMXwx.c2lnbmF0dXJl";
+                Assert.False(control<Button>(form, "button_continue").Enabled);
+                Assert.NotEqual("", control<TextBox>(form, "textbox_license_status").Text);
+            }
+        }
+
+        [Fact]
+        public void the_bbs_list_is_answered_from_its_folder()
+        {
+            string dir = TestRun.start();
+            VarAC.bbs_dir = Path.Combine(dir, "bbs");
+            Directory.CreateDirectory(VarAC.bbs_dir);
+            File.WriteAllText(Path.Combine(VarAC.bbs_dir, "net|plan.txt"), "hello");
+            File.WriteAllBytes(Path.Combine(VarAC.bbs_dir, "map.png"), new byte[1234]);
+            VarAC.bbs_enabled = true;
+            string answer = VarAC.bbs_list_answer("DL1AAA");
+            Assert.StartsWith("<BBS_LIST:", answer);
+            var files = VarAC.bbs_parse_list(VarAC.tag_decode(answer, "<BBS_LIST:"));
+            Assert.Equal(new[] { "map.png", "net|plan.txt" }, files.Select(f => f.Item1));
+            Assert.Equal(new[] { 1234, 5 }, files.Select(f => f.Item3));
+            new IniFile(VarAC.varac_ini_file).Write("LimitAccessToCallsigns", "ON", "BBS");
+            new IniFile(VarAC.varac_ini_file).Write("LimitAccessToCallsignsList", "G4BBB, F5CCC", "BBS");
+            Assert.Equal("<BBS_LIST_REJECTED>", VarAC.bbs_list_answer("DL1AAA"));
+            Assert.StartsWith("<BBS_LIST:", VarAC.bbs_list_answer("G4BBB-7"));
+        }
+    }
+}
