@@ -11,9 +11,12 @@
 //   mono bin/Debug/net48/ModemStandIn.exe [--host 127.0.0.1]
 //        [--a-port 8300] [--a-kiss 8100] [--b-port 8400] [--b-kiss 8200]
 //        [--snr-ab -5] [--snr-ba -8] [--rate 120] [--connect-seconds 3] [--quiet]
+//        [--a-rig 4532] [--b-rig 4533]
 //   --snr-ab: the SNR (dB) at which B hears A; --snr-ba: at which A hears B.
 //   --rate: link bytes per second at 500 Hz bandwidth (2300 Hz is 4 times, 2750 Hz 5 times).
 //   Data ports are the command ports + 1 (8301, 8401).
+//   --a-rig / --b-rig: the rigctld port (on --host) of each station's radio; when both are given,
+//   the stations hear each other only while their radios are on the same frequency.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -54,6 +57,8 @@ namespace ModemStandIn
         public bool ptt;
         public readonly Queue<byte[]> kiss_outgoing = new Queue<byte[]>();
         public DateTime last_keepalive = DateTime.UtcNow;
+        public int rig_port;                 // rigctld port of this station's radio (0: none)
+        public long frequency;               // its frequency as rigctld last gave it
     }
 
     static class Program
@@ -85,6 +90,8 @@ namespace ModemStandIn
                     case "--snr-ba": b.snr_heard_by_peer = double.Parse(val, CultureInfo.InvariantCulture); break;
                     case "--rate": rate = double.Parse(val, CultureInfo.InvariantCulture); break;
                     case "--connect-seconds": connect_seconds = double.Parse(val, CultureInfo.InvariantCulture); break;
+                    case "--a-rig": a.rig_port = int.Parse(val); break;
+                    case "--b-rig": b.rig_port = int.Parse(val); break;
                     default: Console.Error.WriteLine("unknown option " + opt); return 2;
                 }
             }
@@ -97,6 +104,17 @@ namespace ModemStandIn
                 listen_on(s.kiss_port, c => serve_kiss(s, c));
                 log(s, "command " + s.command_port + ", data " + (s.command_port + 1) + ", KISS " + s.kiss_port);
             }
+            if (a.rig_port > 0 && b.rig_port > 0)
+            {
+                new Thread(() =>
+                {
+                    while (true)
+                    {
+                        foreach (Station s in new[] { a, b }) read_rig_frequency(s);
+                        Thread.Sleep(500);
+                    }
+                }) { IsBackground = true }.Start();
+            }
             while (true)
             {
                 Thread.Sleep(100);
@@ -105,6 +123,39 @@ namespace ModemStandIn
                     try { tick(s); } catch (Exception ex) { log(s, "tick error: " + ex.Message); }
                 }
             }
+        }
+
+        // Asks the station's rigctld for its frequency ("f").
+        static void read_rig_frequency(Station s)
+        {
+            try
+            {
+                using (TcpClient c = new TcpClient(host, s.rig_port))
+                {
+                    c.ReceiveTimeout = 2000;
+                    NetworkStream ns = c.GetStream();
+                    byte[] ask = Encoding.ASCII.GetBytes("f\n");
+                    ns.Write(ask, 0, ask.Length);
+                    string line = new StreamReader(ns, Encoding.ASCII).ReadLine();
+                    long f;
+                    if (long.TryParse((line ?? "").Trim(), out f) && f != s.frequency)
+                    {
+                        s.frequency = f;
+                        log(s, "radio on " + f + " Hz");
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                log(s, "rigctld on " + s.rig_port + " not read: " + ex.Message);
+            }
+        }
+
+        // The two stations hear each other: always, or with both rigs given, on the same frequency.
+        static bool same_frequency(Station s)
+        {
+            if (s.rig_port <= 0 || s.peer.rig_port <= 0) return true;
+            return s.frequency == s.peer.frequency;
         }
 
         static void log(Station s, string text)
@@ -269,7 +320,7 @@ namespace ModemStandIn
             status(s, on ? "PTT ON" : "PTT OFF");
             // The other station hears the signal on the frequency unless it is this station's
             // link partner decoding it.
-            if (s.peer.state != "CONNECTED" || s.state != "CONNECTED")
+            if ((s.peer.state != "CONNECTED" || s.state != "CONNECTED") && (!on || same_frequency(s)))
             {
                 status(s.peer, on ? "BUSY ON" : "BUSY OFF");
             }
@@ -382,7 +433,7 @@ namespace ModemStandIn
                     bool answers = false;
                     lock (peer.sync)
                     {
-                        answers = peer.command_client != null && peer.listen && peer.state == "IDLE" && peer.mycalls.Contains(s.link_destination);
+                        answers = peer.command_client != null && peer.listen && peer.state == "IDLE" && peer.mycalls.Contains(s.link_destination) && same_frequency(s);
                         if (answers && waited >= connect_seconds)
                         {
                             status(peer, "PENDING");
@@ -442,8 +493,11 @@ namespace ModemStandIn
                             {
                                 status(peer, sn_text(s));
                                 Thread.Sleep(50);
-                                foreach (TcpClient k in peer.kiss_clients.ToList()) send_bytes(k, frame);
-                                log(peer, "KISS frame of " + frame.Length + " bytes delivered");
+                                if (same_frequency(s))
+                                {
+                                    foreach (TcpClient k in peer.kiss_clients.ToList()) send_bytes(k, frame);
+                                    log(peer, "KISS frame of " + frame.Length + " bytes delivered");
+                                }
                             }
                             set_ptt(s, false);
                         }
