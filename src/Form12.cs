@@ -68,6 +68,8 @@ namespace VarAC
             textbox_subject.Text = subject ?? "";
             richtextbox_msg.Text = msg ?? "";
             checkbox_urgent.Checked = urgent;
+            // A new VMail (not one being edited) starts urgent in EmComm mode when the settings say so.
+            if (!is_edit && operation_mode == "EmComm" && VarAC.emcomm_vmail_urgent_by_default) checkbox_urgent.Checked = true;
             checkbox_send_to_email.Checked = send_to_email;
             checkbox_raw_email.Checked = raw_email;
 

@@ -410,7 +410,7 @@ namespace VarAC
                 bool to_all = to == "ALL" || to == "" || to == "CQ" || to == "EMCOMM";
                 if (body.Trim() == tag_emcomm_checkin_request)
                 {
-                    if (emcomm_auto_reply_to_check_in_request && !(current_freq > 0 && gatehring_freqs.Contains(current_freq))) beacon_once();
+                    if (operation_mode == "EmComm" && emcomm_auto_reply_to_check_in_request && !(current_freq > 0 && gatehring_freqs.Contains(current_freq))) beacon_once();
                     return;
                 }
                 if (body == path_finder_tag_to)

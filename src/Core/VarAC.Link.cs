@@ -595,6 +595,7 @@ namespace VarAC
                     link_send_call_id();
                     link_send_sn_report(false);
                 }
+                qsy_offer_off_calling_frequency();
             }
         }
 
@@ -678,19 +679,20 @@ namespace VarAC
         }
 
         // Sends this station's SNR report (how it hears the other one). "forced" sends it even
-        // when SNR sending is off (pings, verbose SNR, SNR inquiries).
+        // when SNR sending is off in EmComm mode (pings, verbose SNR, SNR inquiries).
         static void link_send_sn_report(bool forced)
         {
             if (link_core == null || his_sn_first == 9999) return;
-            if (!forced && emcomm_disable_snr_sending) return;
+            if (!forced && operation_mode == "EmComm" && emcomm_disable_snr_sending) return;
             link_last_sn_report_time = DateTime.UtcNow;
             link_sn_reported = true;
             message_queue.Enqueue(tag_sn + format_sn_string(link_core.his_sn_last) + ">");
         }
 
+        // Sends the call ID ("DE callsign"); none in EmComm mode with call ID sending off.
         static void link_send_call_id()
         {
-            if (emcomm_disable_call_id_sending) return;
+            if (operation_mode == "EmComm" && emcomm_disable_call_id_sending) return;
             link_last_call_id_time = DateTime.UtcNow;
             message_queue.Enqueue(tag_call_id + myfullcallsign + ">");
         }

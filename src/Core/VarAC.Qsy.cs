@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace VarAC
 {
@@ -74,6 +75,59 @@ namespace VarAC
                 qsy_invited_freq = 0;
                 datastream_write(3, "", link_text("info_qsy_rejected", "{{callsign}} declined the QSY").Replace("{{callsign}}", connected_to_fullcallsign), "", 0, 0);
             }
+        }
+
+        /// <summary>
+        /// A link this station made on a calling frequency: the QSY selector (Form9_QSYF) offers
+        /// to invite the linked station off it, unless EmComm mode turns the selector off
+        /// ([EMCOMM] DisableCallingFrequencyQSYSelector).
+        /// </summary>
+        static void qsy_offer_off_calling_frequency()
+        {
+            if (!link_is_outgoing || incoming_ping || outgoing_ping) return;
+            long here = current_freq;
+            if (here <= 0 || !gatehring_freqs.Contains(here)) return;
+            if (operation_mode == "EmComm" && emcomm_disable_cf_qsy_selector)
+            {
+                write_log("EmComm: no QSY selector on the calling frequency");
+                return;
+            }
+            if (qsy_invitation_form_is_open || find_open_form("Form9_QSYF") != null) return;
+            qsy_invitation_form_is_open = true;
+            System.Drawing.Point c = main_screen_center();
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Form9_QSYF form = new Form9_QSYF(here, here, false, c.X - 300, c.Y - 250);
+                    if (form.ShowDialog() == DialogResult.Yes && form.selected_qsy_freq > 0) qsy_invite(form.selected_qsy_freq);
+                }
+                catch (Exception ex)
+                {
+                    write_log("ERROR in the QSY selector: " + ex.Message + Environment.NewLine + ex.StackTrace);
+                }
+                finally
+                {
+                    qsy_invitation_form_is_open = false;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// The frequency scheduler is about to move this station to freq (Hz): in EmComm mode with
+        /// [EMCOMM] QSYNotifyViaBroadcast on, a broadcast to all tells where it goes. True when
+        /// the broadcast was queued.
+        /// </summary>
+        public static bool qsy_notify_by_broadcast(long freq)
+        {
+            if (operation_mode != "EmComm" || !emcomm_qsy_notify_by_broadcast || freq <= 0 || disable_ptt) return false;
+            string text = link_text("broadcast_qsy_notify", "QSY: moving to {{frequency}}").Replace("{{frequency}}", convert_freq_long_to_string(freq));
+            queue_relay_notifications_and_broadcast_outgoing.Enqueue(encode_ax25_message("ALL", mycallsign, "", sanitize_text(text)));
+            write_log("QSY notification queued: " + text);
+            return true;
         }
 
         // Our acceptance went out: this station moves too.

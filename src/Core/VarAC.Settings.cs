@@ -82,11 +82,15 @@ namespace VarAC
         public static string callsigns_dropdown_mode = "RECENT";
         public static string callsigns_dropdown_custom_list = "";
         public static string loc_distance_unit = "KM";
+        /// <summary>
+        /// The operation mode the console switches ("Simple" or "EmComm"); the [EMCOMM] options
+        /// apply while it is "EmComm". Nothing reads it from the profile, so each start is Simple.
+        /// </summary>
         public static string operation_mode = "Simple";
         public static string in_qso_with_name = "";
         public static string reaction_id_1_char = "\u2764";
 
-        // EmComm options ([EMCOMM]).
+        // EmComm options ([EMCOMM]); each applies only while operation_mode is "EmComm".
         public static bool emcomm_allow_last_connections_peeking;
         public static bool emcomm_auto_reply_to_check_in_request;
         public static bool emcomm_automatic_incoming_file_approval;
@@ -94,6 +98,7 @@ namespace VarAC
         public static bool emcomm_disable_cf_qsy_selector;
         public static bool emcomm_disable_snr_sending;
         public static bool emcomm_qsy_notify_by_broadcast;
+        public static bool emcomm_vmail_urgent_by_default;
 
         // The QSO log's right-click "set as" values (RichTextBoxExtensionsLog).
         public static string set_log_name = "";
@@ -262,6 +267,7 @@ namespace VarAC
             emcomm_disable_cf_qsy_selector = on("DisableCallingFrequencyQSYSelector", "EMCOMM", false);
             emcomm_disable_snr_sending = on("DisableSNRSending", "EMCOMM", false);
             emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
+            emcomm_vmail_urgent_by_default = on("VMailUrgentByDefault", "EMCOMM", false);
 
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
             if (main_modem_type == "") main_modem_type = "VARA";

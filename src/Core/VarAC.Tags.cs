@@ -339,7 +339,7 @@ namespace VarAC
             }
             if (tag == tag_emcomm_last_connected_peeking_request)
             {
-                if (!emcomm_allow_last_connections_peeking) return not_allowed;
+                if (operation_mode != "EmComm" || !emcomm_allow_last_connections_peeking) return not_allowed;
                 return "LAST CONNECTED: " + last_connected_text();
             }
             return null;
