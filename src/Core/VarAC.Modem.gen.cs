@@ -70,8 +70,6 @@ namespace VarAC
         public static byte[] encode_ax25_message(string p0, string p1, string p2, string p3) { return default; }
         public static byte[] pactor_fft_bins = new byte[0];
         public static double path_finder_wait_time_seconds;
-        public static int api_default_lan_port;
-        public static int api_default_port;
         public static int file_incoming_file_size_limit;
         public static int his_sn_first;
         public static int incoming_message_length;
@@ -83,8 +81,6 @@ namespace VarAC
         public static int pactor_long_path_connect;
         public static int pactor_max_packet_retries;
         public static int pactor_speed_level_last;
-        public static int pskreporter_self_report_interval_seconds;
-        public static int pskreporter_self_report_minimum_time_sec;
         public static int vara_retries;
         public static int varahf_outgoing_buffer_size;
         public static int[] pactor_panel_leds = new int[0];
@@ -120,9 +116,7 @@ namespace VarAC
         public static string remove_relay_notif_indication_for_callsign = "";
         public static string send_path_finder(string p0) { return default; }
         public static string signal_connect_callsign = "";
-        public static string tag_ai_prompt_prefix = "<AI_PROMPT_PREFIX>";
         public static string tag_bbs_list_request = "<BBS_LIST_REQUEST>";
-        public static string tag_decode(string p0, string p1) { return default; }
         public static string tag_email_gateway_address_request = "<EMAIL_GATEWAY_ADDRESS_REQUEST>";
         public static string tag_emcomm_checkin_request = "<EMCOMM_CHECKIN_REQUEST>";
         public static string tag_emcomm_last_connected_peeking_request = "<EMCOMM_LAST_CONNECTED_PEEKING_REQUEST>";

@@ -60,6 +60,7 @@ namespace VarAC
                 settings_timer.Start();
                 CreateHandle();
                 open_console();
+                start_services();
             }
             base.SetVisibleCore(!dashboard_hidden && value);
         }
@@ -71,12 +72,14 @@ namespace VarAC
             load_settings();
             load_localization();
             Text = software_form_title();
+            start_services();
             write_log("Settings reloaded");
         }
 
         void VarAC_FormClosing(object sender, FormClosingEventArgs e)
         {
             settings_timer.Stop();
+            stop_services();
             IniFile ini = new IniFile(varac_ini_file);
             if (ini.Read("AutomaticBackup", "DATA_RETENTIONS") == "ON" && !skip_backup_upon_exit)
             {
