@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
+using System.Text;
 using System.Threading;
 
 namespace VarAC
@@ -53,7 +54,8 @@ namespace VarAC
 
         static Thread gps_thread;
         static volatile bool gps_stop_signal;
-        static SerialPort gps_serial_port;
+        static volatile int gps_generation;
+        static IDisposable gps_open_port;
         static readonly object gps_lock = new object();
 
         /// <summary>
@@ -234,7 +236,8 @@ namespace VarAC
             gps_current_failed_gps_reading_attempts = 0;
             if (!gps_enabled || !feature_gps || gps_port_name == "MODEM") return;
             gps_stop_signal = false;
-            gps_thread = new Thread(gps_reader_loop) { IsBackground = true, Name = "GPS reader" };
+            int generation = gps_generation;
+            gps_thread = new Thread(() => gps_reader_loop(generation)) { IsBackground = true, Name = "GPS reader" };
             gps_thread.Start();
         }
 
@@ -244,63 +247,88 @@ namespace VarAC
         public static void gps_stop()
         {
             gps_stop_signal = true;
+            gps_generation++;
+            gps_close_port();
+            gps_thread?.Join(1000);
+            gps_thread = null;
+        }
+
+        static void gps_close_port()
+        {
             lock (gps_lock)
             {
-                try { gps_serial_port?.Close(); } catch (Exception) { }
-                gps_serial_port = null;
+                try { gps_open_port?.Dispose(); } catch (Exception) { }
+                gps_open_port = null;
             }
-            gps_thread?.Join(3000);
-            gps_thread = null;
+        }
+
+        // The GPS port as a stream: the serial port with its line settings, or, for a device
+        // that has no modem lines to set (a pseudo-terminal, where Mono's serial port fails on
+        // DTR), the device read as it is.
+        static Stream gps_open_stream()
+        {
+            if (gps_port_name == "") throw new IOException("no GPS port is set");
+            SerialPort port = new SerialPort(gps_port_name, gps_baud_rate, gps_parse_parity(gps_parity), gps_data_bits, gps_parse_stop_bits(gps_stop_bits));
+            port.ReadTimeout = 10000;
+            try
+            {
+                port.Open();
+                lock (gps_lock) gps_open_port = port;
+                return port.BaseStream;
+            }
+            catch (IOException) when (gps_port_name.StartsWith("/dev/") && File.Exists(gps_port_name))
+            {
+                FileStream device = new FileStream(gps_port_name, FileMode.Open, FileAccess.Read);
+                lock (gps_lock) gps_open_port = device;
+                write_log("GPS: " + gps_port_name + " has no modem lines (a pseudo-terminal?): reading it as a plain device");
+                return device;
+            }
         }
 
         // Opens the port and reads NMEA lines until stopped; a port that can't be opened or read
         // counts as a failed attempt and is tried again every gps_retry_interval_seconds, at most
         // max_gps_reading_faild_attempts times unless retrying is indefinite.
-        static void gps_reader_loop()
+        static void gps_reader_loop(int generation)
         {
-            while (!gps_stop_signal)
+            while (!gps_stop_signal && generation == gps_generation)
             {
                 try
                 {
-                    if (gps_port_name == "") throw new IOException("no GPS port is set");
-                    SerialPort port = new SerialPort(gps_port_name, gps_baud_rate, gps_parse_parity(gps_parity), gps_data_bits, gps_parse_stop_bits(gps_stop_bits));
-                    port.ReadTimeout = 10000;
-                    port.NewLine = "\n";
-                    port.Open();
-                    lock (gps_lock) gps_serial_port = port;
+                    Stream stream = gps_open_stream();
                     write_log("GPS: reading " + gps_port_name + " at " + gps_baud_rate + " baud");
                     bool fix_seen = false;
-                    while (!gps_stop_signal)
+                    using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
                     {
-                        string line = port.ReadLine();
-                        if (gps_handle_nmea(line) && !fix_seen)
+                        while (!gps_stop_signal && generation == gps_generation)
                         {
-                            fix_seen = true;
-                            write_log("GPS: fix " + gps_location_text() + " (" + gps_locator + ")");
+                            string line = reader.ReadLine();
+                            if (line == null) throw new IOException("the port closed");
+                            if (generation != gps_generation) break;
+                            if (gps_handle_nmea(line) && !fix_seen)
+                            {
+                                fix_seen = true;
+                                write_log("GPS: fix " + gps_location_text() + " (" + gps_locator + ")");
+                            }
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    if (gps_stop_signal) break;
+                    if (gps_stop_signal || generation != gps_generation) break;
                     gps_current_failed_gps_reading_attempts++;
                     write_log("GPS: failed to read " + (gps_port_name == "" ? "(no port)" : gps_port_name) + ": " + ex.Message
                         + " (attempt " + gps_current_failed_gps_reading_attempts + (gps_reconnect_indefinitely ? "" : " of " + max_gps_reading_faild_attempts) + ")");
                 }
                 finally
                 {
-                    lock (gps_lock)
-                    {
-                        try { gps_serial_port?.Close(); } catch (Exception) { }
-                        gps_serial_port = null;
-                    }
+                    if (generation == gps_generation) gps_close_port();
                 }
                 if (!gps_reconnect_indefinitely && gps_current_failed_gps_reading_attempts > max_gps_reading_faild_attempts)
                 {
                     write_log("GPS: giving up on " + gps_port_name + " after " + max_gps_reading_faild_attempts + " attempts");
                     break;
                 }
-                for (int i = 0; i < gps_retry_interval_seconds * 10 && !gps_stop_signal; i++) Thread.Sleep(100);
+                for (int i = 0; i < gps_retry_interval_seconds * 10 && !gps_stop_signal && generation == gps_generation; i++) Thread.Sleep(100);
             }
         }
 
