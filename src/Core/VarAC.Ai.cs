@@ -32,10 +32,6 @@ namespace VarAC
         public static string ai_endpoint_url = "http://127.0.0.1:8088/v1/chat/completions";
 
         /// <summary>
-        /// The prefix that marks a chat message as a question to the linked station's AI gateway.
-        /// </summary>
-        public static string tag_ai_prompt_prefix = "<AI>";
-        /// <summary>
         /// The AI agent's name, as the texts name it.
         /// </summary>
         public static string ai_agent_name = "Ada";
@@ -59,27 +55,13 @@ namespace VarAC
         /// The tags a VMail's subject and message are wrapped in for translation
         /// (tag + text + "&gt;").
         /// </summary>
-        public static string ai_translate_vmail_tag_subject = "<SUBJECT:";
-        public static string ai_translate_vmail_tag_message = "<MESSAGE:";
+        public static string ai_translate_vmail_tag_subject = "<VMAIL_SUBJECT:";
+        public static string ai_translate_vmail_tag_message = "<VMAIL_MESSAGE:";
 
         static readonly object ai_lock = new object();
         static string ai_conversation_key = "";
         static readonly List<KeyValuePair<string, string>> ai_conversation = new List<KeyValuePair<string, string>>();
         static int ai_interactions_this_qso;
-
-        /// <summary>
-        /// The text between tag and the next "&gt;" in text, or "" when the tag is absent.
-        /// </summary>
-        public static string tag_decode(string text, string tag)
-        {
-            if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(tag)) return "";
-            int at = text.IndexOf(tag, StringComparison.Ordinal);
-            if (at < 0) return "";
-            int start = at + tag.Length;
-            int end = text.IndexOf('>', start);
-            if (end < 0) end = text.Length;
-            return text.Substring(start, end - start).Trim();
-        }
 
         // A localised text with its English default.
         static string ai_text(string key, string english)
@@ -176,6 +158,19 @@ namespace VarAC
                     ai_translate_in_progress = false;
                 }
             });
+        }
+
+        /// <summary>
+        /// The link's hand-over of a tag it doesn't answer itself: a chat line for this station's
+        /// AI gateway (tag_ai_prompt_prefix + question) is answered.
+        /// </summary>
+        static partial void link_tag_received_elsewhere(string tag, string value, string text, ref bool handled)
+        {
+            if (tag == tag_ai_prompt_prefix)
+            {
+                ai_answer_prompt(connected_to_fullcallsign != "" ? connected_to_fullcallsign : connected_to_callsign, text);
+                handled = true;
+            }
         }
 
         /// <summary>

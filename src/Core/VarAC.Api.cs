@@ -30,8 +30,8 @@ namespace VarAC
         public static string api_token = "";
         public static bool api_lan_enabled;
         public static int api_lan_port;
-        public static int api_default_port = 8090;
-        public static int api_default_lan_port = 8091;
+        public static int api_default_port = 8765;
+        public static int api_default_lan_port = 8766;
 
         /// <summary>
         /// The pairing in progress (Form62): the code the phone must present ("" when none) and,

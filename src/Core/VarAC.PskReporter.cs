@@ -84,6 +84,7 @@ namespace VarAC
         public static void psk_report_heard(string callsign, long frequency, int snr, string locator)
         {
             if (!pskreporter_upload || string.IsNullOrEmpty(callsign) || mycallsign == "") return;
+            if (callsign.ToUpper() == mycallsign || callsign.ToUpper() == myfullcallsign) return;
             pskreporter_seen(callsign, frequency, snr, locator);
         }
 

@@ -45,18 +45,18 @@ namespace VarAC
         public static string myemail = "";
 
         // The look every window takes.
-        public static Color color_background = Color.FromArgb(32, 36, 44);
-        public static Color color_foreground = Color.FromArgb(230, 232, 236);
+        public static Color color_background = Color.FromArgb(240, 240, 240);
+        public static Color color_foreground = Color.Black;
         public static Color color_button_enabled_foreground = Color.White;
         public static Color color_button_set1_background = Color.FromArgb(40, 110, 190);
-        public static Color color_button_set2_background = Color.FromArgb(90, 96, 108);
-        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(70, 60, 30);
+        public static Color color_button_set2_background = Color.FromArgb(110, 116, 128);
+        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(255, 245, 200);
         public static FlatStyle button_style = FlatStyle.Flat;
-        public static bool dark_mode = true;
-        public static string data_stream_background_color = "Black";
-        public static string data_stream_my_font_color = "DeepSkyBlue";
-        public static string data_stream_his_font_color = "LightGreen";
-        public static string data_stream_info_color = "Gold";
+        public static bool dark_mode;
+        public static string data_stream_background_color = "White";
+        public static string data_stream_my_font_color = "Blue";
+        public static string data_stream_his_font_color = "DarkGreen";
+        public static string data_stream_info_color = "DarkOrange";
         public static string data_stream_separator_color = "Gray";
         public static float data_stream_font_size = 10f;
         public static float mailbox_font_size = 9f;
@@ -172,6 +172,27 @@ namespace VarAC
             ini.Write("LinuxCompatibleMode", "ON", "OTHER");
             ini.Write("DBBusyTimeoutSeconds", "30", "OTHER");
             ini.Write("BackupRetention", "10", "DATA_RETENTIONS");
+            ini.Write("BackupDirectory", varac_run_dir + "backup", "DATA_RETENTIONS");
+            ini.Write("FrequencyOffsetHZ", "0", "RIG_CONTROL");
+            ini.Write("FlrigHost", "127.0.0.1", "RIG_FLRIG_CONFIG");
+            ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
+            ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
+            ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
+            ini.Write("PstRotatorPort", "12000", "ROTATOR");
+            ini.Write("DefaultAzimuth", "0", "ROTATOR");
+            ini.Write("LoggerApp", "NONE", "QSO_LOGGING");
+            ini.Write("LoggerAppSecondary", "NONE", "QSO_LOGGING");
+            ini.Write("IncomingFilesSizeLimit", "50000", "FILE_TRANSFER");
+            ini.Write("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
+            ini.Write("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
+            ini.Write("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
+            ini.Write("QSLCardDefaultSaveDir", varac_run_dir + "qsl", "QSL_CARD");
+            ini.Write("BBSDirectory", varac_run_dir + "bbs", "BBS");
+            foreach (string dir in new[] { "backup", "incoming", "outgoing", "attachments", "qsl", "bbs" })
+            {
+                System.IO.Directory.CreateDirectory(varac_run_dir + dir);
+            }
             write_log("Profile created: " + ini_path);
         }
 
@@ -243,8 +264,9 @@ namespace VarAC
             emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
 
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
+            if (main_modem_type == "") main_modem_type = "VARA";
             beacon_start_upon_startup = on("StartBeaconUponStartup", "BEACON", false);
-            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 100);
+            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 50000);
             file_outgoing_dir = read("OutgoingFilesDir", "FILE_TRANSFER", varac_run_dir + "outgoing");
             enable_vmail_attachment = read("AttachmentsDirectory", "VMAIL", "") != "";
             rig_freq_control_type = read("RigFreqControlType", "RIG_CONTROL", "NONE");
@@ -302,6 +324,7 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            load_frequency_scheduler();
             load_configs = false;
         }
 
