@@ -14,21 +14,8 @@ namespace VarAC
 {
 	public partial class Form58 : Form
 	{
-		const int notif_load_rows = 200;
-		const float modem_row_h = 28f;
-		const float slot_row_px = 22f;
-		const double fit_seconds = 0.9;
-		const int cluster_db_grace = 30;
 
-		PictureBox map;
-		System.Windows.Forms.Timer animationTimer;
-		Bitmap bg;
-		Rectangle chat_rect;
-		bool dashboard_mode;
 
-		Rectangle rail_rect;
-		Font logs_font { get { return dashboard_font("Consolas", 8.5f); } }
-		Font rail_big { get { return dashboard_font("Consolas", 11f, FontStyle.Bold); } }
 
 		void open_freq_menu()
 		{
@@ -478,14 +465,6 @@ namespace VarAC
 			return r.Y;
 		}
 
-		float bcast_open;
-		int bcast_rows_top;
-		int rail_full_bottom;
-		bool bcast_folded;
-		bool bcast_hidden;
-		int bcast_row_px;
-		int bcast_scroll;
-		List<KeyValuePair<Rectangle, VarAC.map_broadcast>> bcast_row_hits = new List<KeyValuePair<Rectangle, VarAC.map_broadcast>>();
 
 		void draw_broadcasts(Graphics g)
 		{
@@ -652,24 +631,7 @@ namespace VarAC
 			g.SmoothingMode = old_smoothing;
 		}
 
-		map_input_box tb_bcast_input;
-		Rectangle bcast_send_button;
-		Rectangle bcast_clear_button;
-		Rectangle bcast_input_box;
-		Rectangle bcast_rect;
-		Rectangle bcast_place_button;
-		Rectangle bcast_more_rect;
-		List<VarAC.map_broadcast> bcast_lines;
-		scroll_bar sb_bcast;
 
-		Rectangle logs_rect;
-		List<string> logs_app_lines;
-		List<string> logs_modem_lines;
-		int logs_app_scroll;
-		int logs_modem_scroll;
-		int logs_app_seen;
-		int logs_modem_seen;
-		CheckBox checkbox_live_logs;
 
 		bool logs_shown()
 		{
@@ -710,23 +672,9 @@ namespace VarAC
 			}
 		}
 
-		Dictionary<string, translation> translations = new Dictionary<string, translation>();
-		bool bcast_min;
-		bool chat_at_bottom;
 
-		Dictionary<string, byte[]> bcast_item_keys = new Dictionary<string, byte[]>();
 
-		DateTime receiving_since;
 
-		bool freq_menu_shown;
-		float freq_menu_open;
-		float freq_menu_scroll;
-		Rectangle freq_menu_rect;
-		List<freq_menu_row> freq_menu_rows = new List<freq_menu_row>();
-		List<KeyValuePair<Rectangle, int>> freq_menu_hits = new List<KeyValuePair<Rectangle, int>>();
-		int freq_menu_hover;
 
-		DateTime tiles_last_step;
-		Dictionary<string, Rectangle> tile_buttons = new Dictionary<string, Rectangle>();
 	}
 }

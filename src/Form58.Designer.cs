@@ -1,5 +1,6 @@
 namespace VarAC
 {
+    using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;

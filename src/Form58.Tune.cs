@@ -101,7 +101,7 @@ namespace VarAC
                     r.Right - pad + 4 * k - title_h, r.Y + 7 * k, title_h, title_h);
                 System.Drawing.RectangleF title_rd = new System.Drawing.RectangleF(
                     r.X + pad, r.Y + 6 * k, close.X - 4 * k - (r.X + pad), 24 * k);
-                g.DrawString(this.map_text("modem_pill", "Modem") + " · " + this.modem_name(),
+                g.DrawString(map_text("modem_pill", "Modem") + " · " + this.modem_name(),
                     this.pick_font, System.Drawing.Brushes.White, title_rd, left_middle);
                 this.draw_close_button(g, "TuneClose", close, k);
                 // Connect, then the modem settings when in use, then put the divider above Tune
@@ -123,12 +123,12 @@ namespace VarAC
                     g.DrawLine(sep, r.X + pad, title_top - 5 * k, r.Right - pad, title_top - 5 * k);
                 System.Drawing.RectangleF title_r = new System.Drawing.RectangleF(
                     r.X + pad, title_top, r.Width - pad * 2, 24 * k);
-                g.DrawString(this.map_text("tune_title", "Tune"), this.pick_font, System.Drawing.Brushes.White, title_r, left_middle);
+                g.DrawString(map_text("tune_title", "Tune"), this.pick_font, System.Drawing.Brushes.White, title_r, left_middle);
                 // Title and level on one line: the level at the right
-                string what = this.map_text("tune_drive_level", "Drive level");
+                string what = map_text("tune_drive_level", "Drive level");
                 // Pactor adjusts an audio level where other modems adjust the drive level.
                 if (VarAC.main_modem_type == "PACTOR")
-                    what = this.map_text("tune_audio_level", "Audio level");
+                    what = map_text("tune_audio_level", "Audio level");
                 System.Drawing.Color val_color = System.Drawing.Color.White;
                 if (!live)
                     val_color = System.Drawing.Color.FromArgb(130, 130, 130);
@@ -209,7 +209,7 @@ namespace VarAC
                 // offline replaces everything.
                 if (busy)
                 {
-                    label = this.map_text("tune_busy_anyway", "Busy · tune anyway?");
+                    label = map_text("tune_busy_anyway", "Busy · tune anyway?");
                     btn_fill = System.Drawing.Color.FromArgb(235, 160, 35);
                     if (btn_hover)
                         btn_fill = System.Drawing.Color.FromArgb(250, 185, 60);
@@ -217,7 +217,7 @@ namespace VarAC
                 }
                 if (!live)
                 {
-                    label = this.map_text("toggle_modem_offline", "Modem offline");
+                    label = map_text("toggle_modem_offline", "Modem offline");
                     btn_fill = System.Drawing.Color.FromArgb(60, 60, 60);
                     btn_text = System.Drawing.Color.FromArgb(140, 140, 140);
                 }
@@ -240,10 +240,10 @@ namespace VarAC
             if (main == null)
                 return "";
             if (main.currently_in_tune)
-                return this.map_text("tooltip_tune_stop", "Stop tuning");
+                return map_text("tooltip_tune_stop", "Stop tuning");
             if (System.DateTime.UtcNow < this.tune_busy_confirm_until)
-                return this.map_text("tooltip_tune_busy", "The frequency is busy.\nClick again within 5 seconds to tune anyway");
-            return this.map_text("tooltip_tune", "Transmit a steady tone at this level,\nto tune your antenna or set your ALC");
+                return map_text("tooltip_tune_busy", "The frequency is busy.\nClick again within 5 seconds to tune anyway");
+            return map_text("tooltip_tune", "Transmit a steady tone at this level,\nto tune your antenna or set your ALC");
         }
 
         // Which modem operation is in flight, as drawn by the modem pill and Tune panel.
@@ -275,13 +275,13 @@ namespace VarAC
             // Whatever is in flight replaces the click prompt with its progress
             if (busy != "")
                 confirm_disc = false;
-            string status = this.map_text("modem_not_connected", "Not connected");
+            string status = map_text("modem_not_connected", "Not connected");
             System.Drawing.Color status_c = System.Drawing.Color.FromArgb(170, 170, 170);
             bool status_glow = false; // green light behind the status dot while connected
             System.Drawing.Color glow_c = System.Drawing.Color.FromArgb(70, 200, 110);
             if (live)
             {
-                status = this.map_text("modem_connected", "Connected");
+                status = map_text("modem_connected", "Connected");
                 status_c = System.Drawing.Color.White;
                 status_glow = true;
                 if (VarAC.connected_to_station)
@@ -289,15 +289,15 @@ namespace VarAC
             }
             if (confirm_disc)
             {
-                status = this.map_text("modem_disconnect_question", "Disconnect the modem?");
+                status = map_text("modem_disconnect_question", "Disconnect the modem?");
                 if (VarAC.connected_to_station)
-                    status = this.map_text("modem_link_drops", "The link with {{callsign}} drops")
+                    status = map_text("modem_link_drops", "The link with {{callsign}} drops")
                         .Replace("{{callsign}}", VarAC.connected_to_fullcallsign);
                 status_c = System.Drawing.Color.FromArgb(250, 185, 60);
             }
             if (busy != "")
             {
-                status = this.map_text("notice_opening_settings_details", "This takes a few seconds");
+                status = map_text("notice_opening_settings_details", "This takes a few seconds");
                 status_c = System.Drawing.Color.FromArgb(170, 170, 170);
                 status_glow = true;
                 glow_c = System.Drawing.Color.FromArgb(255, 185, 50); // amber while working
@@ -307,22 +307,22 @@ namespace VarAC
             bool chips_ok = true;
             if (confirm_disc) chips_ok = false;
             if (busy != "") chips_ok = false;
-            string action = this.map_text("button_connect", "Connect");
+            string action = map_text("button_connect", "Connect");
             string action_compact = action; // when the button cannot fit it all
             System.Drawing.Color act_fill = System.Drawing.Color.FromArgb(29, 158, 117);
             System.Drawing.Color act_hover = System.Drawing.Color.FromArgb(38, 180, 135);
             System.Drawing.Color act_text = System.Drawing.Color.White; // white for modem Connect
             if (live)
             {
-                action = this.map_text("action_disconnect", "Disconnect");
+                action = map_text("action_disconnect", "Disconnect");
                 action_compact = action;
                 act_fill = System.Drawing.Color.FromArgb(70, 74, 80);
                 act_hover = System.Drawing.Color.FromArgb(92, 96, 104);
             }
             if (confirm_disc)
             {
-                action = this.map_text("modem_click_again", "Click again");
-                action_compact = this.map_text("modem_click_again_short", "Again");
+                action = map_text("modem_click_again", "Click again");
+                action_compact = map_text("modem_click_again_short", "Again");
                 act_fill = System.Drawing.Color.FromArgb(235, 160, 35);
                 act_hover = System.Drawing.Color.FromArgb(250, 185, 60);
                 act_text = System.Drawing.Color.FromArgb(45, 30, 8);
@@ -331,12 +331,12 @@ namespace VarAC
             if (busy != "") act_enabled = false;
             if (!act_enabled)
             {
-                action = this.map_text("modem_connecting", "Connecting…");
+                action = map_text("modem_connecting", "Connecting…");
                 if (busy == "disconnect")
-                    action = this.map_text("modem_disconnecting", "Disconnecting…");
+                    action = map_text("modem_disconnecting", "Disconnecting…");
                 if (busy == "restart")
-                    action = this.map_text("modem_restarting", "Restarting…");
-                action_compact = this.map_text("modem_working", "Working…");
+                    action = map_text("modem_restarting", "Restarting…");
+                action_compact = map_text("modem_working", "Working…");
                 act_fill = System.Drawing.Color.FromArgb(60, 60, 60);
                 act_hover = act_fill;
                 act_text = System.Drawing.Color.FromArgb(150, 150, 150);
@@ -366,7 +366,7 @@ namespace VarAC
             // the right edge.
             if (chips_ok)
             {
-                string settings_text = this.map_text("link_settings", "Settings ›");
+                string settings_text = map_text("link_settings", "Settings ›");
                 System.Drawing.SizeF ssz = g.MeasureString(settings_text, notif_small_font);
                 System.Drawing.RectangleF set = new System.Drawing.RectangleF(
                     r.Right - pad - ssz.Width, y, ssz.Width, status_h);
@@ -418,23 +418,23 @@ namespace VarAC
         {
             if (!this.modem_live())
             {
-                string tip = this.map_text("tooltip_modem_connect", "Connect {{software_name}} to {{modem}}")
+                string tip = map_text("tooltip_modem_connect", "Connect {{software_name}} to {{modem}}")
                     .Replace("{{modem}}", this.modem_name());
                 VarAC main = this.get_dashboard();
                 if (main != null && VarAC.main_modem_type == "VARA" && main.varahf_launch_upon_modem_connect)
-                    tip = tip + "\n" + this.map_text("tooltip_modem_vara_started_first",
+                    tip = tip + "\n" + map_text("tooltip_modem_vara_started_first",
                         "(VARA is started first when it isn't running)");
                 return tip;
             }
             if (System.DateTime.UtcNow < this.modem_disconnect_confirm_until)
             {
                 if (VarAC.connected_to_station)
-                    return this.map_text("tooltip_modem_click_again_linked",
+                    return map_text("tooltip_modem_click_again_linked",
                         "Click again within 5 seconds to disconnect the modem.\nThe link with {{callsign}} drops")
                         .Replace("{{callsign}}", VarAC.connected_to_fullcallsign);
-                return this.map_text("tooltip_modem_click_again", "Click again within 5 seconds to disconnect the modem");
+                return map_text("tooltip_modem_click_again", "Click again within 5 seconds to disconnect the modem");
             }
-            return this.map_text("tooltip_modem_disconnect", "Disconnect {{software_name}} from {{modem}}\n(asks for a second click)")
+            return map_text("tooltip_modem_disconnect", "Disconnect {{software_name}} from {{modem}}\n(asks for a second click)")
                 .Replace("{{modem}}", this.modem_name());
         }
 
@@ -482,8 +482,8 @@ namespace VarAC
             if (incomplete)
             {
                 VarAC.show_map_notice("WARNING",
-                    this.map_text("notice_details_first_header", "Your details first"),
-                    this.map_text("notice_details_first_details",
+                    map_text("notice_details_first_header", "Your details first"),
+                    map_text("notice_details_first_details",
                         "Fill in your callsign and locator, then click Connect again"));
                 this.run_menu_item("my_info_tool_strip_menu_item");
                 return;
@@ -491,8 +491,8 @@ namespace VarAC
             if (!main.check_callsign_validity(VarAC.mycallsign))
             {
                 VarAC.show_map_notice("WARNING",
-                    this.map_text("notice_callsign_not_accepted_header", "Callsign not accepted"),
-                    this.map_text("notice_callsign_not_accepted_details",
+                    map_text("notice_callsign_not_accepted_header", "Callsign not accepted"),
+                    map_text("notice_callsign_not_accepted_details",
                         "Change it in My Information, or allow any callsign in Settings"));
                 return;
             }
@@ -576,9 +576,9 @@ namespace VarAC
         private string modem_check_text()
         {
             if (VarAC.main_modem_type == "PACTOR")
-                return this.map_text("notice_modem_check_pactor",
+                return map_text("notice_modem_check_pactor",
                     "Check that the Pactor modem is on and set up in Settings");
-            return this.map_text("notice_modem_check", "Check that {{modem}} is running and set up in Settings")
+            return map_text("notice_modem_check", "Check that {{modem}} is running and set up in Settings")
                 .Replace("{{modem}}", this.modem_name());
         }
 
@@ -606,7 +606,7 @@ namespace VarAC
                     if (!live)
                     {
                         VarAC.show_map_notice("WARNING",
-                            this.map_text("notice_modem_no_answer_header", "The modem didn't answer"),
+                            map_text("notice_modem_no_answer_header", "The modem didn't answer"),
                             this.modem_check_text());
                     }
                 }
@@ -649,8 +649,8 @@ namespace VarAC
                         if (!this.tune_shown)
                             this.open_tune_panel();
                         VarAC.show_map_notice("WARNING",
-                            this.map_text("notice_modem_not_connected_header", "The modem isn't connected"),
-                            this.modem_check_text() + this.map_text("notice_modem_then_connect",
+                            map_text("notice_modem_not_connected_header", "The modem isn't connected"),
+                            this.modem_check_text() + map_text("notice_modem_then_connect",
                                 ", then click Connect"));
                     }
                 }
@@ -688,8 +688,8 @@ namespace VarAC
                 return; // give a deliberate or silent reconnect a chance to bring it back
             this.modem_down_since = System.DateTime.MinValue;
             VarAC.show_map_notice("WARNING",
-                this.map_text("notice_modem_disconnected_header", "Modem disconnected"),
-                this.map_text("notice_modem_disconnected_details",
+                map_text("notice_modem_disconnected_header", "Modem disconnected"),
+                map_text("notice_modem_disconnected_details",
                     "The connection to {{modem}} was lost. Connect it again from the Modem pill")
                     .Replace("{{modem}}", this.modem_name()));
         }
@@ -740,14 +740,14 @@ namespace VarAC
                 if (!this.modem_live())
                 {
                     bw_enabled = false;
-                    bw_note = this.map_text("modem_note_offline", "modem offline");
+                    bw_note = map_text("modem_note_offline", "modem offline");
                 }
                 if (VarAC.connected_to_station)
                 {
                     bw_enabled = false;
-                    bw_note = this.map_text("modem_note_locked", "locked during a link");
+                    bw_note = map_text("modem_note_locked", "locked during a link");
                 }
-                this.draw_setting_label(g, this.map_text("modem_bandwidth", "Bandwidth"), bw_note,
+                this.draw_setting_label(g, map_text("modem_bandwidth", "Bandwidth"), bw_note,
                     new RectangleF(cx, y, cw, 18 * k), left_middle);
                 // bw_values and bw_name are parallel. Index i is sent and index i is shown.
                 string[] bw_values = new string[] { "500", "2300", "2750" };
@@ -760,7 +760,7 @@ namespace VarAC
             }
             if (pactor)
             {
-                this.draw_setting_label(g, this.map_text("modem_pactor_level", "Pactor level"), "",
+                this.draw_setting_label(g, map_text("modem_pactor_level", "Pactor level"), "",
                     new RectangleF(cx, y, cw, 18 * k), left_middle);
                 List<string> levels = new List<string>() { "2", "3", "4" };
                 if (VarAC.pactor_5_support)
@@ -777,12 +777,12 @@ namespace VarAC
                 if (VarAC.pactor_level_currently_selected == 5)
                 {
                     lp_enabled = false;
-                    lp_note = this.map_text("modem_note_not_level_5", "not at level 5");
+                    lp_note = map_text("modem_note_not_level_5", "not at level 5");
                 }
                 if (VarAC.connected_to_station)
                 {
                     lp_enabled = false;
-                    lp_note = this.map_text("modem_note_locked", "locked during a link");
+                    lp_note = map_text("modem_note_locked", "locked during a link");
                 }
                 System.Drawing.RectangleF lp_row = new RectangleF(
                     cx, y + 18 * k + 26 * k + 10 * k, cw, 26 * k);
@@ -795,7 +795,7 @@ namespace VarAC
                 RectangleF sw = new RectangleF(lp_row.Right - 36 * k, lp_row.Y + (lp_row.Height - 18 * k) / 2f, 36 * k, 18 * k);
                 this.draw_switch(g, "LongPath", lp_on, lp_enabled, sw, k);
                 RectangleF lp_label = new RectangleF(lp_row.X, lp_row.Y, sw.X - 8 * k - lp_row.X, lp_row.Height);
-                this.draw_setting_label(g, this.map_text("modem_long_path", "Long path"), lp_note, lp_label, left_middle);
+                this.draw_setting_label(g, map_text("modem_long_path", "Long path"), lp_note, lp_label, left_middle);
             }
         }
 

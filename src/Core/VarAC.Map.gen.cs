@@ -29,6 +29,7 @@ namespace VarAC
         public static System.Collections.Generic.Dictionary<string, map_held_vmail> map_get_vmail_held_for() { return default; }
         public static System.Collections.Generic.Dictionary<string, string> map_setting_tooltips = new System.Collections.Generic.Dictionary<string, string>();
         public static System.Collections.Generic.HashSet<int> map_chat_hidden_subtypes = new System.Collections.Generic.HashSet<int>();
+        public static System.Collections.Generic.List<map_broadcast> map_get_broadcasts(System.DateTime since, int instance, int rows) { return default; }
         public static System.Collections.Generic.List<map_chat_line> map_get_chat(string qso_guid, System.Collections.Generic.HashSet<int> hidden_subtypes) { return default; }
         public static System.Collections.Generic.List<map_chat_line> map_get_chat_history(string callsign, string fullcallsign, string current_qso_guid, int rows, System.Collections.Generic.HashSet<int> hidden_subtypes) { return default; }
         public static System.Collections.Generic.List<map_chat_line> map_get_recent_chat(int rows, bool cluster_enabled, System.Collections.Generic.HashSet<int> hidden_subtypes) { return default; }
