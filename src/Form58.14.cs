@@ -1079,7 +1079,7 @@ namespace VarAC
             {
                 this.BeginInvoke((Action)(() =>
                 {
-                    if (this.WindowState == FormWindowState.Minimized) { ShowWindow(this.Handle, 9); } // 9 = SW_RESTORE
+                    if (this.WindowState == FormWindowState.Minimized) { try { ShowWindow(this.Handle, 9); } catch (Exception) { this.WindowState = FormWindowState.Normal; } } // 9 = SW_RESTORE
                     Activate();
                 }));
             }

@@ -656,8 +656,8 @@ namespace VarAC
                 qsy_combo.Items.Add(map_text("qsy_one_slot_up", "One slot up"));
                 tb_connect.KeyPress += tb_connect_KeyPress;
                 // 0x1501 is EM_SETCUEBANNER
-                tb_connect.HandleCreated += (s, a) => send_message_text(tb_connect.Handle, 0x1501, (IntPtr)1,
-                    map_text("connect_hint", "Callsign"));
+                tb_connect.HandleCreated += (s, a) => { try { send_message_text(tb_connect.Handle, 0x1501, (IntPtr)1,
+                    map_text("connect_hint", "Callsign")); } catch (Exception) { } }; // no user32 (Mono): no cue banner
                 create_log_boxes();
             }
 
