@@ -41,14 +41,9 @@ namespace VarAC
                 dashboard_map = console;
                 console.Show();
 
-                if (dashboard_hidden)
-                {
-                    // The core window may still be on its way to the screen; it is hidden once
-                    // it has been shown.
-                    ShowInTaskbar = false;
-                    if (IsHandleCreated) BeginInvoke(new Action(Hide));
-                    else Shown += (s, e) => Hide();
-                }
+                // The console stands in for the core window, which stays out of sight while
+                // dashboard_hidden is set.
+                if (dashboard_hidden && Visible) Hide();
             }
             catch (Exception ex)
             {
