@@ -353,7 +353,7 @@ namespace VarAC
                 e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor; // 1:1 blit
                 // SourceCopy writes the cached pixels straight over without blending. Both modes
                 // are restored afterwards, because the focus drawing below shares this Graphics.
-                e.Graphics.CompositingMode = CompositingMode.SourceCopy;
+                e.Graphics.CompositingMode = Type.GetType("Mono.Runtime") == null ? CompositingMode.SourceCopy : CompositingMode.SourceOver; // Mono draws nothing on a SourceCopy here; the cache is opaque either way
                 e.Graphics.DrawImage(frame_cache, clip, clip, GraphicsUnit.Pixel);
                 e.Graphics.InterpolationMode = om;
                 e.Graphics.CompositingMode = oc;

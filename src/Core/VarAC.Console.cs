@@ -32,6 +32,9 @@ namespace VarAC
                 int saved;
                 if (int.TryParse(ini.Read("MapPositionX", "OTHER"), out saved)) x = saved;
                 if (int.TryParse(ini.Read("MapPositionY", "OTHER"), out saved)) y = saved;
+                // The raster world pictures are blank placeholders, so a profile that never picked a
+                // map opens on the drawn (vector) one.
+                if (!ini.KeyExists("MapType", "OTHER")) ini.Write("MapType", "Vector dark", "OTHER");
                 // The same default the console's time list has: one day.
                 int minutes = 1440;
                 if (int.TryParse(ini.Read("MapHours", "OTHER"), out saved) && saved > 0) minutes = saved;
@@ -40,6 +43,7 @@ namespace VarAC
                 map_is_open = true;
                 dashboard_map = console;
                 console.Show();
+                console.Activate();
 
                 // The console stands in for the core window, which stays out of sight while
                 // dashboard_hidden is set.

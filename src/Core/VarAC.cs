@@ -61,7 +61,10 @@ namespace VarAC
                 CreateHandle();
                 open_console();
             }
-            base.SetVisibleCore(!dashboard_hidden && value);
+            // Mono's message loop only runs timers once the main form has been shown, so the core
+            // window is shown and then hidden again straight away when the console stands in for it.
+            base.SetVisibleCore(value);
+            if (value && dashboard_hidden && IsHandleCreated) BeginInvoke(new Action(Hide));
         }
 
         // A window that changed the settings sets load_configs; they are read again here.
