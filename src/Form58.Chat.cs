@@ -10,6 +10,10 @@ namespace VarAC
 {
     public partial class Form58 : Form
     {
+        /// <summary>When the last message finished arriving; its line pulses for a few seconds after.</summary>
+        private DateTime receiving_done = DateTime.MinValue;
+        private const double arrival_pulse_seconds = 5;
+
         /// <summary>The newest chat line's key the last time the chat sat at its newest end.</summary>
         private string chat_newest_seen = "";
 
@@ -262,16 +266,19 @@ namespace VarAC
                 using (Brush peer_bg = new SolidBrush(Color.FromArgb(235, 52, 58, 66)))
                 {
                     int percent = receiving_percent();
-                    if (live_view && percent >= 0)
+                    if (percent >= 0)
                     {
-                        y = draw_receiving_bubble(g, peer_bg, y, percent);
-                        if (receiving_since == DateTime.MinValue) receiving_since = DateTime.UtcNow;
+                        // A message starts arriving: noted, so the line it becomes can be found.
+                        if (!was_receiving) receiving_since = DateTime.UtcNow;
+                        was_receiving = true;
                     }
-                    else
+                    else if (was_receiving)
                     {
-                        receiving_since = DateTime.MinValue;
-                        if (live_view && peer_is_typing()) y = draw_typing_bubble(g, peer_bg, y);
+                        was_receiving = false;
+                        receiving_done = DateTime.UtcNow;
                     }
+                    if (live_view && percent >= 0) y = draw_receiving_bubble(g, peer_bg, y, percent);
+                    else if (live_view && peer_is_typing()) y = draw_typing_bubble(g, peer_bg, y);
                 }
 
                 // My messages still waiting to go out: ours first, then the main queue's.
@@ -315,7 +322,10 @@ namespace VarAC
                 }
 
                 // The lines, newest at the bottom; a message still arriving goes last.
-                int arriving = live_view ? arriving_line_index(chat_lines) : -1;
+                // The line that just arrived is held last and pulses for a few seconds.
+                int arriving = -1;
+                bool arrival_fresh = was_receiving || (DateTime.UtcNow - receiving_done).TotalSeconds < arrival_pulse_seconds;
+                if (live_view && receiving_since != DateTime.MinValue && arrival_fresh) arriving = arriving_line_index(chat_lines);
                 List<map_chat_line> lines = lines_with_arriving_last(chat_lines, arriving);
                 int n = 0;
                 for (int i = lines.Count - 1; i >= 0; i--)
