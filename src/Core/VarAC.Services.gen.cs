@@ -39,9 +39,6 @@ namespace VarAC
         public static string api_pairing_code = "";
         public static string api_pairing_text(System.Collections.Generic.List<string> p0) { return default; }
         public static string bbs_dir = "";
-        public static bool ai_translate_in_progress;
-        public static string ai_translate_response = "";
-        public static string ai_translate_type = "";
         public static void ai_translate(string p0, string p1) {  }
     }
 }
