@@ -171,6 +171,36 @@ namespace VarAC
         }
 
         /// <summary>
+        /// The broadcasts heard after since, newest first, at most rows of them, with their text
+        /// unescaped. The broadcast table keeps no instance, so every instance sees the same list.
+        /// </summary>
+        public static List<map_broadcast> map_get_broadcasts(DateTime since, int instance, int rows)
+        {
+            var list = new List<map_broadcast>();
+            try
+            {
+                using (SQLiteConnection conn = db_connect())
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT guid, broadcast_time, from_callsign, to_callsign, via_callsign, broadcast_message, snr, band FROM broadcast WHERE broadcast_time > @since ORDER BY broadcast_time DESC LIMIT @rows", conn))
+                {
+                    cmd.Parameters.AddWithValue("@since", since == DateTime.MinValue ? DateTime.UtcNow.AddYears(-50) : since);
+                    cmd.Parameters.AddWithValue("@rows", rows);
+                    using (SQLiteDataReader r = cmd.ExecuteReader())
+                    {
+                        while (r.Read())
+                        {
+                            list.Add(new map_broadcast { guid = read_text(r["guid"]), time = read_time(r["broadcast_time"]), from = read_text(r["from_callsign"]), to = read_text(r["to_callsign"]), via = read_text(r["via_callsign"]), text = desanitize_text(read_text(r["broadcast_message"])), snr = read_text(r["snr"]), band = read_text(r["band"]) });
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                write_log("ERROR reading broadcasts for the map: " + ex.Message);
+            }
+            return list;
+        }
+
+        /// <summary>
         /// The alerts of the last minutes, by the callsign that raised them.
         /// </summary>
         public static Dictionary<string, List<map_alert>> map_get_alerts(int minutes)

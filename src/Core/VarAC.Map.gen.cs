@@ -8,7 +8,6 @@ namespace VarAC
     public partial class VarAC
     {
         public static System.Collections.Generic.Dictionary<string, string> map_setting_tooltips = new System.Collections.Generic.Dictionary<string, string>();
-        public static System.Collections.Generic.List<map_broadcast> map_get_broadcasts(System.DateTime since, int instance, int rows) { return default; }
         public static System.DateTime map_log_waiting_time;
         public static bool map_dashboard_shown;
         public static bool map_is_open;
