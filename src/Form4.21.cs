@@ -214,7 +214,7 @@ namespace VarAC
         /// ProgID lookup throws or gives null), the stand-in engine is returned instead; it reports
         /// interface version 0, so StartOmniRig takes its own "OmniRig is not installed" branch.
         /// </summary>
-        private OmniRig.OmniRigX create_omnirig_engine()
+        private static OmniRig.OmniRigX create_omnirig_engine()
         {
             Type omnirig_type = null;
             try

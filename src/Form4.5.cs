@@ -7,51 +7,55 @@ namespace VarAC
 {
     public partial class Form4 : Form
     {
-        private void ptt_on_cat()
+        /// <summary>
+        /// Keys the rig with the PTTOn command of the link's PTT rig section. The settings
+        /// window's test button and the core both call this with their own link.
+        /// </summary>
+        public static void ptt_on_cat(VarAC.rig_link r)
         {
             try
             {
-                string ptt_rig_selected = Convert.ToString(combobox_rig_ptt.SelectedItem);
+                string ptt_rig_selected = r.rig_ptt;
                 IniFile config = new IniFile(VarAC.cat_commands_file_path);
                 var PTTOn = config.Read("PTTOn", ptt_rig_selected);
                 var PTTOff = config.Read("PTTOff", ptt_rig_selected);
                 var type = config.Read("CmdType", ptt_rig_selected);
 
                 // Clearing first leaves only this attempt's messages in the log.
-                richtextbox_test_log.Clear();
-                cat_command(PTTOn, type, cat_control_method);
+                r.clear_log();
+                cat_command(PTTOn, type, r.cat_control_method, r);
 
             }
             catch (Exception ex)
             {
-                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                r.log(ex.Message + Environment.NewLine);
             }
         }
 
-        private void ptt_on_hamlib_rigctld()
+        public static void ptt_on_hamlib_rigctld(VarAC.rig_link r)
         {
             try
             {
-                richtextbox_test_log.Clear();
+                r.clear_log();
                 // The rigctld command "T 1" sets PTT on, and the newline ends it.
-                hamlib_rigctld_command("T 1\n");
+                hamlib_rigctld_command("T 1\n", r);
             }
             catch (Exception ex)
             {
-                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                r.log(ex.Message + Environment.NewLine);
             }
         }
 
-        private void ptt_off_hamlib_rigctld()
+        public static void ptt_off_hamlib_rigctld(VarAC.rig_link r)
         {
             try
             {
-                richtextbox_test_log.Clear();
-                hamlib_rigctld_command("T 0\n");
+                r.clear_log();
+                hamlib_rigctld_command("T 0\n", r);
             }
             catch (Exception ex)
             {
-                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                r.log(ex.Message + Environment.NewLine);
             }
         }
 
@@ -71,32 +75,33 @@ namespace VarAC
             return bytes;
         }
 
-        private void ptt_off_cat()
+        public static void ptt_off_cat(VarAC.rig_link r)
         {
             try
             {
-                string ptt_rig_selected = Convert.ToString(combobox_rig_ptt.SelectedItem);
+                string ptt_rig_selected = r.rig_ptt;
                 IniFile config = new IniFile(VarAC.cat_commands_file_path);
                 var PTTOn = config.Read("PTTOn", ptt_rig_selected);
                 var PTTOff = config.Read("PTTOff", ptt_rig_selected);
                 var type = config.Read("CmdType", ptt_rig_selected);
 
-                richtextbox_test_log.Clear();
-                cat_command(PTTOff, type, cat_control_method);
+                r.clear_log();
+                cat_command(PTTOff, type, r.cat_control_method, r);
             }
             catch (Exception ex)
             {
-                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                r.log(ex.Message + Environment.NewLine);
             }
         }
 
-        private void ptt_on_dtr_rts()
+        public static void ptt_on_dtr_rts(VarAC.rig_link r)
         {
+            SerialPort dtr_rts_port = r.dtr_rts_port;
             try
             {
-                richtextbox_test_log.Clear();
-                dtr_rts_port.PortName = combobox_dtr_rts_port_name.SelectedValue.ToString();
-                string dtr_or_rts = Convert.ToString(combobox_dtr_rts_type.SelectedItem);
+                r.clear_log();
+                dtr_rts_port.PortName = r.dtr_rts_port_name;
+                string dtr_or_rts = r.dtr_rts_type;
                 dtr_rts_port.WriteTimeout = 500;
                 // Open, and the PortName set above, throw while the port is still open, so each on
                 // call must be followed by ptt_off_dtr_rts; the error shows in the test log.
@@ -116,16 +121,17 @@ namespace VarAC
             }
             catch (Exception ex)
             {
-                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                r.log(ex.Message + Environment.NewLine);
             }
         }
 
-        private void ptt_off_dtr_rts()
+        public static void ptt_off_dtr_rts(VarAC.rig_link r)
         {
+            SerialPort dtr_rts_port = r.dtr_rts_port;
             try
             {
-                richtextbox_test_log.Clear();
-                string dtr_or_rts = Convert.ToString(combobox_dtr_rts_type.SelectedItem);
+                r.clear_log();
+                string dtr_or_rts = r.dtr_rts_type;
                 if (dtr_or_rts == "DTR")
                 {
                     dtr_rts_port.DtrEnable = false;
@@ -141,7 +147,7 @@ namespace VarAC
             }
             catch (Exception ex)
             {
-                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                r.log(ex.Message + Environment.NewLine);
             }
         }
     }

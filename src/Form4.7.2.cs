@@ -43,6 +43,8 @@ namespace VarAC
 			void SetMode(string mode);
 			[XmlRpcMethod("rig.tune")]
 			void SetAntennaTuner(int tune);
+			[XmlRpcMethod("rig.get_vfo")]
+			string GetVFO();
 		}
 	}
 }

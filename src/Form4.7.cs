@@ -827,32 +827,32 @@ namespace VarAC
         /// ProgID isn't registered, GetTypeFromProgID yields null and CreateInstance throws, which
         /// lands in the catch below.
         /// </summary>
-        private void StartOmniRig()
+        private static void StartOmniRig(VarAC.rig_link r)
         {
             try
             {
                 // Convert.ToInt32 turns a null selection into 0. SelectRig has no mapping for 0,
                 // so Rig keeps whatever it held before.
-                omnirig_rig_number = Convert.ToInt32(combobox_omnirig_number.SelectedItem);
+                r.omnirig_rig_number = Convert.ToInt32(r.omnirig_number);
 
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
-                if (OmniRigEngine == null)
+                if (r.OmniRigEngine == null)
                 {
-                    OmniRigEngine = create_omnirig_engine();
+                    r.OmniRigEngine = create_omnirig_engine();
 
                     // An engine reporting an interface version outside 257..665 is discarded.
                     // Callers then see a null engine and return without touching the rig.
-                    if (OmniRigEngine.InterfaceVersion < 257 || OmniRigEngine.InterfaceVersion > 665)
+                    if (r.OmniRigEngine.InterfaceVersion < 257 || r.OmniRigEngine.InterfaceVersion > 665)
                     {
-                        OmniRigEngine = null;
+                        r.OmniRigEngine = null;
                         MessageBox.Show("OmniRig is not installed or has unsupported version.", "Unable to connect to OmniRig");
                     }
                 }
 
-                if (OmniRigEngine != null)
+                if (r.OmniRigEngine != null)
                 {
-                    SelectRig(omnirig_rig_number);
+                    SelectRig(r.omnirig_rig_number, r);
                 }
             }
             catch (Exception ex)
@@ -866,23 +866,23 @@ namespace VarAC
         /// Only 1 and 2 select a rig. Any other number still updates CurrentRigNo but leaves Rig as
         /// it was.
         /// </summary>
-        private void SelectRig(int NewRigNo)
+        private static void SelectRig(int NewRigNo, VarAC.rig_link r)
         {
-            if (OmniRigEngine == null)
+            if (r.OmniRigEngine == null)
             {
                 return;
             }
 
-            CurrentRigNo = NewRigNo;
+            r.CurrentRigNo = NewRigNo;
 
             switch (NewRigNo)
             {
                 case 1:
-                    Rig = OmniRigEngine.Rig1;
+                    r.Rig = r.OmniRigEngine.Rig1;
                     break;
 
                 case 2:
-                    Rig = OmniRigEngine.Rig2;
+                    r.Rig = r.OmniRigEngine.Rig2;
                     break;
             }
         }
@@ -895,20 +895,20 @@ namespace VarAC
         {
             omnirig_rig_number = Convert.ToInt32(combobox_omnirig_number.SelectedItem);
         }
-        private void ptt_on_flrig()
+        public static void ptt_on_flrig(VarAC.rig_link r)
         {
             try
             {
                 // Each XML-RPC call may wait up to 5000 ms before it fails.
                 IFlrig proxy = XmlRpcProxyGen.Create<IFlrig>();
-                ((IXmlRpcProxy)proxy).Url = "http://" + textbox_flrig_host.Text + ":" + textbox_flrig_port.Text;
+                ((IXmlRpcProxy)proxy).Url = "http://" + r.flrig_host + ":" + r.flrig_port;
                 ((IXmlRpcProxy)proxy).Timeout = 5000;
                 // Clearing first leaves only this attempt's error in the log.
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
                 // Only the five listed modes are sent. Any other selection skips SetMode, and the
                 // rig is keyed in its current mode.
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         proxy.SetMode("USB");
@@ -936,24 +936,24 @@ namespace VarAC
             }
             catch (Exception err)
             {
-                richtextbox_test_log.AppendText(err.Message + Environment.NewLine);
+                r.log(err.Message + Environment.NewLine);
             }
         }
         /// <summary>
         /// Same steps as ptt_on_flrig, ending with SetPtt(0). If SetMode throws, SetPtt(0) is not
         /// sent.
         /// </summary>
-        private void ptt_off_flrig()
+        public static void ptt_off_flrig(VarAC.rig_link r)
         {
 
             try
             {
                 IFlrig proxy = XmlRpcProxyGen.Create<IFlrig>();
-                ((IXmlRpcProxy)proxy).Url = "http://" + textbox_flrig_host.Text + ":" + textbox_flrig_port.Text;
+                ((IXmlRpcProxy)proxy).Url = "http://" + r.flrig_host + ":" + r.flrig_port;
                 ((IXmlRpcProxy)proxy).Timeout = 5000;
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         proxy.SetMode("USB");
@@ -980,7 +980,7 @@ namespace VarAC
             }
             catch (Exception err)
             {
-                richtextbox_test_log.AppendText(err.Message + Environment.NewLine);
+                r.log(err.Message + Environment.NewLine);
             }
 
         }
@@ -988,16 +988,16 @@ namespace VarAC
         /// The mode is set before the VFO frequency. The tuner is started only after SetVFO
         /// succeeded, and only for the tuner choices ALWAYS or BANDSKIP.
         /// </summary>
-        private void change_freq_flrig(int freq)
+        public static void change_freq_flrig(int freq, VarAC.rig_link r)
         {
             try
             {
                 IFlrig proxy = XmlRpcProxyGen.Create<IFlrig>();
-                ((IXmlRpcProxy)proxy).Url = "http://" + textbox_flrig_host.Text + ":" + textbox_flrig_port.Text;
+                ((IXmlRpcProxy)proxy).Url = "http://" + r.flrig_host + ":" + r.flrig_port;
                 ((IXmlRpcProxy)proxy).Timeout = 5000;
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         proxy.SetMode("USB");
@@ -1023,14 +1023,14 @@ namespace VarAC
                 // freq is passed to flrig unchanged; no offset is applied here.
                 proxy.SetVFO(freq);
 
-                if (Convert.ToString(combobox_antenna_tuner.SelectedItem) == "ALWAYS" || Convert.ToString(combobox_antenna_tuner.SelectedItem) == "BANDSKIP")
+                if (r.antenna_tuner == "ALWAYS" || r.antenna_tuner == "BANDSKIP")
                 {
                     proxy.SetAntennaTuner(1);
                 }
             }
             catch (Exception err)
             {
-                richtextbox_test_log.AppendText(err.Message + Environment.NewLine);
+                r.log(err.Message + Environment.NewLine);
             }
 
         }
@@ -1039,22 +1039,23 @@ namespace VarAC
         /// Keys the rig through OmniRig as a test. StartOmniRig is called outside the try, so an
         /// exception it rethrows reaches the caller rather than the test log.
         /// </summary>
-        private void ptt_on_omnirig()
+        public static void ptt_on_omnirig(VarAC.rig_link r)
         {
-            StartOmniRig();
+            StartOmniRig(r);
+            OmniRig.RigX Rig = r.Rig;
 
             try
             {
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
-                if (OmniRigEngine == null)
+                if (r.OmniRigEngine == null)
                 {
                     return;
                 }
 
                 // USB-D and DATA-U both map to PM_DIG_U, and FM and FM-D both map to PM_FM. With
                 // no selection the rig's mode is left alone before keying.
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         Rig.Mode = OmniRig.RigParamX.PM_SSB_U;
@@ -1080,30 +1081,31 @@ namespace VarAC
                 Rig.Tx = OmniRig.RigParamX.PM_TX;
                 // Dropping the engine makes the next test create a new OmniRig instance and repeat
                 // the interface version check.
-                OmniRigEngine = null;
+                r.OmniRigEngine = null;
             }
             catch (Exception err)
             {
-                richtextbox_test_log.AppendText(err.Message + Environment.NewLine);
+                r.log(err.Message + Environment.NewLine);
             }
         }
 
-        private void ptt_off_omnirig()
+        public static void ptt_off_omnirig(VarAC.rig_link r)
         {
-            StartOmniRig();
+            StartOmniRig(r);
+            OmniRig.RigX Rig = r.Rig;
 
             try
             {
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
-                if (OmniRigEngine == null)
+                if (r.OmniRigEngine == null)
                 {
                     return;
                 }
 
                 // The mode is written only when it differs from the rig's current one. No
                 // selection, or an unlisted mode, leaves the mode as it is.
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         if (Rig.Mode != OmniRig.RigParamX.PM_SSB_U)
@@ -1144,11 +1146,11 @@ namespace VarAC
                 // PM_RX is written last, so the rig ends in receive.
                 Rig.Tx = OmniRig.RigParamX.PM_TX;
                 Rig.Tx = OmniRig.RigParamX.PM_RX;
-                OmniRigEngine = null;
+                r.OmniRigEngine = null;
             }
             catch (Exception err)
             {
-                richtextbox_test_log.AppendText(err.Message + Environment.NewLine);
+                r.log(err.Message + Environment.NewLine);
             }
 
         }
@@ -1157,21 +1159,22 @@ namespace VarAC
         /// Sets the frequency through OmniRig as a test. As with the PTT tests, StartOmniRig runs
         /// outside the try and the engine is dropped afterwards.
         /// </summary>
-        private void change_freq_omnirig(int freq)
+        public static void change_freq_omnirig(int freq, VarAC.rig_link r)
         {
-            StartOmniRig();
+            StartOmniRig(r);
+            OmniRig.RigX Rig = r.Rig;
 
             try
             {
-                richtextbox_test_log.Clear();
+                r.clear_log();
 
-                if (OmniRigEngine == null)
+                if (r.OmniRigEngine == null)
                 {
                     return;
                 }
 
                 // A+B, and any other value including no selection, go through SetSimplexMode.
-                switch (Convert.ToString(combobox_omnirig_vfo.SelectedItem))
+                switch (r.omnirig_vfo)
                 {
                     case "A":
                         Rig.Vfo = OmniRig.RigParamX.PM_VFOA;
@@ -1194,7 +1197,7 @@ namespace VarAC
 
                 // The mode is set after the frequency, and only when it differs from what the rig
                 // reports.
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         if (Rig.Mode != OmniRig.RigParamX.PM_SSB_U)
@@ -1232,11 +1235,11 @@ namespace VarAC
                         break;
                 }
                     
-                OmniRigEngine = null;
+                r.OmniRigEngine = null;
             }
             catch (Exception err)
             {
-                richtextbox_test_log.AppendText(err.Message + Environment.NewLine);
+                r.log(err.Message + Environment.NewLine);
             }
 
         }

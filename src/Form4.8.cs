@@ -22,17 +22,54 @@ namespace VarAC
 
         #region Methods
         /// <summary>
+        /// The rig link the test buttons use: the settings as they stand in this window's
+        /// controls, this window's serial ports, and the test log for the messages.
+        /// </summary>
+        private VarAC.rig_link rig_link_from_controls()
+        {
+            VarAC.rig_link r = new VarAC.rig_link();
+            r.rig_ptt = Convert.ToString(combobox_rig_ptt.SelectedItem);
+            r.rig_freq_ctl = Convert.ToString(combobox_rig_freq_ctl.SelectedItem);
+            r.usb_mode = Convert.ToString(combobox_usb_mode.SelectedItem);
+            r.antenna_tuner = Convert.ToString(combobox_antenna_tuner.SelectedItem);
+            r.antenna_selector_band_change = checkbox_antenna_selector_band_change_enabled.Checked == true && checkbox_antenna_selector_band_change_enabled.Enabled == true;
+            r.cat_control_method = cat_control_method;
+            r.port_name = Convert.ToString(Combobox_port_name.SelectedValue);
+            r.port_baudrate = Convert.ToString(Combobox_port_baudrate.SelectedItem);
+            r.port_data_bits = Convert.ToString(Combobox_port_data_bits.SelectedItem);
+            r.port_stop_bits = Convert.ToString(Combobox_port_stop_bits.SelectedItem);
+            r.port_parity = Convert.ToString(Combobox_port_parity.SelectedItem);
+            r.port_dtr = Convert.ToString(combobox_port_dtr.SelectedItem);
+            r.port_rts = Convert.ToString(combobox_port_rts.SelectedItem);
+            r.cat_tcp_host = textbox_cat_tcp_host.Text;
+            r.cat_tcp_port = textbox_cat_tcp_port.Text;
+            r.flrig_host = textbox_flrig_host.Text;
+            r.flrig_port = textbox_flrig_port.Text;
+            r.hamlib_rigctld_tcp_host = textbox_hamlib_rigctld_tcp_host.Text;
+            r.hamlib_rigctld_tcp_port = textbox_hamlib_rigctld_tcp_port.Text;
+            r.dtr_rts_port_name = Convert.ToString(combobox_dtr_rts_port_name.SelectedValue);
+            r.dtr_rts_type = Convert.ToString(combobox_dtr_rts_type.SelectedItem);
+            r.omnirig_number = combobox_omnirig_number.SelectedItem?.ToString();
+            r.omnirig_vfo = Convert.ToString(combobox_omnirig_vfo.SelectedItem);
+            r.port = port;
+            r.dtr_rts_port = dtr_rts_port;
+            r.log = text => richtextbox_test_log.AppendText(text);
+            r.clear_log = () => richtextbox_test_log.Clear();
+            return r;
+        }
+
+        /// <summary>
         /// Sets mode, then frequency, then the optional antenna band and tuner commands, all read
         /// from the cat commands INI section named after the selected rig. Every failure is written
         /// to the test log rather than thrown, and the log is cleared first so it holds only this
         /// attempt.
         /// </summary>
-        private void change_freq_cat(int freq)
+        public static void change_freq_cat(int freq, VarAC.rig_link r)
         {
             try
             {
-                richtextbox_test_log.Clear();
-                var comboboxselected = Convert.ToString(combobox_rig_freq_ctl.SelectedItem);
+                r.clear_log();
+                var comboboxselected = r.rig_freq_ctl;
 
                 IniFile cat_cmds = new IniFile(VarAC.cat_commands_file_path);
 
@@ -55,7 +92,7 @@ namespace VarAC
                     SetFreqVfoA_param_length = Convert.ToInt32(cat_cmds.Read("SetFreqVfoA_param_length", comboboxselected));
 
                 }
-                catch (Exception ex) { richtextbox_test_log.AppendText(ex.Message + Environment.NewLine); }
+                catch (Exception ex) { r.log(ex.Message + Environment.NewLine); }
 
                 var freq_hz_res = 1;
                 if (cat_cmds.KeyExists("SetFreqVfoA_hz_res", comboboxselected))
@@ -77,22 +114,22 @@ namespace VarAC
                         // "{}" in the INI command marks where the formatted frequency goes.
                         var CAT_freq_cmd = SetFreqVfoA_Cmd.Replace("{}", freq_string);
 
-                        switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                        switch (r.usb_mode)
                         {
                             case "USB":
-                                cat_command(ModeUSB, cmd_type, cat_control_method);
+                                cat_command(ModeUSB, cmd_type, r.cat_control_method, r);
                                 break;
                             case "USB-D":
-                                cat_command(ModeDataUSB, cmd_type, cat_control_method);
+                                cat_command(ModeDataUSB, cmd_type, r.cat_control_method, r);
                                 break;
                             case "DATA-U":
-                                cat_command(ModeDataUSB, cmd_type, cat_control_method);
+                                cat_command(ModeDataUSB, cmd_type, r.cat_control_method, r);
                                 break;
                             case "FM":
-                                cat_command(ModeFM, cmd_type, cat_control_method);
+                                cat_command(ModeFM, cmd_type, r.cat_control_method, r);
                                 break;
                             case "FM-D":
-                                cat_command(ModeFMData, cmd_type, cat_control_method);
+                                cat_command(ModeFMData, cmd_type, r.cat_control_method, r);
                                 break;
                             // Any other mode entry sends no mode command; only the frequency is
                             // set.
@@ -100,79 +137,79 @@ namespace VarAC
                                 break;
                         }
 
-                        cat_command(CAT_freq_cmd, cmd_type, cat_control_method);
+                        cat_command(CAT_freq_cmd, cmd_type, r.cat_control_method, r);
                     }
-                    catch (Exception ex) { richtextbox_test_log.AppendText(ex.Message + Environment.NewLine); }
+                    catch (Exception ex) { r.log(ex.Message + Environment.NewLine); }
                 }
 
                 // The band command is only sent when the option is both ticked and enabled. A band
                 // with no AntennaBand_ key reads as empty and nothing is sent.
-                if (checkbox_antenna_selector_band_change_enabled.Checked == true && checkbox_antenna_selector_band_change_enabled.Enabled == true)
+                if (r.antenna_selector_band_change)
                 {
-                    var AntennaBand = cat_cmds.Read("AntennaBand_" + VarAC.convert_freq_to_band(freq, 1), Convert.ToString(combobox_rig_freq_ctl.SelectedItem));
+                    var AntennaBand = cat_cmds.Read("AntennaBand_" + VarAC.convert_freq_to_band(freq, 1), r.rig_freq_ctl);
 
                     if (AntennaBand != "")
                     {
-                        cat_command(AntennaBand, cmd_type, cat_control_method);
+                        cat_command(AntennaBand, cmd_type, r.cat_control_method, r);
                     }
                 }
 
                 // ALWAYS and BANDSKIP both send the tuner command on every frequency change here.
-                if (Convert.ToString(combobox_antenna_tuner.SelectedItem) == "ALWAYS" || Convert.ToString(combobox_antenna_tuner.SelectedItem) == "BANDSKIP")
+                if (r.antenna_tuner == "ALWAYS" || r.antenna_tuner == "BANDSKIP")
                 {
-                    var AntennaTunerBand = cat_cmds.Read("AntennaTuner", Convert.ToString(combobox_rig_freq_ctl.SelectedItem));
+                    var AntennaTunerBand = cat_cmds.Read("AntennaTuner", r.rig_freq_ctl);
                     if (AntennaTunerBand != "")
                     {
-                        cat_command(AntennaTunerBand, cmd_type, cat_control_method);
+                        cat_command(AntennaTunerBand, cmd_type, r.cat_control_method, r);
                     }
                 }
             }
-            catch (Exception ex) { richtextbox_test_log.AppendText(ex.Message + Environment.NewLine); }
+            catch (Exception ex) { r.log(ex.Message + Environment.NewLine); }
         }//change_freq_cat
 
         /// <summary>
         /// Follows the same order as the CAT path but uses rigctld text commands. The frequency
         /// goes out in Hz with no step scaling, and there is no antenna band step.
         /// </summary>
-        private void change_freq_hamlib_rigctld(int freq)
+        public static void change_freq_hamlib_rigctld(int freq, VarAC.rig_link r)
         {
             try
             {
-                richtextbox_test_log.Clear();
-                var comboboxselected = Convert.ToString(combobox_rig_freq_ctl.SelectedItem);
+                r.clear_log();
+                var comboboxselected = r.rig_freq_ctl;
 
-                switch (Convert.ToString(combobox_usb_mode.SelectedItem))
+                switch (r.usb_mode)
                 {
                     case "USB":
                         // A passband of -1 asks rigctld to keep the current filter width.
-                        hamlib_rigctld_command("M USB -1\n");
+                        hamlib_rigctld_command("M USB -1\n", r);
                         break;
                     case "USB-D":
-                        hamlib_rigctld_command("M PKTUSB -1\n");
+                        hamlib_rigctld_command("M PKTUSB -1\n", r);
                         break;
                     case "DATA-U":
-                        hamlib_rigctld_command("M PKTUSB -1\n");
+                        hamlib_rigctld_command("M PKTUSB -1\n", r);
                         break;
                     case "FM":
-                        hamlib_rigctld_command("M FM -1\n");
+                        hamlib_rigctld_command("M FM -1\n", r);
                         break;
                     case "FM-D":
-                        hamlib_rigctld_command("M PKTFM -1\n");
+                        hamlib_rigctld_command("M PKTFM -1\n", r);
                         break;
                     default:
                         break;
                 }
 
-                hamlib_rigctld_command("F " + freq.ToString() + "\n");
+                hamlib_rigctld_command("F " + freq.ToString() + "\n", r);
 
-                if (Convert.ToString(combobox_antenna_tuner.SelectedItem) == "ALWAYS" || Convert.ToString(combobox_antenna_tuner.SelectedItem) == "BANDSKIP")
+                if (r.antenna_tuner == "ALWAYS" || r.antenna_tuner == "BANDSKIP")
                 {
                     // G runs a VFO operation, and TUNE starts the tuner. Each command here uses a
                     // separate connection.
-                    hamlib_rigctld_command("G TUNE\n");
+                    hamlib_rigctld_command("G TUNE\n", r);
                 }
             }
-            catch (Exception ex) { richtextbox_test_log.AppendText(ex.Message + Environment.NewLine); }
+            catch (Exception ex) { r.log(ex.Message + Environment.NewLine); }
         }//change_freq_hamlib_rigctld
 
         /// <summary>
@@ -180,7 +217,7 @@ namespace VarAC
         /// 14074000 Hz with freq_hz_res 10 and length 9 gives "001407400" for TEXT and "1407.4" for
         /// TEXT_KHZ. An unknown method returns an empty string.
         /// </summary>
-        public string convert_freq_cmd(int freq, int length, string data_method, int freq_hz_res)
+        public static string convert_freq_cmd(int freq, int length, string data_method, int freq_hz_res)
         {
             var FreqOut = "";
             // Integer division truncates, so anything below one step is dropped; a freq_hz_res of
@@ -265,11 +302,84 @@ namespace VarAC
         }
 
         /// <summary>
+        /// Sets the CAT serial port's timeout, name, speed, framing and DTR/RTS lines from the
+        /// link's settings; cat_command calls it before every command.
+        /// </summary>
+        public static void set_cat_port(SerialPort port, VarAC.rig_link r)
+        {
+            // Port settings are read from the combo boxes again for every command.
+            // A stop bit, parity, DTR or RTS entry that matches no case leaves the
+            // port's previous value in place. These lines sit outside the try
+            // below, so an empty selection throws to the caller.
+            port.WriteTimeout = 500;
+            port.PortName = r.port_name;
+            port.BaudRate = Convert.ToInt32(r.port_baudrate);
+            port.DataBits = Convert.ToInt32(r.port_data_bits);
+            switch (r.port_stop_bits)
+            {
+                case "1":
+                    port.StopBits = StopBits.One;
+                    break;
+                case "1.5":
+                    port.StopBits = StopBits.OnePointFive;
+                    break;
+                case "2":
+                    port.StopBits = StopBits.Two;
+                    break;
+                default:
+                    break;
+            }
+            switch (r.port_parity)
+            {
+                case "None":
+                    port.Parity = Parity.None;
+                    break;
+                case "Odd":
+                    port.Parity = Parity.Odd;
+                    break;
+                case "Even":
+                    port.Parity = Parity.Even;
+                    break;
+                case "Mark":
+                    port.Parity = Parity.Mark;
+                    break;
+                case "Space":
+                    port.Parity = Parity.Space;
+                    break;
+                default:
+                    break;
+            }
+            switch (r.port_dtr)
+            {
+                case "L":
+                    port.DtrEnable = false;
+                    break;
+                case "H":
+                    port.DtrEnable = true;
+                    break;
+                default:
+                    break;
+            }
+            switch (r.port_rts)
+            {
+                case "L":
+                    port.RtsEnable = false;
+                    break;
+                case "H":
+                    port.RtsEnable = true;
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Sends one CAT command string over the serial port or TCP, as chosen by method. Commas
         /// separate several commands, and each piece is sent on its own fresh connection.
         /// </summary>
-        private void cat_command(string cat_cmd, string cat_cmd_type, string method)
+        public static void cat_command(string cat_cmd, string cat_cmd_type, string method, VarAC.rig_link r)
         {
+            SerialPort port = r.port;
             string[] cat_cmd_array;
 
             // A leading [ALLOW_COMMA] sends the whole string as one command so commas inside it
@@ -290,70 +400,7 @@ namespace VarAC
                 {
                     case "COMPORT":
                         {
-                            // Port settings are read from the combo boxes again for every command.
-                            // A stop bit, parity, DTR or RTS entry that matches no case leaves the
-                            // port's previous value in place. These lines sit outside the try
-                            // below, so an empty selection throws to the caller.
-                            port.WriteTimeout = 500;
-                            port.PortName = Combobox_port_name.SelectedValue.ToString();
-                            port.BaudRate = Convert.ToInt32(Combobox_port_baudrate.SelectedItem.ToString());
-                            port.DataBits = Convert.ToInt32(Combobox_port_data_bits.SelectedItem.ToString());
-                            switch (Combobox_port_stop_bits.SelectedItem.ToString())
-                            {
-                                case "1":
-                                    port.StopBits = StopBits.One;
-                                    break;
-                                case "1.5":
-                                    port.StopBits = StopBits.OnePointFive;
-                                    break;
-                                case "2":
-                                    port.StopBits = StopBits.Two;
-                                    break;
-                                default:
-                                    break;
-                            }
-                            switch (Combobox_port_parity.SelectedItem.ToString())
-                            {
-                                case "None":
-                                    port.Parity = Parity.None;
-                                    break;
-                                case "Odd":
-                                    port.Parity = Parity.Odd;
-                                    break;
-                                case "Even":
-                                    port.Parity = Parity.Even;
-                                    break;
-                                case "Mark":
-                                    port.Parity = Parity.Mark;
-                                    break;
-                                case "Space":
-                                    port.Parity = Parity.Space;
-                                    break;
-                                default:
-                                    break;
-                            }
-                            switch (combobox_port_dtr.SelectedItem.ToString())
-                            {
-                                case "L":
-                                    port.DtrEnable = false;
-                                    break;
-                                case "H":
-                                    port.DtrEnable = true;
-                                    break;
-                                default:
-                                    break;
-                            }
-                            switch (combobox_port_rts.SelectedItem.ToString())
-                            {
-                                case "L":
-                                    port.RtsEnable = false;
-                                    break;
-                                case "H":
-                                    port.RtsEnable = true;
-                                    break;
-                                default:
-                                    break;
-                            }
+                            set_cat_port(port, r);
 
 
                             try
@@ -394,8 +441,8 @@ namespace VarAC
                             }
                             catch (Exception ex)
                             {
-                                richtextbox_test_log.AppendText("Unable to send command to Com port. Make sure Omnirig or other programs are NOT holding this COM port.");
-                                richtextbox_test_log.AppendText(ex.Message + Environment.NewLine);
+                                r.log("Unable to send command to Com port. Make sure Omnirig or other programs are NOT holding this COM port.");
+                                r.log(ex.Message + Environment.NewLine);
                                 try
                                 {
                                     port.Close();
@@ -403,8 +450,8 @@ namespace VarAC
                                 }
                                 catch (Exception ex1)
                                 {
-                                    richtextbox_test_log.AppendText("Unable to close and dispose port");
-                                    richtextbox_test_log.AppendText(ex1.Message + Environment.NewLine);
+                                    r.log("Unable to close and dispose port");
+                                    r.log(ex1.Message + Environment.NewLine);
                                 }
                             }
                         }
@@ -415,19 +462,19 @@ namespace VarAC
                             // new one connects with a one-second wait. Because the client is
                             // closed after every write, each command in practice opens a new
                             // connection.
-                            if (cat_tcp != null && cat_tcp.Client != null)
+                            if (r.cat_tcp != null && r.cat_tcp.Client != null)
                             {
-                                if (cat_tcp.Connected == false)
+                                if (r.cat_tcp.Connected == false)
                                 {
                                     try
                                     {
-                                        cat_tcp.Close();
-                                        cat_tcp.Dispose();
+                                        r.cat_tcp.Close();
+                                        r.cat_tcp.Dispose();
                                     }
-                                    catch (Exception ex) { richtextbox_test_log.AppendText("Unable to send Clsoe and dispose a Rig TCP connection." + ex.Message + Environment.NewLine + ex.StackTrace); }
+                                    catch (Exception ex) { r.log("Unable to send Clsoe and dispose a Rig TCP connection." + ex.Message + Environment.NewLine + ex.StackTrace); }
 
-                                    cat_tcp = new TcpClient();
-                                    IAsyncResult result = cat_tcp.BeginConnect(textbox_cat_tcp_host.Text,Convert.ToInt32(textbox_cat_tcp_port.Text), null, null);
+                                    r.cat_tcp = new TcpClient();
+                                    IAsyncResult result = r.cat_tcp.BeginConnect(r.cat_tcp_host,Convert.ToInt32(r.cat_tcp_port), null, null);
 
                                     bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
                                     // A timeout is only logged. GetStream below then throws on the
@@ -436,25 +483,25 @@ namespace VarAC
                                     if (!success)
                                     {
                                         // Connection timed out
-                                        richtextbox_test_log.AppendText("Unable to connect Rig TCP");
+                                        r.log("Unable to connect Rig TCP");
                                     }
 
                                 }
                             }
                             else
                             {
-                                cat_tcp = new TcpClient();
-                                IAsyncResult result = cat_tcp.BeginConnect(textbox_cat_tcp_host.Text, Convert.ToInt32(textbox_cat_tcp_port.Text), null, null);
+                                r.cat_tcp = new TcpClient();
+                                IAsyncResult result = r.cat_tcp.BeginConnect(r.cat_tcp_host, Convert.ToInt32(r.cat_tcp_port), null, null);
 
                                 bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
                                 if (!success)
                                 {
                                     // Connection timed out
-                                    richtextbox_test_log.AppendText("Unable to connect Rig TCP");
+                                    r.log("Unable to connect Rig TCP");
                                 }
                             }
 
-                            NetworkStream stream = cat_tcp.GetStream();
+                            NetworkStream stream = r.cat_tcp.GetStream();
                             if (cat_cmd_type == "HEX")
                             {
                                 stream.Write(str2hex(cat_cmd_single), 0, str2hex(cat_cmd_single).Length);
@@ -469,7 +516,7 @@ namespace VarAC
                                 stream.Write(Encoding.ASCII.GetBytes(cat_cmd_single), 0, cat_cmd_single.Length); //this is for text convet to ascii and send
                             }
 
-                            if (cat_tcp != null) { cat_tcp.Close(); cat_tcp.Dispose(); }
+                            if (r.cat_tcp != null) { r.cat_tcp.Close(); r.cat_tcp.Dispose(); }
                         }
                         break;
                     default:
@@ -484,48 +531,48 @@ namespace VarAC
         /// Connecting works as on the TCP CAT path, so a failed connect surfaces as an exception
         /// from GetStream and reaches the caller.
         /// </summary>
-        private void hamlib_rigctld_command(string cmd)
+        public static void hamlib_rigctld_command(string cmd, VarAC.rig_link r)
         {
-            if (hamlib_tcp != null && hamlib_tcp.Client != null)
+            if (r.hamlib_tcp != null && r.hamlib_tcp.Client != null)
             {
-                if (hamlib_tcp.Connected == false)
+                if (r.hamlib_tcp.Connected == false)
                 {
                     try
                     {
-                        hamlib_tcp.Close();
-                        hamlib_tcp.Dispose();
+                        r.hamlib_tcp.Close();
+                        r.hamlib_tcp.Dispose();
                     }
-                    catch (Exception ex) { richtextbox_test_log.AppendText("Unable to send Clsoe and dispose a Hamlib TCP connection." + ex.Message + Environment.NewLine + ex.StackTrace); }
+                    catch (Exception ex) { r.log("Unable to send Clsoe and dispose a Hamlib TCP connection." + ex.Message + Environment.NewLine + ex.StackTrace); }
 
-                    hamlib_tcp = new TcpClient();
-                    IAsyncResult result = hamlib_tcp.BeginConnect(textbox_hamlib_rigctld_tcp_host.Text, Convert.ToInt32(textbox_hamlib_rigctld_tcp_port.Text), null, null);
+                    r.hamlib_tcp = new TcpClient();
+                    IAsyncResult result = r.hamlib_tcp.BeginConnect(r.hamlib_rigctld_tcp_host, Convert.ToInt32(r.hamlib_rigctld_tcp_port), null, null);
 
                     bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
                     if (!success)
                     {
                         // Connection timed out
-                        richtextbox_test_log.AppendText("Unable to connect Hamlib TCP");
+                        r.log("Unable to connect Hamlib TCP");
                     }
                 }
             }
             else
             {
-                hamlib_tcp = new TcpClient();
-                IAsyncResult result = hamlib_tcp.BeginConnect(textbox_hamlib_rigctld_tcp_host.Text, Convert.ToInt32(textbox_hamlib_rigctld_tcp_port.Text), null, null);
+                r.hamlib_tcp = new TcpClient();
+                IAsyncResult result = r.hamlib_tcp.BeginConnect(r.hamlib_rigctld_tcp_host, Convert.ToInt32(r.hamlib_rigctld_tcp_port), null, null);
 
                 bool success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
                 if (!success)
                 {
                     // Connection timed out
-                    richtextbox_test_log.AppendText("Unable to connect Hamlib TCP");
+                    r.log("Unable to connect Hamlib TCP");
                 }
             }
 
-            NetworkStream stream = hamlib_tcp.GetStream();
+            NetworkStream stream = r.hamlib_tcp.GetStream();
 
             stream.Write(Encoding.ASCII.GetBytes(cmd), 0, cmd.Length); //this is for text convet to ascii and send
 
-            if (hamlib_tcp != null) { hamlib_tcp.Close(); hamlib_tcp.Dispose(); }
+            if (r.hamlib_tcp != null) { r.hamlib_tcp.Close(); r.hamlib_tcp.Dispose(); }
         }
 
 
@@ -636,22 +683,22 @@ namespace VarAC
             switch (ptt_method)
             {
                 case "CAT":
-                    ptt_on_cat();
+                    ptt_on_cat(rig_link_from_controls());
                     break;
                 case "OMNIRIG":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    ptt_on_omnirig();
+                    ptt_on_omnirig(rig_link_from_controls());
                     break;
                 case "FLRIG":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    ptt_on_flrig();
+                    ptt_on_flrig(rig_link_from_controls());
                     break;
                 case "HAMLIB-RIGCTLD":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    ptt_on_hamlib_rigctld();
+                    ptt_on_hamlib_rigctld(rig_link_from_controls());
                     break;
                 case "DTR_RTS":
-                    ptt_on_dtr_rts();
+                    ptt_on_dtr_rts(rig_link_from_controls());
                     break;
                 case "PACTOR":
                     break;
@@ -670,22 +717,22 @@ namespace VarAC
             switch (ptt_method)
             {
                 case "CAT":
-                    ptt_off_cat();
+                    ptt_off_cat(rig_link_from_controls());
                     break;
                 case "OMNIRIG":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    ptt_off_omnirig();
+                    ptt_off_omnirig(rig_link_from_controls());
                     break;
                 case "FLRIG":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    ptt_off_flrig();
+                    ptt_off_flrig(rig_link_from_controls());
                     break;
                 case "HAMLIB-RIGCTLD":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    ptt_off_hamlib_rigctld();
+                    ptt_off_hamlib_rigctld(rig_link_from_controls());
                     break;
                 case "DTR_RTS":
-                    ptt_off_dtr_rts();
+                    ptt_off_dtr_rts(rig_link_from_controls());
                     break;
                 case "PACTOR":
                     break;
@@ -707,18 +754,18 @@ namespace VarAC
             {
                 case "OMNIRIG":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    change_freq_omnirig(Convert.ToInt32(combobox_set_freq.SelectedItem));
+                    change_freq_omnirig(Convert.ToInt32(combobox_set_freq.SelectedItem), rig_link_from_controls());
                     break;
                 case "FLRIG":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    change_freq_flrig(Convert.ToInt32(combobox_set_freq.SelectedItem));
+                    change_freq_flrig(Convert.ToInt32(combobox_set_freq.SelectedItem), rig_link_from_controls());
                     break;
                 case "CAT":
-                    change_freq_cat(Convert.ToInt32(combobox_set_freq.SelectedItem));
+                    change_freq_cat(Convert.ToInt32(combobox_set_freq.SelectedItem), rig_link_from_controls());
                     break;
                 case "HAMLIB-RIGCTLD":
                     if (!VarAC.feature_radio_full_control) { return; }
-                    change_freq_hamlib_rigctld(Convert.ToInt32(combobox_set_freq.SelectedItem));
+                    change_freq_hamlib_rigctld(Convert.ToInt32(combobox_set_freq.SelectedItem), rig_link_from_controls());
                     break;
                 case "PACTOR":
                     break;

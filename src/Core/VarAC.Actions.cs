@@ -19,6 +19,7 @@ namespace VarAC
             {
                 if (debug_mode) write_log("Console action: " + action);
                 if (map_action_link(action)) return;
+                if (map_action_rig(action)) return;
                 string[] parts = action.Split('|');
                 string name = parts[0];
                 int x = parts.Length > 1 && int.TryParse(parts[1], out int px) ? px : main_screen_center().X;

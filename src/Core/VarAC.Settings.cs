@@ -178,6 +178,11 @@ namespace VarAC
             ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
             ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
             ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("ControlMethod", "TCP", "RIG_COM_CONFIGS");
+            ini.Write("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
+            ini.Write("TCPPort", "4533", "RIG_COM_CONFIGS");
+            ini.Write("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
+            ini.Write("DxClusterPort", "7300", "QSO_LOGGING");
             ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
             ini.Write("PstRotatorPort", "12000", "ROTATOR");
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
@@ -295,6 +300,7 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            load_rig_settings(ini);
             load_configs = false;
         }
 
