@@ -18,7 +18,6 @@ namespace VarAC
         public static bool mailbox_form_need_refresh;
         public static bool mailbox_is_open;
         public static bool relay_form_is_open;
-        public static bool relay_notification_broadcast_in_progress;
         public static bool vmail_disable_vmail_will_be_queued_popup;
         public static bool vmail_package_incoming;
         public static bool vmail_relay_peeking_used;
@@ -29,7 +28,6 @@ namespace VarAC
         public static int mailbox_parking_count;
         public static int relay_messages_alert_count;
         public static string alert_tags_file_name = "";
-        public static string current_qso_guid = "";
         public static string mailbox_element_delimiter = "";
         public static string mailbox_field_null = "";
         public static string mailbox_outbox_guid_being_sent = "";

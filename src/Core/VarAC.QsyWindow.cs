@@ -8,25 +8,24 @@ namespace VarAC
     {
         /// <summary>
         /// The console's QSY commands during a link: "QSY freq|x|y" opens the QSY invitation
-        /// window, "QSY down" / "QSY up" invite the linked station one slot below / above.
+        /// window, "QSY down" / "QSY up" invite the linked station one slot below / above; false
+        /// for any other command.
         /// </summary>
-        partial void map_action_qsy(string name, int x, int y, ref bool handled)
+        bool map_action_qsy(string name, int x, int y)
         {
             switch (name)
             {
                 case "QSY freq":
                     open_qsy_invitation(x, y);
-                    handled = true;
-                    return;
+                    return true;
                 case "QSY down":
                     qsy_invite(convert_slot_to_freq(current_freq, "1"));
-                    handled = true;
-                    return;
+                    return true;
                 case "QSY up":
                     qsy_invite(convert_slot_to_freq(current_freq, "11"));
-                    handled = true;
-                    return;
+                    return true;
             }
+            return false;
         }
 
         /// <summary>

@@ -711,14 +711,7 @@ namespace VarAC
             }
             int x = parts.Length > 1 && int.TryParse(parts[1], out int px) ? px : main_screen_center().X;
             int y = parts.Length > 2 && int.TryParse(parts[2], out int py) ? py : main_screen_center().Y;
-            bool handled = false;
-            map_action_qsy(name, x, y, ref handled);
-            return handled;
+            return map_action_qsy(name, x, y);
         }
-
-        /// <summary>
-        /// The QSY commands ("QSY freq|x|y", "QSY down", "QSY up"), in VarAC.QsyWindow.cs.
-        /// </summary>
-        partial void map_action_qsy(string name, int x, int y, ref bool handled);
     }
 }

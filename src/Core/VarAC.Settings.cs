@@ -45,18 +45,18 @@ namespace VarAC
         public static string myemail = "";
 
         // The look every window takes.
-        public static Color color_background = Color.FromArgb(32, 36, 44);
-        public static Color color_foreground = Color.FromArgb(230, 232, 236);
+        public static Color color_background = Color.FromArgb(240, 240, 240);
+        public static Color color_foreground = Color.Black;
         public static Color color_button_enabled_foreground = Color.White;
         public static Color color_button_set1_background = Color.FromArgb(40, 110, 190);
-        public static Color color_button_set2_background = Color.FromArgb(90, 96, 108);
-        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(70, 60, 30);
+        public static Color color_button_set2_background = Color.FromArgb(110, 116, 128);
+        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(255, 245, 200);
         public static FlatStyle button_style = FlatStyle.Flat;
-        public static bool dark_mode = true;
-        public static string data_stream_background_color = "Black";
-        public static string data_stream_my_font_color = "DeepSkyBlue";
-        public static string data_stream_his_font_color = "LightGreen";
-        public static string data_stream_info_color = "Gold";
+        public static bool dark_mode;
+        public static string data_stream_background_color = "White";
+        public static string data_stream_my_font_color = "Blue";
+        public static string data_stream_his_font_color = "DarkGreen";
+        public static string data_stream_info_color = "DarkOrange";
         public static string data_stream_separator_color = "Gray";
         public static float data_stream_font_size = 10f;
         public static float mailbox_font_size = 9f;
@@ -188,7 +188,7 @@ namespace VarAC
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
             ini.Write("LoggerApp", "NONE", "QSO_LOGGING");
             ini.Write("LoggerAppSecondary", "NONE", "QSO_LOGGING");
-            ini.Write("IncomingFilesSizeLimit", "100", "FILE_TRANSFER");
+            ini.Write("IncomingFilesSizeLimit", "50000", "FILE_TRANSFER");
             ini.Write("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
             ini.Write("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
             ini.Write("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
@@ -271,7 +271,7 @@ namespace VarAC
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
             if (main_modem_type == "") main_modem_type = "VARA";
             beacon_start_upon_startup = on("StartBeaconUponStartup", "BEACON", false);
-            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 100);
+            file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 50000);
             file_outgoing_dir = read("OutgoingFilesDir", "FILE_TRANSFER", varac_run_dir + "outgoing");
             enable_vmail_attachment = read("AttachmentsDirectory", "VMAIL", "") != "";
             rig_freq_control_type = read("RigFreqControlType", "RIG_CONTROL", "NONE");
@@ -300,6 +300,7 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            load_frequency_scheduler();
             load_rig_settings(ini);
             load_configs = false;
         }

@@ -145,5 +145,39 @@ namespace VarAC
                 return settings;
             });
         }
+
+        /// <summary>
+        /// An entry of a drop-down list: the text shown and the value it stands for.
+        /// </summary>
+        public class ComboboxItem
+        {
+            public string Text;
+            public string Value;
+
+            public override string ToString()
+            {
+                return Text;
+            }
+        }
+
+        /// <summary>
+        /// Opens the broadcast window (Form23) addressed to to ("" for all stations) via the
+        /// digipeaters via, centred on x, y (the main screen's centre when they are not given).
+        /// </summary>
+        public static void open_broadcast(string to, string via, int x = default, int y = default)
+        {
+            if (x == 0 && y == 0)
+            {
+                System.Drawing.Point center = main_screen_center();
+                x = center.X;
+                y = center.Y;
+            }
+            open_window("Form23", () =>
+            {
+                Form23 broadcast = new Form23(to, via, x - 240, y - 130);
+                broadcast.TopMost = true;
+                return broadcast;
+            });
+        }
     }
 }

@@ -6,7 +6,7 @@
 // 05 sets the frequency, 03 reads it, 1C 00 keys, 06 / 1A 06 set the mode, 1C 01 tunes).
 // Every change is printed on the console.
 // Run over TCP:    mono CatRigStandIn.exe --tcp 4533                (127.0.0.1:4533)
-// Run over serial: socat -d -d pty,raw,echo=0,link=/tmp/ttyRIG0 pty,raw,echo=0,link=/tmp/ttyRIG1 &
+// Run over serial: socat pty,raw,echo=0,ignoreeof,link=/tmp/ttyRIG0 pty,raw,echo=0,ignoreeof,link=/tmp/ttyRIG1 &
 //                  mono CatRigStandIn.exe --serial /tmp/ttyRIG1      (the program's ComPort is /tmp/ttyRIG0)
 using System;
 using System.Collections.Generic;
@@ -60,6 +60,7 @@ static class CatRigStandIn
     // other side closes it (the program closes its port after every command).
     static void serve_serial(string device)
     {
+        string last_error = "";
         while (true)
         {
             try
@@ -72,7 +73,9 @@ static class CatRigStandIn
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Serial line: " + ex.Message);
+                if (ex.Message != last_error) Console.WriteLine("Serial line: " + ex.Message);
+                last_error = ex.Message;
+                Thread.Sleep(1000);
             }
             Thread.Sleep(200);
         }
