@@ -11,7 +11,6 @@ namespace VarAC
         public static System.DateTime map_log_waiting_time;
         public static bool map_dashboard_shown;
         public static bool map_is_open;
-        public void open_console() { dashboard_hidden = false; }
         public static bool map_refresh;
         public static int map_center_x;
         public static int map_center_y;

@@ -21,16 +21,12 @@ namespace VarAC
         public static bool pactor_modem_panel_form_is_open;
         public static bool pactor_waterfall_paused;
         public static byte[] pactor_fft_bins = new byte[0];
-        public static int api_default_lan_port = 8766;
-        public static int api_default_port = 8765;
         public static int pactor_fft_sequence;
         public static int pactor_level_currently_selected;
         public static int pactor_level_last;
         public static int pactor_long_path_connect;
         public static int pactor_max_packet_retries;
         public static int pactor_speed_level_last;
-        public static int pskreporter_self_report_interval_seconds;
-        public static int pskreporter_self_report_minimum_time_sec;
         public static int[] pactor_panel_leds = new int[0];
         public static string bbs_download_file_name_from_other_form = "";
         public static string pactor_link_status = "";

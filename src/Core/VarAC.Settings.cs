@@ -183,6 +183,11 @@ namespace VarAC
             ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
             ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
             ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("ControlMethod", "TCP", "RIG_COM_CONFIGS");
+            ini.Write("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
+            ini.Write("TCPPort", "4533", "RIG_COM_CONFIGS");
+            ini.Write("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
+            ini.Write("DxClusterPort", "7300", "QSO_LOGGING");
             ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
             ini.Write("PstRotatorPort", "12000", "ROTATOR");
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
@@ -281,10 +286,39 @@ namespace VarAC
             gps_enabled = on("GPSEnabled", "GPS", false);
             gps_port_name = read("ComPort", "GPS", "");
             gps_reconnect_indefinitely = on("ReconnectGPSIndefinitely", "GPS", false);
+            gps_baud_rate = number("BaudRate", "GPS", 4800);
+            gps_parity = read("Parity", "GPS", "None");
+            gps_data_bits = number("DataBits", "GPS", 8);
+            gps_stop_bits = read("StopBits", "GPS", "One");
+            gps_remember_last_position = on("RememberLastPosition", "GPS", false);
+            gps_write_data_to_file = on("WriteGPSDataToFile", "GPS", false);
+            gps_write_data_to_file_name = read("WriteGPSDataToFileName", "GPS", "");
+            gps_manual_data_enabled = on("ManualGPSDataEnabled", "GPS", false);
+            gps_manual_data = read("ManualGPSData", "GPS", "");
+            mylocator = gps_start_locator(mylocator, read("LastGPSLocator", "GPS", ""));
+            pskreporter_upload = on("PSKReporterUpload", "QSO_LOGGING", false);
+            pskreporter_self_report = on("PSKReporterSelfReport", "QSO_LOGGING", false);
+            pskreporter_host = read("PSKReporterHost", "QSO_LOGGING", "127.0.0.1");
+            pskreporter_port = read("PSKReporterPort", "QSO_LOGGING", "4739");
             ale_enabled = on("ALEEnabled", "ALE", false);
             ale_skip_connect_approval = on("ALESkipConnectApproval", "ALE", false);
             ai_activated = on("EnableAI", "AI", false);
-            ai_api_key_encrypted = read("APIKeyEncrypted", "AI", "");
+            ai_api_key_encrypted = unhash(read("APIKeyEncrypted", "AI", "")) == "" ? "" : read("APIKeyEncrypted", "AI", "");
+            ai_model_name = read("ModelName", "AI", "");
+            ai_api_timeout_seconds = number("APITimeoutSeconds", "AI", 30);
+            ai_limit_response_characters = number("LimitResponseCharacters", "AI", 200);
+            ai_enable_chat_context = on("EnableChatContext", "AI", true);
+            ai_limit_interactions_per_qso = number("LimitInteractionsPerQSO", "AI", 0);
+            ai_limit_access_to_callsigns = on("LimitAccessToCallsigns", "AI", false);
+            ai_limit_access_to_callsigns_list = read("LimitAccessToCallsignsList", "AI", "");
+            ai_customization_prompt = read("CustomizationPrompt", "AI", "");
+            ai_translate_language = read("TranslateLanguage", "AI", "English");
+            ai_endpoint_url = read("EndpointURL", "AI", "http://127.0.0.1:8088/v1/chat/completions");
+            api_enabled = feature_api && on("Enabled", "API", false);
+            api_port = number("Port", "API", api_default_port);
+            api_token = unhash(read("Token", "API", ""));
+            api_lan_enabled = feature_api && on("LanEnabled", "API", false);
+            api_lan_port = number("LanPort", "API", api_default_lan_port);
             bbs_enabled = on("EnableBBS", "BBS", false);
             bbs_dir = read("BBSDirectory", "BBS", varac_run_dir + "bbs");
             email_gateway_enabled = on("EnableEmailGateway", "EMAIL_GATEWAY", false);
@@ -302,6 +336,7 @@ namespace VarAC
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
             load_frequency_scheduler();
+            load_rig_settings(ini);
             load_configs = false;
         }
 
