@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VarAC.Tests
@@ -46,6 +47,10 @@ namespace VarAC.Tests
             ini.Write("VarahfMainKissPort", a_kiss.ToString(), "VARAHF_CONFIG");
             VarAC.load_settings();
             VarAC.operation_mode = "Simple";
+            // Off any calling frequency (where the link holds back call ID, SNR and check-in
+            // answers), with the PTT free, whatever an earlier test left.
+            VarAC.current_freq = 0;
+            VarAC.disable_ptt = false;
             if (core == null)
             {
                 core = new VarAC();
@@ -297,6 +302,32 @@ namespace VarAC.Tests
                 Assert.NotNull(got);
                 Assert.Equal(answered, got.Last().StartsWith("LAST CONNECTED:"));
             }
+        }
+
+        [Theory]
+        [InlineData("Simple", true)]
+        [InlineData("EmComm", false)]
+        public void a_link_made_on_a_calling_frequency_offers_the_qsy_selector_unless_emcomm_turns_it_off(string mode, bool offered)
+        {
+            StandInModem.start();
+            VarAC.operation_mode = mode;
+            VarAC.emcomm_disable_cf_qsy_selector = true;
+            VarAC.current_freq = VarAC.gatehring_freqs.First();
+            using (var b = new PeerStation())
+            {
+                Thread.Sleep(300);
+                Assert.True(VarAC.link_connect(StandInModem.b_call));
+                Assert.True(StandInModem.wait_for(() => VarAC.connected_to_station, 6000), "the link came up");
+                bool open = StandInModem.wait_for(() => VarAC.find_open_form("Form9_QSYF") != null, offered ? 6000 : 1500);
+                Assert.Equal(offered, open);
+                if (open)
+                {
+                    Form selector = VarAC.find_open_form("Form9_QSYF");
+                    selector.Invoke(new Action(selector.Close));
+                    StandInModem.wait_for(() => !VarAC.qsy_invitation_form_is_open, 3000);
+                }
+            }
+            VarAC.current_freq = 0;
         }
 
         [Fact]

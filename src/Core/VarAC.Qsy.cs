@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using System.Windows.Forms;
 
 namespace VarAC
 {
@@ -92,28 +91,8 @@ namespace VarAC
                 write_log("EmComm: no QSY selector on the calling frequency");
                 return;
             }
-            if (qsy_invitation_form_is_open || find_open_form("Form9_QSYF") != null) return;
-            qsy_invitation_form_is_open = true;
             System.Drawing.Point c = main_screen_center();
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    Form9_QSYF form = new Form9_QSYF(here, here, false, c.X - 300, c.Y - 250);
-                    if (form.ShowDialog() == DialogResult.Yes && form.selected_qsy_freq > 0) qsy_invite(form.selected_qsy_freq);
-                }
-                catch (Exception ex)
-                {
-                    write_log("ERROR in the QSY selector: " + ex.Message + Environment.NewLine + ex.StackTrace);
-                }
-                finally
-                {
-                    qsy_invitation_form_is_open = false;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
+            open_qsy_invitation(c.X, c.Y);
         }
 
         /// <summary>
