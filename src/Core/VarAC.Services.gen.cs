@@ -35,5 +35,6 @@ namespace VarAC
         public static string api_pairing_text(System.Collections.Generic.List<string> p0) { return default; }
         public static string bbs_dir = "";
         public static void ai_translate(string p0, string p1) {  }
+        public static void email_gateway_send_alert(string email_to, string alert_tag, string alert_name, string from_callsign, string text, long frequency) {  }
     }
 }

@@ -141,6 +141,7 @@ namespace VarAC
             log_file_varac_log = varac_run_dir + software_name + ".log";
             log_file_data_stream_log = varac_run_dir + software_name + "_datastream.log";
             db_file = varac_run_dir + software_name + ".db";
+            alert_tags_file_name = varac_run_dir + software_name + "_alert_tags.txt";
             if (ini_name == "" && File.Exists(varac_default_startup_ini_file_pointer))
             {
                 ini_name = File.ReadAllText(varac_default_startup_ini_file_pointer).Trim();
@@ -273,6 +274,7 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            alert_tags_reload_if_changed();
             load_configs = false;
         }
 

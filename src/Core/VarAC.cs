@@ -44,6 +44,9 @@ namespace VarAC
             if (!File.Exists(ini_path)) write_default_profile(ini_path);
             load_settings();
             open_database();
+            refresh_mailbox_counters();
+            refresh_relay_notification_count();
+            refresh_alerts_count();
         }
 
         // Application.Run shows the core window: the first time, the program starts up, and the

@@ -1,0 +1,138 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using Xunit;
+
+namespace VarAC.Tests
+{
+    public class VmailTests
+    {
+        static string store(int folder, string to, string from, string subject, int days_ago = 0, bool read = false)
+        {
+            return VarAC.store_vmail(new VarAC.vmail_item
+            {
+                folder_id = folder,
+                vmail_to = to,
+                vmail_from = from,
+                subject = subject,
+                msg = "Hello <there> & | bye",
+                read_status = read,
+                creation_time = DateTime.UtcNow.AddDays(-days_ago),
+            });
+        }
+
+        static DataRow row(string guid)
+        {
+            return VarAC.get_mailbox_vmails(0).Rows.Cast<DataRow>().FirstOrDefault(r => r["guid"].ToString() == guid);
+        }
+
+        [Fact]
+        public void a_stored_vmail_is_read_back_with_the_fields_the_read_window_shows()
+        {
+            TestRun.start();
+            string guid = store(1, "K1ABC", "DL1AAA", "Test");
+            Assert.NotEqual("", guid);
+            var read = VarAC.get_vmail_by_guid(guid);
+            Assert.Equal("K1ABC", read.Item2.Item1);
+            Assert.Equal("DL1AAA", read.Item2.Item2);
+            Assert.Equal("Hello <there> & | bye", VarAC.desanitize_text(read.Item2.Item5));
+            Assert.Equal(1, read.Item5.Item1);
+            Assert.False(read.Item5.Item2);
+            Assert.False(VarAC.get_vmail_raw_email(guid));
+        }
+
+        [Fact]
+        public void the_mailbox_lists_by_folder_with_the_columns_the_mailbox_reads()
+        {
+            TestRun.start();
+            store(1, "K1ABC", "DL1AAA", "in");
+            store(3, "G4BBB", "K1ABC", "out");
+            DataTable table = VarAC.get_mailbox_vmails(0);
+            foreach (string column in new[] { "guid", "folder_id", "creation_time", "vmail_from", "vmail_to", "vmail_via", "delivery_band", "delivery_snr", "subject", "msg", "read_status", "has_attachment", "urgent", "instance_id", "instance_name" })
+            {
+                Assert.True(table.Columns.Contains(column), column);
+            }
+            Assert.Equal("in", table.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["folder_id"]) == 1)["subject"]);
+            Assert.Equal("out", table.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["folder_id"]) == 3)["subject"]);
+        }
+
+        [Fact]
+        public void the_days_filter_leaves_out_older_vmail()
+        {
+            TestRun.start();
+            string recent = store(1, "K1ABC", "DL1AAA", "recent", 1);
+            string old = store(1, "K1ABC", "DL1AAA", "old", 10);
+            var guids = VarAC.get_mailbox_vmails(7).Rows.Cast<DataRow>().Select(r => r["guid"].ToString()).ToList();
+            Assert.Contains(recent, guids);
+            Assert.DoesNotContain(old, guids);
+            Assert.NotNull(row(old));
+        }
+
+        [Fact]
+        public void a_vmail_is_moved_to_another_folder()
+        {
+            TestRun.start();
+            string guid = store(1, "K1ABC", "DL1AAA", "to archive");
+            VarAC.set_vmail_folder(guid, 6);
+            Assert.Equal(6, Convert.ToInt32(row(guid)["folder_id"]));
+        }
+
+        [Fact]
+        public void marking_read_updates_the_unread_counter()
+        {
+            TestRun.start();
+            string guid = store(1, "K1ABC", "DL1AAA", "unread");
+            Assert.Equal(1, VarAC.mailbox_inbox_notread_count);
+            VarAC.set_vmail_read_status(guid, true);
+            Assert.True(Convert.ToBoolean(row(guid)["read_status"]));
+            Assert.Equal(0, VarAC.mailbox_inbox_notread_count);
+        }
+
+        [Fact]
+        public void a_deleted_vmail_leaves_the_mailbox()
+        {
+            TestRun.start();
+            string guid = store(3, "G4BBB", "K1ABC", "gone");
+            Assert.Equal(1, VarAC.mailbox_outbox_count);
+            VarAC.delete_vmail(guid);
+            Assert.Null(row(guid));
+            Assert.Equal(0, VarAC.mailbox_outbox_count);
+        }
+
+        [Fact]
+        public void vmail_landing_in_the_inbox_adds_a_vmail_notification()
+        {
+            TestRun.start();
+            string guid = store(1, "K1ABC", "DL1AAA", "ping");
+            var n = VarAC.map_get_notifications(10).Single();
+            Assert.Equal(5, n.type);
+            Assert.Equal("DL1AAA", n.callsign);
+        }
+
+        [Fact]
+        public void the_outbox_for_a_station_holds_only_its_waiting_vmail()
+        {
+            TestRun.start();
+            string mine = store(3, "G4BBB", "K1ABC", "mine");
+            string parked = store(4, "g4bbb", "DL1AAA", "parked");
+            store(3, "OH2CCC", "K1ABC", "other");
+            store(2, "G4BBB", "K1ABC", "already sent");
+            var waiting = VarAC.get_outbox_vmails_for("G4BBB").Select(v => v.guid).ToList();
+            Assert.Equal(new[] { mine, parked }, waiting);
+        }
+
+        [Fact]
+        public void relay_notifications_are_counted_per_station_and_deleted_by_callsign()
+        {
+            TestRun.start();
+            VarAC.add_relay_notification("DL1AAA", 14105000, false);
+            VarAC.add_relay_notification("DL1AAA", 14106000, true);
+            VarAC.add_relay_notification("G4BBB", 7105000, false);
+            Assert.Equal(2, VarAC.relay_messages_alert_count);
+            VarAC.set_relay_notification_status_by_callsign("DL1AAA", 1);
+            VarAC.refresh_relay_notification_count();
+            Assert.Equal(1, VarAC.relay_messages_alert_count);
+        }
+    }
+}
