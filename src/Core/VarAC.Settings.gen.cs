@@ -7,7 +7,6 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public static System.Collections.Generic.List<string> get_callsigns_list_by_preference(string mode) { return default; }
         public static void show_ptt_disabled_alert() {  }
     }
 }
