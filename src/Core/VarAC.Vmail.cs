@@ -52,7 +52,8 @@ namespace VarAC
         /// <summary>
         /// One VMail as the database keeps it (table vmail and its vmail_attachment rows): what
         /// store_vmail writes and get_vmail_item / get_outbox_vmails_for read. Times are UTC;
-        /// subject and msg are plain text (stored sanitised).
+        /// subject and msg are plain text (stored sanitised), line breaks in msg as "//n" as on
+        /// the air.
         /// </summary>
         public class vmail_item
         {
@@ -131,7 +132,7 @@ namespace VarAC
                         cmd.Parameters.AddWithValue("@band", vmail.delivery_band ?? "");
                         cmd.Parameters.AddWithValue("@snr", vmail.delivery_snr ?? "");
                         cmd.Parameters.AddWithValue("@subject", sanitize_text(vmail.subject));
-                        cmd.Parameters.AddWithValue("@msg", sanitize_text(vmail.msg));
+                        cmd.Parameters.AddWithValue("@msg", sanitize_text((vmail.msg ?? "").Replace("\r\n", "\n").Replace("\n", "//n")));
                         cmd.Parameters.AddWithValue("@read", vmail.read_status);
                         cmd.Parameters.AddWithValue("@freq", vmail.frequency);
                         cmd.Parameters.AddWithValue("@has_attachment", vmail.attachments.Count > 0);
