@@ -63,8 +63,12 @@ namespace VarAC
                 settings_timer.Start();
                 CreateHandle();
                 open_console();
+                start_services();
             }
-            base.SetVisibleCore(!dashboard_hidden && value);
+            // Mono's message loop only runs timers once the main form has been shown, so the core
+            // window is shown and then hidden again straight away when the console stands in for it.
+            base.SetVisibleCore(value);
+            if (value && dashboard_hidden && IsHandleCreated) BeginInvoke(new Action(Hide));
         }
 
         // A window that changed the settings sets load_configs; they are read again here.
@@ -75,12 +79,14 @@ namespace VarAC
             load_settings();
             load_localization();
             Text = software_form_title();
+            start_services();
             write_log("Settings reloaded");
         }
 
         void VarAC_FormClosing(object sender, FormClosingEventArgs e)
         {
             settings_timer.Stop();
+            stop_services();
             IniFile ini = new IniFile(varac_ini_file);
             if (ini.Read("AutomaticBackup", "DATA_RETENTIONS") == "ON" && !skip_backup_upon_exit)
             {
