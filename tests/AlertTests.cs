@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VarAC.Tests
@@ -68,6 +70,23 @@ namespace VarAC.Tests
             Assert.Equal(0, VarAC.alerts_count);
             VarAC.delete_alert(guid);
             Assert.Empty(VarAC.map_get_alerts(10));
+        }
+
+        [Fact]
+        public void the_consoles_alerts_opens_the_alert_center()
+        {
+            TestRun.start();
+            VarAC core = new VarAC();
+            core.map_action("Alerts|600|400");
+            Form center = null;
+            for (int i = 0; i < 100 && center == null; i++)
+            {
+                Thread.Sleep(100);
+                center = VarAC.find_open_form("Form28");
+            }
+            Assert.NotNull(center);
+            Assert.True(VarAC.alerts_form_is_open);
+            center.Invoke((System.Action)(() => center.Close()));
         }
 
         static string guid_of(string call)

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VarAC.Tests
@@ -133,6 +135,25 @@ namespace VarAC.Tests
             VarAC.set_relay_notification_status_by_callsign("DL1AAA", 1);
             VarAC.refresh_relay_notification_count();
             Assert.Equal(1, VarAC.relay_messages_alert_count);
+        }
+    
+        [Fact]
+        public void the_consoles_outbox_opens_the_mailbox_on_the_outbox_tab()
+        {
+            TestRun.start();
+            VarAC core = new VarAC();
+            core.map_action("Outbox|600|400");
+            Form mailbox = null;
+            for (int i = 0; i < 100 && mailbox == null; i++)
+            {
+                Thread.Sleep(100);
+                mailbox = VarAC.find_open_form("Form13");
+            }
+            Assert.NotNull(mailbox);
+            Assert.True(VarAC.mailbox_is_open);
+            int tab = (int)mailbox.Invoke((Func<int>)(() => mailbox.Controls.Find("tabcontrol_vmail", true).OfType<TabControl>().Single().SelectedIndex));
+            Assert.Equal(2, tab);
+            mailbox.Invoke((Action)(() => mailbox.Close()));
         }
     }
 }

@@ -22,6 +22,20 @@ namespace VarAC
                 case "LinkLogList":
                     open_window("QSOLogList", () => make_qso_log_list(x, y));
                     return true;
+                case "Inbox":
+                    open_mailbox(0, x, y);
+                    return true;
+                case "Outbox":
+                    open_mailbox(2, x, y);
+                    return true;
+                case "Parking":
+                    open_mailbox(3, x, y);
+                    return true;
+                case "Alerts":
+                    if (find_open_form("Form28") != null) alerts_form_need_refresh = true;
+                    alerts_form_is_open = true;
+                    open_window("Form28", () => new Form28(x - 453, y - 225));
+                    return true;
                 case "Panel":
                     pactor_modem_panel_form_is_open = true;
                     open_window("Form57", () => new Form57(x - 400, y - 150));

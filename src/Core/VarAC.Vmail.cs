@@ -87,6 +87,17 @@ namespace VarAC
         }
 
         /// <summary>
+        /// Opens the mailbox (Form13) centred at x,y on a tab (0 inbox, 1 sent, 2 outbox, 3 parking,
+        /// 4 drafts, 5 archive); an open mailbox is brought to the front and reloads.
+        /// </summary>
+        public static void open_mailbox(int tab, int x, int y)
+        {
+            if (find_open_form("Form13") != null) mailbox_form_need_refresh = true;
+            mailbox_is_open = true;
+            open_window("Form13", () => new Form13(Form13.varac_mailbox_file, myfullcallsign, x, y, 0, 0, tab));
+        }
+
+        /// <summary>
         /// Writes a VMail into the database, with a vmail_attachment row per attached file, and
         /// returns its guid ("" on failure). A VMail whose guid is already stored is rewritten
         /// (editing a draft or an outbox VMail). A VMail put in the inbox adds a VMail
