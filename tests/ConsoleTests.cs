@@ -90,5 +90,33 @@ namespace VarAC.Tests
             Assert.Equal(new[] { "hello there" }, core.map_take_chat_messages_from_queue().ToArray());
             Assert.Equal(new[] { VarAC.tag_is_typing }, VarAC.message_queue.ToArray());
         }
+    
+        [Fact]
+        public void the_console_opens_as_the_main_screen_and_exit_closes_it()
+        {
+            TestRun.start();
+            new IniFile(VarAC.varac_ini_file).Write("AskBeforeClosing", "OFF", "OTHER");
+            VarAC core = null;
+            Form58 console = null;
+            var shown = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                core = new VarAC();
+                IntPtr handle = core.Handle;
+                core.open_console();
+                console = VarAC.dashboard_map;
+                System.Windows.Forms.Application.Idle += (s, e) => shown.Set();
+                System.Windows.Forms.Application.Run(console);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.Wait(30000), "console shown");
+            Assert.True(VarAC.map_is_open, "map open");
+            Assert.True(core.confirm_close_program(console));
+            core.Invoke((Action)(() => core.map_action("Exit")));
+            Assert.True(ui.Join(30000), "ui ended");
+            Assert.False(VarAC.map_is_open);
+            Assert.Null(VarAC.dashboard_map);
+        }
     }
 }
