@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VarAC
@@ -49,6 +50,15 @@ namespace VarAC
                         return;
                     case "AutoLog":
                         qso_log_auto = arg == "ON";
+                        return;
+                    case "SlotPos":
+                        // The console's slot scale: stop 5 is the calling frequency the radio is a
+                        // slot of, each stop one slot_step away.
+                        if (int.TryParse(arg, out int stop) && slot_step > 0)
+                        {
+                            long cf = gatehring_freqs.FirstOrDefault(f => Math.Abs(current_freq - f) <= 5L * slot_step && (current_freq - f) % slot_step == 0);
+                            if (cf > 0) change_freq(cf + (stop - 5L) * slot_step, false, false);
+                        }
                         return;
                     case "PathFinder":
                         open_window("Form31", () => new Form31(x - 250, y - 150, ""));

@@ -575,6 +575,8 @@ namespace VarAC
                 while (message_queue.TryDequeue(out _)) { }
                 // A fresh SN line (from the connect frames) counts as the first reading.
                 if ((DateTime.UtcNow - modem_last_sn_time).TotalSeconds < 10) link_sn_heard((int)Math.Round(modem_last_sn));
+                qso_log_clear();
+                qso_log_performed_to_adif_and_loggers = false;
                 qso_log_callsign = connected_to_fullcallsign;
                 qso_log_band = convert_freq_to_band(current_freq, 1);
                 qso_insert();
@@ -637,6 +639,9 @@ namespace VarAC
                 incoming_message_position = 0;
                 file_transfer_link_ended();
                 qso_close();
+                freq_upon_disconnection = current_freq;
+                map_log_waiting_time = DateTime.UtcNow;
+                link_core?.log_link_if_auto();
                 datastream_write(3, "", link_text("info_disconnected", "Disconnected from {{callsign}}").Replace("{{callsign}}", peer), "", 0, 0);
                 write_log("Link with " + peer + " ended");
                 if (hamplay_game_active && hamplay_active_game_is_open) link_hamplay_move("AB");

@@ -435,6 +435,7 @@ namespace VarAC
                 case "PTT":
                     ptt_is_on = p.Length > 1 && p[1] == "ON";
                     if (ptt_is_on) modem_ptt_on_time = DateTime.UtcNow; else modem_ptt_off_time = DateTime.UtcNow;
+                    if (ptt_is_on) ptt_on(); else ptt_off();
                     return;
                 case "BUSY":
                     freq_not_busy = !(p.Length > 1 && p[1] == "ON");

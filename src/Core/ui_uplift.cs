@@ -34,6 +34,11 @@ namespace VarAC
             foreach (Control c in all_controls(form))
             {
                 if (skipped.TryGetValue(c, out _)) continue;
+                if (c is Label label && on_mono && !label.AutoSize && label.Height < label.Font.Height + 3)
+                {
+                    // Mono draws no text in a fixed-size label lower than its font's line.
+                    label.Height = label.Font.Height + 3;
+                }
                 if (c is Button b)
                 {
                     b.FlatStyle = VarAC.button_style;
