@@ -179,6 +179,11 @@ namespace VarAC
             ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
             ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
             ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("ControlMethod", "TCP", "RIG_COM_CONFIGS");
+            ini.Write("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
+            ini.Write("TCPPort", "4533", "RIG_COM_CONFIGS");
+            ini.Write("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
+            ini.Write("DxClusterPort", "7300", "QSO_LOGGING");
             ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
             ini.Write("PstRotatorPort", "12000", "ROTATOR");
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
@@ -327,6 +332,7 @@ namespace VarAC
             }
             alert_tags_reload_if_changed();
             load_frequency_scheduler();
+            load_rig_settings(ini);
             load_configs = false;
         }
 
