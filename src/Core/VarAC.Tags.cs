@@ -192,6 +192,7 @@ namespace VarAC
             his_is_typing_status = false;
             link_last_activity_time = DateTime.UtcNow;
             datastream_write(1, connected_to_fullcallsign, rest, "", ++link_chat_id, reply_to);
+            check_alerts(4, connected_to_fullcallsign, mycallsign, desanitize_text(rest), current_freq);
         }
 
         // One tag of a received message.
