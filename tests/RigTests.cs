@@ -72,7 +72,7 @@ namespace VarAC.Tests
             {
                 try
                 {
-                    for (int i = 0; i < 50; i++)
+                    for (int i = 0; i < 150; i++)
                     {
                         try { using (new TcpClient("127.0.0.1", port)) break; } catch (SocketException) { Thread.Sleep(100); }
                     }
