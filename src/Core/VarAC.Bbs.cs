@@ -56,15 +56,15 @@ namespace VarAC
             return text != "" ? text : english;
         }
 
-        // The tags of the BBS (and of the AI gateway, when it is added here) that the link hands
-        // on.
-        static partial void link_tag_received_elsewhere(string tag, string value, string text, ref bool handled)
+        /// <summary>
+        /// A tag the link hands on (link_tag_received_elsewhere): true when it is one of the BBS's
+        /// and was taken here.
+        /// </summary>
+        static bool bbs_tag_taken(string tag, string value)
         {
-            if (tag == tag_bbs_list_request || tag == tag_bbs_list || tag == tag_bbs_list_rejected || tag == tag_bbs_file_request)
-            {
-                bbs_tag_received(tag, value);
-                handled = true;
-            }
+            if (tag != tag_bbs_list_request && tag != tag_bbs_list && tag != tag_bbs_list_rejected && tag != tag_bbs_file_request) return false;
+            bbs_tag_received(tag, value);
+            return true;
         }
 
         /// <summary>

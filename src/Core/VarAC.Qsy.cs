@@ -76,6 +76,39 @@ namespace VarAC
             }
         }
 
+        /// <summary>
+        /// A link this station made on a calling frequency: the QSY selector (Form9_QSYF) offers
+        /// to invite the linked station off it, unless EmComm mode turns the selector off
+        /// ([EMCOMM] DisableCallingFrequencyQSYSelector).
+        /// </summary>
+        static void qsy_offer_off_calling_frequency()
+        {
+            if (!link_is_outgoing || incoming_ping || outgoing_ping) return;
+            long here = current_freq;
+            if (here <= 0 || !gatehring_freqs.Contains(here)) return;
+            if (operation_mode == "EmComm" && emcomm_disable_cf_qsy_selector)
+            {
+                write_log("EmComm: no QSY selector on the calling frequency");
+                return;
+            }
+            System.Drawing.Point c = main_screen_center();
+            open_qsy_invitation(c.X, c.Y);
+        }
+
+        /// <summary>
+        /// The frequency scheduler is about to move this station to freq (Hz): in EmComm mode with
+        /// [EMCOMM] QSYNotifyViaBroadcast on, a broadcast to all tells where it goes. True when
+        /// the broadcast was queued.
+        /// </summary>
+        public static bool qsy_notify_by_broadcast(long freq)
+        {
+            if (operation_mode != "EmComm" || !emcomm_qsy_notify_by_broadcast || freq <= 0 || disable_ptt) return false;
+            string text = link_text("broadcast_qsy_notify", "QSY: moving to {{frequency}}").Replace("{{frequency}}", convert_freq_long_to_string(freq));
+            queue_relay_notifications_and_broadcast_outgoing.Enqueue(encode_ax25_message("ALL", mycallsign, "", sanitize_text(text)));
+            write_log("QSY notification queued: " + text);
+            return true;
+        }
+
         // Our acceptance went out: this station moves too.
         static void qsy_accept_sent(string msg)
         {

@@ -44,6 +44,9 @@ namespace VarAC
             if (!File.Exists(ini_path)) write_default_profile(ini_path);
             load_settings();
             open_database();
+            refresh_mailbox_counters();
+            refresh_relay_notification_count();
+            refresh_alerts_count();
         }
 
         // Application.Run shows the core window: the first time, the program starts up, and the
@@ -60,12 +63,16 @@ namespace VarAC
                 settings_timer.Start();
                 CreateHandle();
                 open_console();
+                start_services();
                 frequency_scheduler_start_up();
                 bbs_start();
                 cluster_start();
                 show_tip_at_start();
             }
-            base.SetVisibleCore(!dashboard_hidden && value);
+            // Mono's message loop only runs timers once the main form has been shown, so the core
+            // window is shown and then hidden again straight away when the console stands in for it.
+            base.SetVisibleCore(value);
+            if (value && dashboard_hidden && IsHandleCreated) BeginInvoke(new Action(Hide));
         }
 
         // A window that changed the settings sets load_configs; they are read again here.
@@ -76,12 +83,14 @@ namespace VarAC
             load_settings();
             load_localization();
             Text = software_form_title();
+            start_services();
             write_log("Settings reloaded");
         }
 
         void VarAC_FormClosing(object sender, FormClosingEventArgs e)
         {
             settings_timer.Stop();
+            stop_services();
             IniFile ini = new IniFile(varac_ini_file);
             if (ini.Read("AutomaticBackup", "DATA_RETENTIONS") == "ON" && !skip_backup_upon_exit)
             {
