@@ -70,6 +70,8 @@ namespace VarAC
                 frequency_scheduler_startup_mode = mode == "" ? "INACTIVE" : mode;
                 frequency_scanner_busy_hold_seconds = int.TryParse(ini.Read("BusyHoldTimeSeconds", Form10.ini_section), out int hold) ? hold : 30;
                 frequency_scanner_announce = ini.Read("AnnounceScanning", Form10.ini_section) == "ON";
+                // A mode whose list (or ALE) is gone now is switched off.
+                if (frequency_scheduler_scanner_status != "" && !frequency_scheduler_steps().Contains(frequency_scheduler_scanner_status)) frequency_scheduler_set("");
             }
             catch (Exception ex)
             {
