@@ -19,7 +19,28 @@ namespace VarAC.Tests
     /// </summary>
     static class StandInModem
     {
-        public const int a_port = 18300, a_kiss = 18100, b_port = 18400, b_kiss = 18200;
+        public static readonly int a_kiss = free_base(), a_port = a_kiss + 200, b_kiss = a_kiss + 100, b_port = a_kiss + 300;
+
+        // A port number whose +0, +100, +200, +201, +300 and +301 are all free on this machine.
+        static int free_base()
+        {
+            Random random = new Random();
+            for (int tries = 0; tries < 200; tries++)
+            {
+                int b = random.Next(20000, 60000);
+                try
+                {
+                    var listeners = new[] { 0, 100, 200, 201, 300, 301 }.Select(o => new TcpListener(System.Net.IPAddress.Loopback, b + o)).ToList();
+                    listeners.ForEach(l => l.Start());
+                    listeners.ForEach(l => l.Stop());
+                    return b;
+                }
+                catch (SocketException)
+                {
+                }
+            }
+            return 18100;
+        }
         public const string a_call = "DL1EMA", b_call = "G4EMB";
         static VarAC core;
         static bool started;
