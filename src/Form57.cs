@@ -150,8 +150,8 @@ namespace VarAC
             //height of 2 lines plus the top margin above and below
             richtextbox_pactor_panel_monitor_data.Height = line_distance * 2 + text_start * 2;
             richtextbox_pactor_panel_monitor_data.Text = "";
-            richtextbox_pactor_panel_monitor_data.GotFocus += (s, ev) => { HideCaret(richtextbox_pactor_panel_monitor_data.Handle); };
-            richtextbox_pactor_panel_monitor_data.MouseDown += (s, ev) => { HideCaret(richtextbox_pactor_panel_monitor_data.Handle); };
+            richtextbox_pactor_panel_monitor_data.GotFocus += (s, ev) => { try { HideCaret(richtextbox_pactor_panel_monitor_data.Handle); } catch (Exception) { } }; // no user32 (Mono)
+            richtextbox_pactor_panel_monitor_data.MouseDown += (s, ev) => { try { HideCaret(richtextbox_pactor_panel_monitor_data.Handle); } catch (Exception) { } };
             // sizable panel: remember the designer layout, Form57_Resize scales the controls from it
             base_client_size = this.ClientSize;
             Control[] scaled_controls = { label_pactor_panel_connect_data, label_pactor_panel_monitor_channel_status, label_pactor_panel_monitor_connected, richtextbox_pactor_panel_monitor_data };
@@ -279,7 +279,7 @@ namespace VarAC
             }
             // Replacing the text and scrolling move the caret, so it is hidden again on every
             // tick.
-            HideCaret(richtextbox_pactor_panel_monitor_data.Handle);
+            try { HideCaret(richtextbox_pactor_panel_monitor_data.Handle); } catch (Exception) { } // no user32 (Mono)
         }
 
         // shift the waterfall one bitmap line down (newest line on row 0) and add the new row on top

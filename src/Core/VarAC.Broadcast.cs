@@ -212,7 +212,7 @@ namespace VarAC
         static bool air_is_free()
         {
             if (!freq_not_busy) freq_busy_last_time = DateTime.UtcNow;
-            return air_frame == null && !disable_ptt && freq_not_busy && !ptt_is_on && !trying_to_connect_station && !link_waiting_for_clear_frequency && modem_kiss_client != null;
+            return air_frame == null && !disable_ptt && freq_not_busy && !ptt_is_on && !trying_to_connect_station && !link_waiting_for_clear_frequency && modem_can_send_frames();
         }
 
         // A frame went to the modem: the air is taken until the modem's PTT went on and off.
@@ -221,7 +221,7 @@ namespace VarAC
             air_frame = frame;
             air_kind = kind;
             air_started = DateTime.UtcNow;
-            modem_send_kiss(frame);
+            if (main_modem_type == "PACTOR") pactor_send_unproto(frame, kind); else modem_send_kiss(frame);
         }
 
         // True once the frame on the air has gone out (its PTT went on and off again).
@@ -570,7 +570,7 @@ namespace VarAC
         /// </summary>
         public void beacon_start()
         {
-            if (!vara_connected_to_modem)
+            if (!modem_is_connected())
             {
                 show_map_notice("WARNING", link_text("notice_beacon_header", "Beacon"), link_text("notice_modem_offline", "The modem isn't connected."));
                 return;
@@ -597,7 +597,7 @@ namespace VarAC
         /// </summary>
         public void beacon_once()
         {
-            if (!vara_connected_to_modem) return;
+            if (!modem_is_connected()) return;
             beacon_one_time_active = true;
         }
 
@@ -638,9 +638,9 @@ namespace VarAC
         /// </summary>
         public void call_out_start()
         {
-            if (!vara_connected_to_modem || connected_to_station || trying_to_connect_station)
+            if (!modem_is_connected() || connected_to_station || trying_to_connect_station)
             {
-                show_map_notice("WARNING", link_text("notice_callout_header", "Call-out"), vara_connected_to_modem ? link_text("notice_callout_busy", "A link is up or a call is going on.") : link_text("notice_modem_offline", "The modem isn't connected."));
+                show_map_notice("WARNING", link_text("notice_callout_header", "Call-out"), modem_is_connected() ? link_text("notice_callout_busy", "A link is up or a call is going on.") : link_text("notice_modem_offline", "The modem isn't connected."));
                 return;
             }
             if (disable_ptt)
@@ -703,7 +703,7 @@ namespace VarAC
             if (!cq_in_progress) return;
             if (callout_state == "SEND")
             {
-                if (air_frame != null || disable_ptt || ptt_is_on || modem_kiss_client == null) return;
+                if (air_frame != null || disable_ptt || ptt_is_on || !modem_can_send_frames()) return;
                 air_body = cq_beacon_body(tag_cq, callout_slot);
                 write_log("Sending a CQ");
                 air_send(encode_ax25_message("CQ", mycallsign, beacon_type == "ADVANCED" ? "" : digipeat_via, air_body), "CQ");

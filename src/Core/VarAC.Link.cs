@@ -301,7 +301,7 @@ namespace VarAC
         void link_tick()
         {
             link_take_mailboxes();
-            if (!vara_connected_to_modem) return;
+            if (!modem_is_connected()) return;
             if (!connected_to_station && !trying_to_connect_station && !link_waiting_for_clear_frequency) link_take_connect_requests();
             if (link_waiting_for_clear_frequency)
             {
@@ -444,7 +444,7 @@ namespace VarAC
         static bool link_can_call(string callsign, string header)
         {
             string reason = "";
-            if (!vara_connected_to_modem) reason = link_text("notice_modem_offline", "The modem isn't connected.");
+            if (!modem_is_connected()) reason = link_text("notice_modem_offline", "The modem isn't connected.");
             else if (connected_to_station) reason = link_text("notice_linked", "Disconnect from {{callsign}} first.").Replace("{{callsign}}", connected_to_fullcallsign);
             else if (trying_to_connect_station || link_waiting_for_clear_frequency) reason = link_text("notice_calling", "A call to {{callsign}} is still going on.").Replace("{{callsign}}", connect_to_callsign);
             else if (callsign == "" || (!allow_non_ham_radio_callsigns && !validate_callsign(callsign)) || callsign.Length > 16 || callsign.Contains(" "))
@@ -757,11 +757,14 @@ namespace VarAC
                 link_out_message = msg;
                 byte[] body = Encoding.UTF8.GetBytes(msg);
                 byte[] head = Encoding.ASCII.GetBytes(body.Length.ToString());
-                link_out_frame = new byte[2 + head.Length + body.Length];
+                // On the Pactor link each message ends with its terminator (skipped by the reader).
+                byte[] tail = Encoding.ASCII.GetBytes(main_modem_type == "PACTOR" ? pactor_message_terminator : "");
+                link_out_frame = new byte[2 + head.Length + body.Length + tail.Length];
                 link_out_frame[0] = link_soh;
                 Array.Copy(head, 0, link_out_frame, 1, head.Length);
                 link_out_frame[1 + head.Length] = link_stx;
                 Array.Copy(body, 0, link_out_frame, 2 + head.Length, body.Length);
+                Array.Copy(tail, 0, link_out_frame, 2 + head.Length + body.Length, tail.Length);
                 link_out_pos = 0;
                 link_out_started = DateTime.UtcNow;
                 message_being_sent = msg;
@@ -1015,6 +1018,16 @@ namespace VarAC
                 case "ClearQueue": clear_message_queue(); return true;
                 case "Bandwidth":
                     if (parts.Length > 1) set_bandwidth(parts[1]);
+                    return true;
+                case "PactorLevel":
+                    if (parts.Length > 1 && int.TryParse(parts[1], out int level)) pactor_level_action(level);
+                    return true;
+                case "LongPath":
+                    if (parts.Length > 1) pactor_long_path_action(parts[1]);
+                    return true;
+                case "Tune": tune_toggle(); return true;
+                case "TuneLevel":
+                    if (parts.Length > 1 && int.TryParse(parts[1], out int tune_level)) tune_set_level(tune_level);
                     return true;
             }
             return false;

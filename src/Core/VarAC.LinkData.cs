@@ -42,8 +42,8 @@ namespace VarAC
                     using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
                     {
                         cmd.Parameters.AddWithValue("@guid", current_qso_guid);
-                        cmd.Parameters.AddWithValue("@modem", vara_modem_type);
-                        cmd.Parameters.AddWithValue("@submode", vara_modem_type == "VaraFM" ? "VARA FM 1200" : vara_modem_type == "VaraSAT" ? "VARA SATELLITE" : "VARA HF");
+                        cmd.Parameters.AddWithValue("@modem", main_modem_type == "PACTOR" ? "PACTOR" : vara_modem_type);
+                        cmd.Parameters.AddWithValue("@submode", main_modem_type == "PACTOR" ? "PAC" : vara_modem_type == "VaraFM" ? "VARA FM 1200" : vara_modem_type == "VaraSAT" ? "VARA SATELLITE" : "VARA HF");
                         cmd.Parameters.AddWithValue("@start", qso_starttime);
                         cmd.Parameters.AddWithValue("@freq", current_freq);
                         cmd.Parameters.AddWithValue("@band", convert_freq_to_band(current_freq, 1));

@@ -20,7 +20,7 @@ namespace VarAC
 
         public static string messagebox_error_opening_file_header = "Error opening file";
         public static string messagebox_pactor_level_change_mid_link_header = "PACTOR level change";
-        public static string messagebox_pactor_level_change_mid_link_details = "The other station asks to change the PACTOR level. The link will reconnect at the new level.";
+        public static string messagebox_pactor_level_change_mid_link_details = "Changing the PACTOR level during a link asks the other station to make the link again at the new level. Change it?";
         public static string text_label_game_status_abort = "The game was aborted";
         public static string text_label_game_status_draw = "It's a draw";
         public static string text_label_game_status_invitation_accepted = "Invitation accepted";

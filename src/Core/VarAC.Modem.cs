@@ -70,6 +70,23 @@ namespace VarAC
         public static int varahf_outgoing_buffer_size;
 
         static TcpClient modem_command_client, modem_data_client, modem_kiss_client;
+
+        /// <summary>
+        /// The modem in use is connected (the sound-card one or the Pactor one).
+        /// </summary>
+        public static bool modem_is_connected()
+        {
+            return main_modem_type == "PACTOR" ? pactor_connected_to_modem : vara_connected_to_modem;
+        }
+
+        /// <summary>
+        /// Frames without a link (beacons, CQs, broadcasts) can go to the modem: its KISS port,
+        /// or the Pactor modem's unproto channel.
+        /// </summary>
+        static bool modem_can_send_frames()
+        {
+            return main_modem_type == "PACTOR" ? pactor_connected_to_modem : modem_kiss_client != null;
+        }
         static readonly object modem_write_lock = new object();
         static bool modem_disconnect_requested;
         static int modem_restart_count;
@@ -114,6 +131,11 @@ namespace VarAC
         /// </summary>
         public void modem_connect()
         {
+            if (main_modem_type == "PACTOR")
+            {
+                pactor_connect();
+                return;
+            }
             if (vara_connected_to_modem) return;
             load_modem_settings();
             if (mycallsign == "")
@@ -246,6 +268,11 @@ namespace VarAC
         /// </summary>
         public void modem_disconnect()
         {
+            if (main_modem_type == "PACTOR")
+            {
+                pactor_disconnect();
+                return;
+            }
             if (!vara_connected_to_modem)
             {
                 button_connect_modem_state = "CONNECT";
@@ -272,6 +299,7 @@ namespace VarAC
         /// </summary>
         public static bool modem_send_command(string command)
         {
+            if (main_modem_type == "PACTOR") return pactor_link_command(command);
             TcpClient c = modem_command_client;
             if (c == null) return false;
             try
@@ -293,6 +321,7 @@ namespace VarAC
         /// </summary>
         static bool modem_send_data(byte[] bytes, int offset, int count)
         {
+            if (main_modem_type == "PACTOR") return pactor_send_data(bytes, offset, count);
             TcpClient c = modem_data_client;
             if (c == null) return false;
             try

@@ -7,7 +7,6 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public bool currently_in_tune;
         public bool ignore_freq_busy;
         public static System.Collections.Generic.List<System.Tuple<long, string>> dropdown_frequency_list = new System.Collections.Generic.List<System.Tuple<long, string>>();
         public static System.Collections.Generic.List<long> gatehring_freqs = new System.Collections.Generic.List<long>();

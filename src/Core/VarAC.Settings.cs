@@ -264,7 +264,9 @@ namespace VarAC
             emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
 
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
-            if (main_modem_type == "") main_modem_type = "VARA";
+            // The modem in use ([OTHER] MainModemType: VARA or PACTOR).
+            main_modem_type = read("MainModemType", "OTHER", "VARA").ToUpper() == "PACTOR" ? "PACTOR" : "VARA";
+            load_pactor_settings();
             beacon_start_upon_startup = on("StartBeaconUponStartup", "BEACON", false);
             file_incoming_file_size_limit = number("IncomingFilesSizeLimit", "FILE_TRANSFER", 50000);
             file_outgoing_dir = read("OutgoingFilesDir", "FILE_TRANSFER", varac_run_dir + "outgoing");

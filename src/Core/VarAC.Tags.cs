@@ -113,6 +113,7 @@ namespace VarAC
             Tuple.Create(tag_call_id, true), Tuple.Create(tag_verbose_snr_invite, false), Tuple.Create(tag_verbose_snr_accept, false),
             Tuple.Create(tag_verbose_snr_reject, false), Tuple.Create(tag_qsy, true), Tuple.Create(tag_qsy_accept, true),
             Tuple.Create(tag_qsy_reject, false),
+            Tuple.Create(tag_pactor_level_change, true), Tuple.Create(tag_pactor_level_change_accept, true), Tuple.Create(tag_pactor_level_change_reject, false),
         };
 
         /// <summary>
@@ -270,6 +271,7 @@ namespace VarAC
                 qsy_tag_received(tag, value);
                 return;
             }
+            if (pactor_level_tag_received(tag, value)) return;
             string answer = inquiry_answer(tag, value);
             if (answer != null)
             {

@@ -60,6 +60,7 @@ namespace VarAC
                 settings_timer.Start();
                 CreateHandle();
                 open_console();
+                pactor_open_panel_on_startup();
             }
             base.SetVisibleCore(!dashboard_hidden && value);
         }
@@ -78,6 +79,7 @@ namespace VarAC
         void VarAC_FormClosing(object sender, FormClosingEventArgs e)
         {
             settings_timer.Stop();
+            if (pactor_connected_to_modem) pactor_disconnect();
             IniFile ini = new IniFile(varac_ini_file);
             if (ini.Read("AutomaticBackup", "DATA_RETENTIONS") == "ON" && !skip_backup_upon_exit)
             {
