@@ -789,10 +789,12 @@ namespace VarAC
                 string peer = p[2].ToUpper();
                 string called = p.Length >= 4 ? p[3].Trim('[', ']').ToUpper() : myfullcallsign;
                 bool outgoing = trying_to_connect_station && link_base_callsign(peer) == link_base_callsign(connect_to_callsign);
+                // The status carries the SNR the other station's connect frames were heard at.
+                pactor_poll_status();
                 pactor_change_level_mid_link_expecting_reconnect = false;
                 pactor_reconnect_callsign = "";
                 pactor_link_highest_level = 0;
-                if (outgoing) link_on_connected(link_my_call_in_link != "" ? link_my_call_in_link : myfullcallsign, connect_to_callsign, "");
+                if (outgoing) link_on_connected(myfullcallsign, connect_to_callsign, "");
                 else link_on_connected(peer, called, "");
                 if (connected_to_station && outgoing && pactor_load_last_link_settings) pactor_remember_link_settings(connected_to_callsign);
                 return;

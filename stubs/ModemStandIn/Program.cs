@@ -13,7 +13,8 @@
 //        [--snr-ab -5] [--snr-ba -8] [--rate 120] [--connect-seconds 3] [--quiet]
 //   --snr-ab: the SNR (dB) at which B hears A; --snr-ba: at which A hears B.
 //   --rate: link bytes per second at 500 Hz bandwidth (2300 Hz is 4 times, 2750 Hz 5 times).
-//   Data ports are the command ports + 1 (8301, 8401).
+//   Data ports are the command ports + 1 (8301, 8401). TUNE ON/OFF keys and unkeys the PTT;
+//   DRIVELEVEL n is taken.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -256,6 +257,14 @@ namespace ModemStandIn
                     case "ABORT":
                         status(s, "OK");
                         if (s.state != "IDLE") drop_link(s, true);
+                        return;
+                    case "TUNE":
+                        // A steady tone: the PTT is on until TUNE OFF (not during a link).
+                        status(s, "OK");
+                        if (s.state == "IDLE") set_ptt(s, p.Length > 1 && p[1].ToUpperInvariant() == "ON");
+                        return;
+                    case "DRIVELEVEL":
+                        status(s, "OK");
                         return;
                 }
             }

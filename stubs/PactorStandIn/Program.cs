@@ -25,6 +25,7 @@
 //   `socat pty,raw,echo=0,link=PATH pty,raw,echo=0,link=PATH.modem`.
 //   --snr-ab: the SNR (dB) at which B hears A; --snr-ba: at which A hears B.
 //   --p5: the modem offers level 5 (its VER answer says P1-P5).
+//   Stop it with Ctrl+C (that ends its socat too).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -128,6 +129,9 @@ namespace PactorStandIn
             }
             a.peer = b;
             b.peer = a;
+            // Ctrl+C (or the end) ends the socat pairs too.
+            Console.CancelKeyPress += (sender, e) => end_socats();
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => end_socats();
             foreach (Station s in new[] { a, b })
             {
                 listen_tcp(s);
@@ -151,6 +155,19 @@ namespace PactorStandIn
                         }
                         catch (Exception ex) { log(s, "tick error: " + ex.Message); }
                     }
+                }
+            }
+        }
+
+        static readonly List<Process> socats = new List<Process>();
+
+        static void end_socats()
+        {
+            lock (socats)
+            {
+                foreach (Process p in socats)
+                {
+                    try { if (!p.HasExited) p.Kill(); } catch (Exception) { }
                 }
             }
         }
@@ -192,6 +209,7 @@ namespace PactorStandIn
                     {
                         try { File.Delete(s.pty_path); File.Delete(modem_end); } catch (Exception) { }
                         socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + s.pty_path + " pty,raw,echo=0,link=" + modem_end) { UseShellExecute = false });
+                        lock (socats) socats.Add(socat);
                         for (int i = 0; i < 50 && !File.Exists(modem_end); i++) Thread.Sleep(100);
                         FileStream fs = new FileStream(modem_end, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
                         log(s, "serial line " + s.pty_path + " ready");
@@ -202,6 +220,7 @@ namespace PactorStandIn
                         log(s, "serial line: " + ex.Message);
                     }
                     try { if (socat != null && !socat.HasExited) socat.Kill(); } catch (Exception) { }
+                    lock (socats) socats.Remove(socat);
                     Thread.Sleep(1000);
                 }
             }) { IsBackground = true };
