@@ -334,6 +334,7 @@ namespace VarAC
                     cmd.Parameters.AddWithValue("@bbs", bbs);
                     cmd.ExecuteNonQuery();
                 }
+                psk_report_heard(from, current_freq, snr ?? 0, locator);
             }
             catch (Exception ex)
             {

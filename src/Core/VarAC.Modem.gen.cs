@@ -9,10 +9,6 @@ namespace VarAC
     {
         public static System.Threading.Thread message_form_thread;
         public static bool enable_vmail_attachment;
-        public static int api_default_lan_port = 8766;
-        public static int api_default_port = 8765;
-        public static int pskreporter_self_report_interval_seconds;
-        public static int pskreporter_self_report_minimum_time_sec;
         public static string bbs_download_file_name_from_other_form = "";
         public static string remove_relay_notif_indication_for_callsign = "";
     }

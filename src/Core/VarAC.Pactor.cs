@@ -670,12 +670,17 @@ namespace VarAC
                 pactor_last_freq_poll = now;
                 pactor_rig_read_freq();
             }
-            if (gps_enabled && gps_port_name == "MODEM" && (now - pactor_last_gps_poll).TotalSeconds >= 10)
+            if (gps_enabled && gps_port_name == "MODEM" && (now - pactor_last_gps_poll).TotalSeconds >= 5)
             {
                 pactor_last_gps_poll = now;
                 pactor_answer g = pactor_transact(pactor_channel_gps, 1, Encoding.ASCII.GetBytes("G"));
                 pactor_gps_channel_failed = g == null || g.code == 2;
                 if (g != null) pactor_debug(3, "GPS: " + (g.code == 7 ? Encoding.ASCII.GetString(g.data) : g.text));
+                // The modem's GPS channel gives NMEA sentences.
+                if (g != null && g.code == 7)
+                {
+                    foreach (string sentence in Encoding.ASCII.GetString(g.data).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)) gps_handle_nmea(sentence);
+                }
             }
             pactor_band_audio_level();
             if (pactor_change_level_mid_link_expecting_reconnect && !connected_to_station && (now - pactor_expecting_reconnect_since).TotalSeconds > 60)

@@ -45,18 +45,18 @@ namespace VarAC
         public static string myemail = "";
 
         // The look every window takes.
-        public static Color color_background = Color.FromArgb(32, 36, 44);
-        public static Color color_foreground = Color.FromArgb(230, 232, 236);
+        public static Color color_background = Color.FromArgb(240, 240, 240);
+        public static Color color_foreground = Color.Black;
         public static Color color_button_enabled_foreground = Color.White;
         public static Color color_button_set1_background = Color.FromArgb(40, 110, 190);
-        public static Color color_button_set2_background = Color.FromArgb(90, 96, 108);
-        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(70, 60, 30);
+        public static Color color_button_set2_background = Color.FromArgb(110, 116, 128);
+        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(255, 245, 200);
         public static FlatStyle button_style = FlatStyle.Flat;
-        public static bool dark_mode = true;
-        public static string data_stream_background_color = "Black";
-        public static string data_stream_my_font_color = "DeepSkyBlue";
-        public static string data_stream_his_font_color = "LightGreen";
-        public static string data_stream_info_color = "Gold";
+        public static bool dark_mode;
+        public static string data_stream_background_color = "White";
+        public static string data_stream_my_font_color = "Blue";
+        public static string data_stream_his_font_color = "DarkGreen";
+        public static string data_stream_info_color = "DarkOrange";
         public static string data_stream_separator_color = "Gray";
         public static float data_stream_font_size = 10f;
         public static float mailbox_font_size = 9f;
@@ -277,10 +277,39 @@ namespace VarAC
             gps_enabled = on("GPSEnabled", "GPS", false);
             gps_port_name = read("ComPort", "GPS", "");
             gps_reconnect_indefinitely = on("ReconnectGPSIndefinitely", "GPS", false);
+            gps_baud_rate = number("BaudRate", "GPS", 4800);
+            gps_parity = read("Parity", "GPS", "None");
+            gps_data_bits = number("DataBits", "GPS", 8);
+            gps_stop_bits = read("StopBits", "GPS", "One");
+            gps_remember_last_position = on("RememberLastPosition", "GPS", false);
+            gps_write_data_to_file = on("WriteGPSDataToFile", "GPS", false);
+            gps_write_data_to_file_name = read("WriteGPSDataToFileName", "GPS", "");
+            gps_manual_data_enabled = on("ManualGPSDataEnabled", "GPS", false);
+            gps_manual_data = read("ManualGPSData", "GPS", "");
+            mylocator = gps_start_locator(mylocator, read("LastGPSLocator", "GPS", ""));
+            pskreporter_upload = on("PSKReporterUpload", "QSO_LOGGING", false);
+            pskreporter_self_report = on("PSKReporterSelfReport", "QSO_LOGGING", false);
+            pskreporter_host = read("PSKReporterHost", "QSO_LOGGING", "127.0.0.1");
+            pskreporter_port = read("PSKReporterPort", "QSO_LOGGING", "4739");
             ale_enabled = on("ALEEnabled", "ALE", false);
             ale_skip_connect_approval = on("ALESkipConnectApproval", "ALE", false);
             ai_activated = on("EnableAI", "AI", false);
-            ai_api_key_encrypted = read("APIKeyEncrypted", "AI", "");
+            ai_api_key_encrypted = unhash(read("APIKeyEncrypted", "AI", "")) == "" ? "" : read("APIKeyEncrypted", "AI", "");
+            ai_model_name = read("ModelName", "AI", "");
+            ai_api_timeout_seconds = number("APITimeoutSeconds", "AI", 30);
+            ai_limit_response_characters = number("LimitResponseCharacters", "AI", 200);
+            ai_enable_chat_context = on("EnableChatContext", "AI", true);
+            ai_limit_interactions_per_qso = number("LimitInteractionsPerQSO", "AI", 0);
+            ai_limit_access_to_callsigns = on("LimitAccessToCallsigns", "AI", false);
+            ai_limit_access_to_callsigns_list = read("LimitAccessToCallsignsList", "AI", "");
+            ai_customization_prompt = read("CustomizationPrompt", "AI", "");
+            ai_translate_language = read("TranslateLanguage", "AI", "English");
+            ai_endpoint_url = read("EndpointURL", "AI", "http://127.0.0.1:8088/v1/chat/completions");
+            api_enabled = feature_api && on("Enabled", "API", false);
+            api_port = number("Port", "API", api_default_port);
+            api_token = unhash(read("Token", "API", ""));
+            api_lan_enabled = feature_api && on("LanEnabled", "API", false);
+            api_lan_port = number("LanPort", "API", api_default_lan_port);
             bbs_enabled = on("EnableBBS", "BBS", false);
             bbs_dir = read("BBSDirectory", "BBS", varac_run_dir + "bbs");
             email_gateway_enabled = on("EnableEmailGateway", "EMAIL_GATEWAY", false);
@@ -297,6 +326,7 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            load_frequency_scheduler();
             load_configs = false;
         }
 
