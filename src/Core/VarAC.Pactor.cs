@@ -439,6 +439,9 @@ namespace VarAC
             string jhost = pactor_crc_hostmode ? "JHOST" + (pactor_crc_hostmode_version == "5" ? "5" : "4") : "JHOST1";
             lock (pactor_io_lock)
             {
+                // A modem still in host mode from an earlier run leaves it first.
+                pactor_write_frame(pactor_channel_unproto, 1, Encoding.ASCII.GetBytes("JHOST0"));
+                Thread.Sleep(100);
                 pactor_write_raw(Encoding.ASCII.GetBytes("\x1b" + jhost + "\r"));
                 pactor_log_line("> " + jhost);
                 Thread.Sleep(200);
@@ -768,12 +771,16 @@ namespace VarAC
             }
         }
 
-        // The panel's monitor text keeps the last two lines.
+        // The panel's monitor text keeps the last two lines, each short enough for the box's
+        // width (the channel number left out), so the box never needs to scroll.
         static void pactor_monitor_add(string line)
         {
+            string text = line.Replace("\r", " ").Replace("\n", " ").Trim();
+            if (text.StartsWith("(") && text.IndexOf(')') > 0) text = text.Substring(text.IndexOf(')') + 1).Trim();
+            if (text.Length > 30) text = text.Substring(0, 30);
             lock (pactor_monitor_lines)
             {
-                pactor_monitor_lines.Add(line.Replace("\r", " ").Replace("\n", " ").Trim());
+                pactor_monitor_lines.Add(text);
                 while (pactor_monitor_lines.Count > 2) pactor_monitor_lines.RemoveAt(0);
                 pactor_modem_panel_monitor_data = string.Join("\n", pactor_monitor_lines);
             }
@@ -1159,7 +1166,10 @@ namespace VarAC
             return a;
         }
 
-        // One host mode exchange: a frame out, its answer back (sent again when none comes).
+        // One host mode exchange: a frame out, its answer back. The modem answers every frame,
+        // so a slow answer is waited for (PortWaitTimeMs, then up to 3 seconds more); without
+        // one (or with another channel's), what is left is dropped so that the next answer is
+        // the next frame's, and a command or poll goes again (data doesn't: the modem may have it).
         static pactor_answer pactor_transact(int channel, int code, byte[] info)
         {
             lock (pactor_io_lock)
@@ -1168,12 +1178,26 @@ namespace VarAC
                 {
                     if (pactor_stream == null) return null;
                     if (!pactor_write_frame(channel, code, info)) return null;
-                    pactor_answer a = pactor_read_answer(Math.Max(50, pactor_port_wait_ms) * 2);
-                    if (a != null) return a;
-                    pactor_debug(5, "no answer on channel " + channel + ", attempt " + (attempt + 1));
+                    pactor_answer a = pactor_read_answer(Math.Max(50, pactor_port_wait_ms));
+                    if (a == null && pactor_stream != null)
+                    {
+                        pactor_debug(5, "slow answer on channel " + channel);
+                        a = pactor_read_answer(3000);
+                    }
+                    if (a != null && a.channel == channel) return a;
+                    write_modem_log(a == null ? "No answer from the Pactor modem on channel " + channel : "The Pactor modem answered for channel " + a.channel + " instead of " + channel + ": dropped");
+                    pactor_drain();
+                    if (code == 0) return null;
                 }
                 return null;
             }
+        }
+
+        // Drops what the modem sends until it is quiet for a moment.
+        static void pactor_drain()
+        {
+            pactor_in_length = pactor_in_position = 0;
+            while (pactor_stream != null && pactor_read_byte(200) >= 0) { }
         }
 
         static bool pactor_write_frame(int channel, int code, byte[] info)
@@ -1272,9 +1296,11 @@ namespace VarAC
             }
         }
 
-        // One answer frame; null on a timeout or (CRC host mode) a damaged frame.
-        static pactor_answer pactor_read_answer(int timeout_ms)
+        // One answer frame; null when it doesn't start within first_byte_ms, on a timeout inside
+        // it, or (CRC host mode) when it is damaged.
+        static pactor_answer pactor_read_answer(int first_byte_ms)
         {
+            int timeout_ms = Math.Max(first_byte_ms, 1000);
             List<byte> crc_bytes = pactor_crc_hostmode ? new List<byte>() : null;
             Func<int> next = () =>
             {
@@ -1288,6 +1314,9 @@ namespace VarAC
                 crc_bytes.Add((byte)b);
                 return b;
             };
+            int first = pactor_read_byte(first_byte_ms);
+            if (first < 0) return null;
+            pactor_in_position--;
             if (pactor_crc_hostmode)
             {
                 // The frame starts with 0xAA 0xAA; anything before it is dropped.

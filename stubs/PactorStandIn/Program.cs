@@ -25,7 +25,7 @@
 //   `socat pty,raw,echo=0,link=PATH pty,raw,echo=0,link=PATH.modem`.
 //   --snr-ab: the SNR (dB) at which B hears A; --snr-ba: at which A hears B.
 //   --p5: the modem offers level 5 (its VER answer says P1-P5).
-//   Stop it with Ctrl+C (that ends its socat too).
+//   socat ends by itself within a second of the stand-in ending.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -129,9 +129,6 @@ namespace PactorStandIn
             }
             a.peer = b;
             b.peer = a;
-            // Ctrl+C (or the end) ends the socat pairs too.
-            Console.CancelKeyPress += (sender, e) => end_socats();
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => end_socats();
             foreach (Station s in new[] { a, b })
             {
                 listen_tcp(s);
@@ -155,19 +152,6 @@ namespace PactorStandIn
                         }
                         catch (Exception ex) { log(s, "tick error: " + ex.Message); }
                     }
-                }
-            }
-        }
-
-        static readonly List<Process> socats = new List<Process>();
-
-        static void end_socats()
-        {
-            lock (socats)
-            {
-                foreach (Process p in socats)
-                {
-                    try { if (!p.HasExited) p.Kill(); } catch (Exception) { }
                 }
             }
         }
@@ -208,8 +192,10 @@ namespace PactorStandIn
                     try
                     {
                         try { File.Delete(s.pty_path); File.Delete(modem_end); } catch (Exception) { }
-                        socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + s.pty_path + " pty,raw,echo=0,link=" + modem_end) { UseShellExecute = false });
-                        lock (socats) socats.Add(socat);
+                        // socat runs under a shell that ends it once the stand-in is gone.
+                        string script = "socat pty,raw,echo=0,link=" + s.pty_path + " pty,raw,echo=0,link=" + modem_end + " & s=$!; " +
+                            "while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null && kill -0 $s 2>/dev/null; do sleep 1; done; kill $s 2>/dev/null";
+                        socat = Process.Start(new ProcessStartInfo("sh", "-c \"" + script + "\"") { UseShellExecute = false });
                         for (int i = 0; i < 50 && !File.Exists(modem_end); i++) Thread.Sleep(100);
                         FileStream fs = new FileStream(modem_end, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
                         log(s, "serial line " + s.pty_path + " ready");
@@ -220,7 +206,6 @@ namespace PactorStandIn
                         log(s, "serial line: " + ex.Message);
                     }
                     try { if (socat != null && !socat.HasExited) socat.Kill(); } catch (Exception) { }
-                    lock (socats) socats.Remove(socat);
                     Thread.Sleep(1000);
                 }
             }) { IsBackground = true };
@@ -243,15 +228,19 @@ namespace PactorStandIn
                     int mode;
                     lock (air) mode = s.host == stream ? s.hostmode : -1;
                     if (mode < 0) break;
-                    if (mode == 0)
+                    // ESC starts a terminal line, in host mode too: the program starting again
+                    // while the modem is still in host mode.
+                    if (mode == 0 || reader.peek() == 0x1B)
                     {
                         string line = reader.line();
                         if (line == null) break;
+                        if (line.Contains("\x1b")) line = line.Substring(line.LastIndexOf('\x1b'));
                         line = line.Replace("\x1b", "").Trim().ToUpperInvariant();
                         if (line == "") continue;
                         log(s, "terminal > " + line);
                         lock (air)
                         {
+                            if (line.StartsWith("JHOST") && s.hostmode != 0) host_left(s);
                             if (line == "JHOST1") s.hostmode = 1;
                             else if (line == "JHOST4" || line == "JHOST5") s.hostmode = 4;
                             else write(stream, Encoding.ASCII.GetBytes("\r\ncmd: "));
@@ -301,6 +290,13 @@ namespace PactorStandIn
             public bool closed;
 
             public byte_reader(Stream stream) { this.stream = stream; }
+
+            public int peek()
+            {
+                int b = next();
+                if (b >= 0) position--;
+                return b;
+            }
 
             public int next()
             {
