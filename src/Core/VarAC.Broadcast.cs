@@ -393,6 +393,7 @@ namespace VarAC
                     string extra = f.Length > 5 ? f[5] : "";
                     string slot = beacon ? "" : (extra == "" ? "0" : extra);
                     cqframe_store(beacon ? 2 : 1, from, snr, slot, beacon ? extra : "", loc, emcomm, email, ai, bbs);
+                    check_alerts(beacon ? 1 : 2, from, to, loc, current_freq);
                     write_log((beacon ? "Beacon" : "CQ") + " heard from " + from + (snr.HasValue ? " at " + format_sn_string(snr.Value) + " dB" : ""));
                     if (!beacon && cq_alert_popup_enabled && !cq_alert_popup_form_is_open && !connected_to_station)
                     {
@@ -404,6 +405,7 @@ namespace VarAC
                     return;
                 }
                 broadcast_store(from, to, via, body, snr);
+                check_alerts(3, from, to, desanitize_text(body), current_freq);
                 write_log("Broadcast heard from " + from + " to " + to + ": " + body);
                 string me = link_base_callsign(mycallsign);
                 string to_base = link_base_callsign(to);
@@ -411,7 +413,7 @@ namespace VarAC
                 bool to_all = to == "ALL" || to == "" || to == "CQ" || to == "EMCOMM";
                 if (body.Trim() == tag_emcomm_checkin_request)
                 {
-                    if (emcomm_auto_reply_to_check_in_request && !(current_freq > 0 && gatehring_freqs.Contains(current_freq))) beacon_once();
+                    if (operation_mode == "EmComm" && emcomm_auto_reply_to_check_in_request && !(current_freq > 0 && gatehring_freqs.Contains(current_freq))) beacon_once();
                     return;
                 }
                 if (body == path_finder_tag_to)
@@ -491,24 +493,8 @@ namespace VarAC
         // A station announced VMail parked for this one.
         static void relay_notification_store(string from, bool urgent)
         {
-            try
-            {
-                using (SQLiteConnection conn = db_connect())
-                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO vmail_relay_notification (guid, relay_notification_time, frequency, from_callsign, is_deleted, urgent) VALUES (@guid, @time, @freq, @from, 0, @urgent)", conn))
-                {
-                    cmd.Parameters.AddWithValue("@guid", Guid.NewGuid().ToString());
-                    cmd.Parameters.AddWithValue("@time", DateTime.UtcNow);
-                    cmd.Parameters.AddWithValue("@freq", current_freq);
-                    cmd.Parameters.AddWithValue("@from", from);
-                    cmd.Parameters.AddWithValue("@urgent", urgent);
-                    cmd.ExecuteNonQuery();
-                }
-                write_log("VMail waits for you at " + from + (urgent ? " (urgent)" : ""));
-            }
-            catch (Exception ex)
-            {
-                write_log("ERROR storing a relay notification: " + ex.Message);
-            }
+            add_relay_notification(from, current_freq, urgent);
+            write_log("VMail waits for you at " + from + (urgent ? " (urgent)" : ""));
         }
 
         /// <summary>

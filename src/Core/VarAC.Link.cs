@@ -575,6 +575,8 @@ namespace VarAC
                 while (message_queue.TryDequeue(out _)) { }
                 // A fresh SN line (from the connect frames) counts as the first reading.
                 if ((DateTime.UtcNow - modem_last_sn_time).TotalSeconds < 10) link_sn_heard((int)Math.Round(modem_last_sn));
+                qso_log_clear();
+                qso_log_performed_to_adif_and_loggers = false;
                 qso_log_callsign = connected_to_fullcallsign;
                 qso_log_band = convert_freq_to_band(current_freq, 1);
                 qso_insert();
@@ -595,6 +597,7 @@ namespace VarAC
                     link_send_call_id();
                     link_send_sn_report(false);
                 }
+                qsy_offer_off_calling_frequency();
             }
         }
 
@@ -637,6 +640,9 @@ namespace VarAC
                 incoming_message_position = 0;
                 file_transfer_link_ended();
                 qso_close();
+                freq_upon_disconnection = current_freq;
+                map_log_waiting_time = DateTime.UtcNow;
+                link_core?.log_link_if_auto();
                 datastream_write(3, "", link_text("info_disconnected", "Disconnected from {{callsign}}").Replace("{{callsign}}", peer), "", 0, 0);
                 write_log("Link with " + peer + " ended");
                 if (hamplay_game_active && hamplay_active_game_is_open) link_hamplay_move("AB");
@@ -678,19 +684,20 @@ namespace VarAC
         }
 
         // Sends this station's SNR report (how it hears the other one). "forced" sends it even
-        // when SNR sending is off (pings, verbose SNR, SNR inquiries).
+        // when SNR sending is off in EmComm mode (pings, verbose SNR, SNR inquiries).
         static void link_send_sn_report(bool forced)
         {
             if (link_core == null || his_sn_first == 9999) return;
-            if (!forced && emcomm_disable_snr_sending) return;
+            if (!forced && operation_mode == "EmComm" && emcomm_disable_snr_sending) return;
             link_last_sn_report_time = DateTime.UtcNow;
             link_sn_reported = true;
             message_queue.Enqueue(tag_sn + format_sn_string(link_core.his_sn_last) + ">");
         }
 
+        // Sends the call ID ("DE callsign"); none in EmComm mode with call ID sending off.
         static void link_send_call_id()
         {
-            if (emcomm_disable_call_id_sending) return;
+            if (operation_mode == "EmComm" && emcomm_disable_call_id_sending) return;
             link_last_call_id_time = DateTime.UtcNow;
             message_queue.Enqueue(tag_call_id + myfullcallsign + ">");
         }

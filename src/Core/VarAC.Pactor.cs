@@ -192,7 +192,7 @@ namespace VarAC
         static readonly List<byte> pactor_link_out = new List<byte>();
         static readonly ConcurrentQueue<Tuple<string, byte[]>> pactor_unproto_out = new ConcurrentQueue<Tuple<string, byte[]>>();
         static int pactor_modem_waiting;
-        static DateTime pactor_last_status_poll, pactor_last_spectrum_poll, pactor_last_freq_poll, pactor_last_gps_poll;
+        static DateTime pactor_last_status_poll, pactor_last_spectrum_poll, pactor_last_gps_poll;
 
         // The status last read, and what changed with it.
         static int pactor_status_heard_count = -1;
@@ -667,11 +667,6 @@ namespace VarAC
                     Array.Copy(s.data, pactor_fft_bins, 256);
                     Interlocked.Increment(ref pactor_fft_sequence);
                 }
-            }
-            if (rig_freq_control_type == "PACTOR" && (now - pactor_last_freq_poll).TotalSeconds >= 5)
-            {
-                pactor_last_freq_poll = now;
-                pactor_rig_read_freq();
             }
             if (gps_enabled && gps_port_name == "MODEM" && (now - pactor_last_gps_poll).TotalSeconds >= 5)
             {
@@ -1524,21 +1519,18 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Rig control through the modem ([RIG_CONTROL] RigFreqControlType PACTOR): the
-        /// frequency in Hz goes to the rig with the modem's TRX command.
+        /// Rig control through the modem ([RIG_CONTROL] RigFreqControlType PACTOR, from the rig's
+        /// change_freq): the frequency in Hz goes to the rig with the modem's TRX command.
         /// </summary>
         public static void pactor_rig_set_freq(long hz)
         {
             if (!pactor_connected_to_modem || hz <= 0) return;
-            pactor_queue_command("TRX FREQ " + hz, a =>
-            {
-                pactor_debug(4, "rig: " + a.text);
-                if (a.code != 2) current_freq = hz;
-            });
+            pactor_queue_command("TRX FREQ " + hz, a => pactor_debug(4, "rig: " + a.text));
         }
 
         /// <summary>
-        /// Reads the rig's frequency through the modem (answer "FREQ hz") into current_freq.
+        /// Reads the rig's frequency through the modem (answer "FREQ hz") into current_freq (the
+        /// rig's read_freq with RigFreqControlType PACTOR).
         /// </summary>
         public static void pactor_rig_read_freq()
         {

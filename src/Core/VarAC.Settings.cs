@@ -82,11 +82,15 @@ namespace VarAC
         public static string callsigns_dropdown_mode = "RECENT";
         public static string callsigns_dropdown_custom_list = "";
         public static string loc_distance_unit = "KM";
+        /// <summary>
+        /// The operation mode the console switches ("Simple" or "EmComm"); the [EMCOMM] options
+        /// apply while it is "EmComm". Nothing reads it from the profile, so each start is Simple.
+        /// </summary>
         public static string operation_mode = "Simple";
         public static string in_qso_with_name = "";
         public static string reaction_id_1_char = "\u2764";
 
-        // EmComm options ([EMCOMM]).
+        // EmComm options ([EMCOMM]); each applies only while operation_mode is "EmComm".
         public static bool emcomm_allow_last_connections_peeking;
         public static bool emcomm_auto_reply_to_check_in_request;
         public static bool emcomm_automatic_incoming_file_approval;
@@ -94,6 +98,7 @@ namespace VarAC
         public static bool emcomm_disable_cf_qsy_selector;
         public static bool emcomm_disable_snr_sending;
         public static bool emcomm_qsy_notify_by_broadcast;
+        public static bool emcomm_vmail_urgent_by_default;
 
         // The QSO log's right-click "set as" values (RichTextBoxExtensionsLog).
         public static string set_log_name = "";
@@ -141,6 +146,7 @@ namespace VarAC
             log_file_varac_log = varac_run_dir + software_name + ".log";
             log_file_data_stream_log = varac_run_dir + software_name + "_datastream.log";
             db_file = varac_run_dir + software_name + ".db";
+            alert_tags_file_name = varac_run_dir + software_name + "_alert_tags.txt";
             if (ini_name == "" && File.Exists(varac_default_startup_ini_file_pointer))
             {
                 ini_name = File.ReadAllText(varac_default_startup_ini_file_pointer).Trim();
@@ -178,6 +184,11 @@ namespace VarAC
             ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
             ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
             ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("ControlMethod", "TCP", "RIG_COM_CONFIGS");
+            ini.Write("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
+            ini.Write("TCPPort", "4533", "RIG_COM_CONFIGS");
+            ini.Write("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
+            ini.Write("DxClusterPort", "7300", "QSO_LOGGING");
             ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
             ini.Write("PstRotatorPort", "12000", "ROTATOR");
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
@@ -262,6 +273,7 @@ namespace VarAC
             emcomm_disable_cf_qsy_selector = on("DisableCallingFrequencyQSYSelector", "EMCOMM", false);
             emcomm_disable_snr_sending = on("DisableSNRSending", "EMCOMM", false);
             emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
+            emcomm_vmail_urgent_by_default = on("VMailUrgentByDefault", "EMCOMM", false);
 
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
             // The modem in use ([OTHER] MainModemType: VARA or PACTOR).
@@ -326,7 +338,9 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            alert_tags_reload_if_changed();
             load_frequency_scheduler();
+            load_rig_settings(ini);
             load_configs = false;
         }
 

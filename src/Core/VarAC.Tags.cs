@@ -193,6 +193,7 @@ namespace VarAC
             his_is_typing_status = false;
             link_last_activity_time = DateTime.UtcNow;
             datastream_write(1, connected_to_fullcallsign, rest, "", ++link_chat_id, reply_to);
+            check_alerts(4, connected_to_fullcallsign, mycallsign, desanitize_text(rest), current_freq);
         }
 
         // One tag of a received message.
@@ -341,7 +342,7 @@ namespace VarAC
             }
             if (tag == tag_emcomm_last_connected_peeking_request)
             {
-                if (!emcomm_allow_last_connections_peeking) return not_allowed;
+                if (operation_mode != "EmComm" || !emcomm_allow_last_connections_peeking) return not_allowed;
                 return "LAST CONNECTED: " + last_connected_text();
             }
             return null;

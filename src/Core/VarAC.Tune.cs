@@ -5,11 +5,6 @@ namespace VarAC
     public partial class VarAC
     {
         /// <summary>
-        /// The modem sends a steady tone (console "Tune") to tune the antenna or set the ALC.
-        /// </summary>
-        public bool currently_in_tune;
-
-        /// <summary>
         /// Starts or stops the tune tone (console "Tune") on the modem in use; not during a link
         /// or a call, nor with the PTT disabled.
         /// </summary>
