@@ -53,7 +53,7 @@ namespace VarAC.Tests
             VarAC.disable_ptt = false;
             if (core == null)
             {
-                core = new VarAC();
+                core = TestRun.core();
                 core.modem_connect();
                 Assert.True(wait_for(() => VarAC.vara_registered, 5000), "the stand-in registered station A");
             }

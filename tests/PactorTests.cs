@@ -47,7 +47,7 @@ namespace VarAC.Tests
             ini.Write("MaxLevel", "4", "PACTOR_CONFIGS");
             ini.Write("AcceptMidLinkPactorLevelChange", "ON", "PACTOR_CONFIGS");
             VarAC.load_settings();
-            core = new VarAC();
+            core = TestRun.core();
         }
 
         public void Dispose()
@@ -55,6 +55,7 @@ namespace VarAC.Tests
             try { b?.close(); } catch (Exception) { }
             try { VarAC.pactor_disconnect(); } catch (Exception) { }
             try { standin.Kill(); } catch (Exception) { }
+            VarAC.load_settings();
         }
 
         static bool wait_for(Func<bool> condition, int seconds = 15)

@@ -18,5 +18,17 @@ namespace VarAC.Tests
             VarAC.start_up(dir, ini_name);
             return VarAC.varac_run_dir;
         }
+
+        static VarAC shared_core;
+
+        /// <summary>
+        /// One core for the tests that connect a modem: the link loop runs for the core that
+        /// started it first, as the program has only one.
+        /// </summary>
+        public static VarAC core()
+        {
+            if (shared_core == null) shared_core = new VarAC();
+            return shared_core;
+        }
     }
 }
