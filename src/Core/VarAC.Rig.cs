@@ -338,6 +338,9 @@ namespace VarAC
                     case "HAMLIB-RIGCTLD":
                         if (feature_radio_full_control) Form4.change_freq_hamlib_rigctld(rig_freq, r);
                         break;
+                    case "PACTOR":
+                        pactor_rig_set_freq(rig_freq);
+                        break;
                 }
             }, !quiet);
             current_freq = freq;
@@ -365,6 +368,9 @@ namespace VarAC
                         break;
                     case "HAMLIB-RIGCTLD":
                         if (feature_radio_full_control) freq = hamlib_rigctld_read_frequency(r);
+                        break;
+                    case "PACTOR":
+                        pactor_rig_read_freq();
                         break;
                 }
             }, false);

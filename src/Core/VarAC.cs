@@ -68,6 +68,7 @@ namespace VarAC
                 bbs_start();
                 cluster_start();
                 show_tip_at_start();
+                pactor_open_panel_on_startup();
             }
             // Mono's message loop only runs timers once the main form has been shown, so the core
             // window is shown and then hidden again straight away when the console stands in for it.
@@ -91,6 +92,7 @@ namespace VarAC
         {
             settings_timer.Stop();
             stop_services();
+            if (pactor_connected_to_modem) pactor_disconnect();
             IniFile ini = new IniFile(varac_ini_file);
             if (ini.Read("AutomaticBackup", "DATA_RETENTIONS") == "ON" && !skip_backup_upon_exit)
             {

@@ -14,7 +14,8 @@
 //        [--a-rig 4532] [--b-rig 4533]
 //   --snr-ab: the SNR (dB) at which B hears A; --snr-ba: at which A hears B.
 //   --rate: link bytes per second at 500 Hz bandwidth (2300 Hz is 4 times, 2750 Hz 5 times).
-//   Data ports are the command ports + 1 (8301, 8401).
+//   Data ports are the command ports + 1 (8301, 8401). TUNE ON/OFF keys and unkeys the PTT;
+//   DRIVELEVEL n is taken.
 //   --a-rig / --b-rig: the rigctld port (on --host) of each station's radio; when both are given,
 //   the stations hear each other only while their radios are on the same frequency.
 using System;
@@ -307,6 +308,14 @@ namespace ModemStandIn
                     case "ABORT":
                         status(s, "OK");
                         if (s.state != "IDLE") drop_link(s, true);
+                        return;
+                    case "TUNE":
+                        // A steady tone: the PTT is on until TUNE OFF (not during a link).
+                        status(s, "OK");
+                        if (s.state == "IDLE") set_ptt(s, p.Length > 1 && p[1].ToUpperInvariant() == "ON");
+                        return;
+                    case "DRIVELEVEL":
+                        status(s, "OK");
                         return;
                 }
             }
