@@ -298,6 +298,7 @@ namespace VarAC
                     cmd.Parameters.AddWithValue("@band", convert_freq_to_band(current_freq, 1));
                     cmd.ExecuteNonQuery();
                 }
+                map_refresh = true;
             }
             catch (Exception ex)
             {
@@ -334,6 +335,7 @@ namespace VarAC
                     cmd.Parameters.AddWithValue("@bbs", bbs);
                     cmd.ExecuteNonQuery();
                 }
+                map_refresh = true;
                 psk_report_heard(from, current_freq, snr ?? 0, locator);
             }
             catch (Exception ex)

@@ -30,6 +30,34 @@ namespace VarAC
         public enum remote_station_state { RX = 0, TX = 2 }
 
         /// <summary>
+        /// Where the console is: open, shown as the main screen, and its centre (where new windows
+        /// open).
+        /// </summary>
+        public static bool map_is_open;
+        public static bool map_dashboard_shown;
+        public static int map_center_x;
+        public static int map_center_y;
+        /// <summary>
+        /// Set when stations were heard, so the console reads the map's stations again.
+        /// </summary>
+        public static bool map_refresh;
+        /// <summary>
+        /// The closing screen's note, and when the last link ended waiting to be logged.
+        /// </summary>
+        public static string map_closing_text = "";
+        public static DateTime map_log_waiting_time;
+        /// <summary>
+        /// Tooltips of the console's link settings by the setting's label name (none beyond the
+        /// console's own).
+        /// </summary>
+        public static Dictionary<string, string> map_setting_tooltips = new Dictionary<string, string>();
+        /// <summary>
+        /// The marks of a station that offers an email or AI gateway.
+        /// </summary>
+        public static string email_gateway_icon = "\u2709";
+        public static string ai_gateway_icon = "\u2726";
+
+        /// <summary>
         /// The notice the console shows next: its type ("INFO"/"WARNING"), text and time.
         /// </summary>
         public static string map_notice = "";
