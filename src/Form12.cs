@@ -70,6 +70,8 @@ namespace VarAC
             checkbox_urgent.Checked = urgent;
             checkbox_send_to_email.Checked = send_to_email;
             checkbox_raw_email.Checked = raw_email;
+            // A reply to a VMail that came from an email address goes back to that email.
+            if (is_reply && (to ?? "").Contains("@")) checkbox_send_to_email.Checked = true;
 
             if (is_reply)
             {

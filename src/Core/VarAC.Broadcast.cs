@@ -393,6 +393,7 @@ namespace VarAC
                     string extra = f.Length > 5 ? f[5] : "";
                     string slot = beacon ? "" : (extra == "" ? "0" : extra);
                     cqframe_store(beacon ? 2 : 1, from, snr, slot, beacon ? extra : "", loc, emcomm, email, ai, bbs);
+                    vmail_station_heard(from);
                     check_alerts(beacon ? 1 : 2, from, to, loc, current_freq);
                     write_log((beacon ? "Beacon" : "CQ") + " heard from " + from + (snr.HasValue ? " at " + format_sn_string(snr.Value) + " dB" : ""));
                     if (!beacon && cq_alert_popup_enabled && !cq_alert_popup_form_is_open && !connected_to_station)
@@ -493,6 +494,7 @@ namespace VarAC
         // A station announced VMail parked for this one.
         static void relay_notification_store(string from, bool urgent)
         {
+            if (!vmail_send_relay_notifications) return;
             add_relay_notification(from, current_freq, urgent);
             write_log("VMail waits for you at " + from + (urgent ? " (urgent)" : ""));
         }

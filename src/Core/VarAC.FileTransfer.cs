@@ -117,6 +117,7 @@ namespace VarAC
         // The file transfer's tags: an offer, the answer to ours, the file itself.
         void file_transfer_tag(string tag, string value)
         {
+            if (vmail_link_file_tag(tag, value)) return;
             if (tag == tag_send_file_offer)
             {
                 string[] p = value.Split('|');

@@ -300,6 +300,7 @@ namespace VarAC
         // One pass of the link loop.
         void link_tick()
         {
+            vmail_link_tick();
             link_take_mailboxes();
             if (!vara_connected_to_modem) return;
             if (!connected_to_station && !trying_to_connect_station && !link_waiting_for_clear_frequency) link_take_connect_requests();
@@ -591,6 +592,7 @@ namespace VarAC
                     return;
                 }
                 if (outgoing_ping) return;
+                vmail_link_up();
                 if (!link_is_outgoing) link_send_welcome();
                 if (!link_on_calling_frequency())
                 {
@@ -638,6 +640,7 @@ namespace VarAC
                 incoming_message_length = 0;
                 incoming_message_position = 0;
                 file_transfer_link_ended();
+                vmail_link_down();
                 qso_close();
                 freq_upon_disconnection = current_freq;
                 map_log_waiting_time = DateTime.UtcNow;

@@ -12,8 +12,6 @@ namespace VarAC
         public int pactor_fska_level_max;
         public int pactor_level;
         public static PactorSpeedSNR pactor_speed_snr_last;
-        public static System.Threading.Thread message_form_thread;
-        public static bool enable_vmail_attachment;
         public static bool pactor_5_support;
         public static bool pactor_change_level_mid_link_expecting_reconnect;
         public static bool pactor_connected_to_modem;
@@ -35,6 +33,5 @@ namespace VarAC
         public static string pactor_modem_panel_monitor_channel_status = "";
         public static string pactor_modem_panel_monitor_connected = "";
         public static string pactor_modem_panel_monitor_data = "";
-        public static string remove_relay_notif_indication_for_callsign = "";
     }
 }

@@ -20,6 +20,7 @@ namespace VarAC
             if (was.Length != 3 || was[1] != psk) pskreporter_start();
             if (was.Length != 3 || was[2] != api) api_start();
             services_running_settings = gps + "\n" + psk + "\n" + api;
+            email_gateway_start();
         }
 
         /// <summary>
@@ -30,6 +31,7 @@ namespace VarAC
             gps_stop();
             pskreporter_stop();
             api_stop();
+            email_gateway_stop();
             services_running_settings = "";
         }
 

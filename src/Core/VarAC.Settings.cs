@@ -318,6 +318,7 @@ namespace VarAC
             bbs_dir = read("BBSDirectory", "BBS", varac_run_dir + "bbs");
             email_gateway_enabled = on("EnableEmailGateway", "EMAIL_GATEWAY", false);
             email_gateway_auto_relay = on("AutoRelay", "EMAIL_GATEWAY", false);
+            load_vmail_link_settings(ini);
             varac_cluster_enabled = on("ClusterEnabled", "VARAC_CLUSTER", false);
             varac_cluster_instance_number = number("InstanceNumber", "VARAC_CLUSTER", 1);
             varac_cluster_instance_name = read("InstanceName", "VARAC_CLUSTER", "");

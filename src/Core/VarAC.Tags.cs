@@ -113,6 +113,7 @@ namespace VarAC
             Tuple.Create(tag_call_id, true), Tuple.Create(tag_verbose_snr_invite, false), Tuple.Create(tag_verbose_snr_accept, false),
             Tuple.Create(tag_verbose_snr_reject, false), Tuple.Create(tag_qsy, true), Tuple.Create(tag_qsy_accept, true),
             Tuple.Create(tag_qsy_reject, false),
+            Tuple.Create(tag_vmail_package, true), Tuple.Create(tag_vmail_ack, true), Tuple.Create(tag_vmail_email_gateway, false),
         };
 
         /// <summary>
@@ -271,6 +272,7 @@ namespace VarAC
                 qsy_tag_received(tag, value);
                 return;
             }
+            if (vmail_link_tag(tag, value)) return;
             string answer = inquiry_answer(tag, value);
             if (answer != null)
             {
