@@ -26,6 +26,7 @@ namespace VarAC.Tests
             VarAC.connected_to_fullcallsign = "K1ABC";
             VarAC.incoming_ping = false;
             VarAC.outgoing_ping = false;
+            VarAC.current_freq = 0;   // not a calling frequency, where VMail waits
             while (VarAC.message_queue.TryDequeue(out _)) { }
             while (VarAC.queue_relay_notifications_and_broadcast_outgoing.TryDequeue(out _)) { }
             typeof(VarAC).GetMethod("vmail_link_up", any).Invoke(null, null);
@@ -223,6 +224,98 @@ namespace VarAC.Tests
                 Assert.Equal("Re: Hello Alice", reply.subject);
                 Assert.Contains("Nice to hear from you", reply.msg);
                 Assert.Equal(0, VarAC.email_gateway_fetch_incoming());
+            }
+        }
+
+        static int free_port()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static System.Diagnostics.Process mono(string exe, string args)
+        {
+            string dir = System.IO.Path.GetDirectoryName(new Uri(typeof(VmailLinkTests).Assembly.CodeBase).LocalPath);
+            var info = new System.Diagnostics.ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(dir, exe) + "\" " + args)
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir,
+            };
+            return System.Diagnostics.Process.Start(info);
+        }
+
+        static bool wait(Func<bool> done, int seconds)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && sw.Elapsed.TotalSeconds < seconds) Thread.Sleep(100);
+            return done();
+        }
+
+        [Fact]
+        public void a_vmail_goes_over_the_modem_stand_in_to_the_far_station_and_lands_unread_in_its_inbox()
+        {
+            TestRun.start();
+            int a_port = free_port(), a_kiss = free_port(), b_port = free_port(), b_kiss = free_port();
+            while (b_port == a_port + 1 || a_port == b_port + 1) b_port = free_port();
+            string far_dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "radiochat_far_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(far_dir);
+            using (var modem = mono("ModemStandIn.exe", "--a-port " + a_port + " --a-kiss " + a_kiss + " --b-port " + b_port + " --b-kiss " + b_kiss + " --rate 2000 --connect-seconds 0.5 --quiet"))
+            {
+                System.Diagnostics.Process far = null;
+                VarAC core = null;
+                try
+                {
+                    Assert.True(wait(() => { try { using (new System.Net.Sockets.TcpClient("127.0.0.1", b_port)) return true; } catch (Exception) { return false; } }, 20), "modem stand-in up");
+                    far = mono("FarStation.exe", "\"" + far_dir + "\" K1ABC " + b_port + " " + b_kiss);
+                    Assert.Equal("READY", far.StandardOutput.ReadLine());
+
+                    var ini = new IniFile(VarAC.varac_ini_file);
+                    ini.Write("Mycall", "G4XYZ", "MY_INFO");
+                    ini.Write("MyFullCall", "G4XYZ", "MY_INFO");
+                    ini.Write("VarahfMainPort", a_port.ToString(), "VARAHF_CONFIG");
+                    ini.Write("VarahfMainKissPort", a_kiss.ToString(), "VARAHF_CONFIG");
+                    VarAC.load_settings();
+                    VarAC.current_freq = 0;
+                    string guid = VarAC.store_vmail(new VarAC.vmail_item { folder_id = 3, vmail_from = "G4XYZ", vmail_to = "K1ABC", subject = "Over the air", msg = "Line one//nLine two" });
+                    core = new VarAC();
+                    core.modem_connect();
+                    Assert.True(VarAC.vara_connected_to_modem, "modem connected");
+                    Assert.True(VarAC.link_connect("K1ABC"));
+                    Assert.True(wait(() => VarAC.connected_to_station, 30), "linked");
+                    Assert.True(wait(() => VarAC.get_vmail_item(guid).folder_id == 2, 30), "moved to Sent once answered");
+
+                    using (var conn = new SQLiteConnection("Data Source=" + System.IO.Path.Combine(far_dir, VarAC.software_name + ".db")))
+                    {
+                        conn.Open();
+                        using (var cmd = new SQLiteCommand("SELECT folder_id, read_status, vmail_from, subject, msg FROM vmail WHERE guid = @guid", conn))
+                        {
+                            cmd.Parameters.AddWithValue("@guid", guid);
+                            using (var r = cmd.ExecuteReader())
+                            {
+                                Assert.True(r.Read(), "stored at the far station");
+                                Assert.Equal(1, Convert.ToInt32(r["folder_id"]));
+                                Assert.False(Convert.ToBoolean(r["read_status"]));
+                                Assert.Equal("G4XYZ", r["vmail_from"].ToString());
+                                Assert.Equal("Over the air", r["subject"].ToString());
+                                Assert.Equal("Line one//nLine two", r["msg"].ToString());
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    VarAC.link_disconnect();
+                    wait(() => !VarAC.connected_to_station, 10);
+                    core?.modem_disconnect();
+                    if (far != null)
+                    {
+                        far.StandardInput.Close();
+                        if (!far.WaitForExit(10000)) far.Kill();
+                    }
+                    if (!modem.HasExited) modem.Kill();
+                }
             }
         }
     }

@@ -420,9 +420,11 @@ namespace VarAC
                 v.frequency = current_freq;
                 v.delivery_band = convert_freq_to_band(current_freq, 1);
                 v.delivery_snr = link_core != null && link_core.his_sn_last != 9999 ? format_sn_string(link_core.his_sn_last) : "";
-                if (link_base_callsign(v.vmail_from) != connected_to_callsign)
+                string last_via = v.vmail_via.Split(',').Last().Trim();
+                if (link_base_callsign(v.vmail_from) != connected_to_callsign && link_base_callsign(last_via) != connected_to_callsign)
                 {
-                    // Relayed: the station it came through is added to its path.
+                    // Relayed: the station it came through is added to its path (a gateway or a
+                    // relay that already put itself there isn't added twice).
                     v.vmail_via = v.vmail_via == "" ? connected_to_fullcallsign : v.vmail_via + "," + connected_to_fullcallsign;
                 }
                 v.instance_id = 0;
