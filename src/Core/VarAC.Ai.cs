@@ -162,10 +162,11 @@ namespace VarAC
 
         /// <summary>
         /// The link's hand-over of a tag it doesn't answer itself: a chat line for this station's
-        /// AI gateway (tag_ai_prompt_prefix + question) is answered.
+        /// AI gateway (tag_ai_prompt_prefix + question) is answered; the BBS's tags go to the BBS.
         /// </summary>
         static partial void link_tag_received_elsewhere(string tag, string value, string text, ref bool handled)
         {
+            if (bbs_tag_taken(tag, value)) { handled = true; return; }
             if (tag == tag_ai_prompt_prefix)
             {
                 ai_answer_prompt(connected_to_fullcallsign != "" ? connected_to_fullcallsign : connected_to_callsign, text);

@@ -26,7 +26,6 @@ namespace VarAC
         public static int pactor_max_packet_retries;
         public static int pactor_speed_level_last;
         public static int[] pactor_panel_leds = new int[0];
-        public static string bbs_download_file_name_from_other_form = "";
         public static string pactor_link_status = "";
         public static string pactor_message_terminator = "";
         public static string pactor_modem_panel_connect_data = "";

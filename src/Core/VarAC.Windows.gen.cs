@@ -9,9 +9,7 @@ namespace VarAC
     {
         public static System.Threading.Thread dxcluster_form_thread;
         public static System.Threading.Thread software_upgrade_thread;
-        public static bool callsign_diploma_is_open;
         public static bool play_sound_qsy_invitation;
-        public static bool tip_popup_form_thread_stop_signal;
         public static void play_sound(System.IO.Stream sound, int mode = 0) {  }
     }
 }

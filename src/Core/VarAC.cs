@@ -64,6 +64,10 @@ namespace VarAC
                 CreateHandle();
                 open_console();
                 start_services();
+                frequency_scheduler_start_up();
+                bbs_start();
+                cluster_start();
+                show_tip_at_start();
             }
             // Mono's message loop only runs timers once the main form has been shown, so the core
             // window is shown and then hidden again straight away when the console stands in for it.
