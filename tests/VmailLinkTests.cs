@@ -15,9 +15,11 @@ namespace VarAC.Tests
     {
         const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
 
-        // A run where this station (G4XYZ) is linked with K1ABC.
+        // A run where this station (G4XYZ) is linked with K1ABC. The link loop (running when an
+        // earlier test connected the modem) is held off until unlink.
         static void linked_run()
         {
+            System.Threading.Monitor.Enter(typeof(VarAC).GetField("link_lock", any).GetValue(null));
             TestRun.start();
             VarAC.mycallsign = "G4XYZ";
             VarAC.myfullcallsign = "G4XYZ";
@@ -36,6 +38,7 @@ namespace VarAC.Tests
         {
             VarAC.connected_to_station = false;
             typeof(VarAC).GetMethod("vmail_link_down", any).Invoke(null, null);
+            System.Threading.Monitor.Exit(typeof(VarAC).GetField("link_lock", any).GetValue(null));
         }
 
         // Bytes as the modem's data port gives them, through the link's own framing and decoding.
@@ -239,82 +242,67 @@ namespace VarAC.Tests
         static System.Diagnostics.Process mono(string exe, string args)
         {
             string dir = System.IO.Path.GetDirectoryName(new Uri(typeof(VmailLinkTests).Assembly.CodeBase).LocalPath);
-            var info = new System.Diagnostics.ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(dir, exe) + "\" " + args)
+            return System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(dir, exe) + "\" " + args)
             {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir,
-            };
-            return System.Diagnostics.Process.Start(info);
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = dir,
+            });
         }
 
-        static bool wait(Func<bool> done, int seconds)
+        static object vmail_field(string run_dir, string guid_or_subject, string column)
         {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (!done() && sw.Elapsed.TotalSeconds < seconds) Thread.Sleep(100);
-            return done();
+            try
+            {
+                using (var conn = new SQLiteConnection("Data Source=" + System.IO.Path.Combine(run_dir, VarAC.software_name + ".db")))
+                {
+                    conn.Open();
+                    using (var cmd = new SQLiteCommand("SELECT " + column + " FROM vmail WHERE subject = @s", conn))
+                    {
+                        cmd.Parameters.AddWithValue("@s", guid_or_subject);
+                        return cmd.ExecuteScalar();
+                    }
+                }
+            }
+            catch (Exception) { return null; }
         }
 
         [Fact]
-        public void a_vmail_goes_over_the_modem_stand_in_to_the_far_station_and_lands_unread_in_its_inbox()
+        public void a_vmail_goes_over_the_modem_stand_in_to_the_other_station_and_lands_unread_in_its_inbox()
         {
-            TestRun.start();
+            // Both stations are the program's core in processes and run folders of their own
+            // (tests/FarStation), linked through the modem stand-in; A has the VMail for B in its
+            // outbox and calls B.
             int a_port = free_port(), a_kiss = free_port(), b_port = free_port(), b_kiss = free_port();
-            while (b_port == a_port + 1 || a_port == b_port + 1) b_port = free_port();
-            string far_dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "radiochat_far_" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(far_dir);
-            using (var modem = mono("ModemStandIn.exe", "--a-port " + a_port + " --a-kiss " + a_kiss + " --b-port " + b_port + " --b-kiss " + b_kiss + " --rate 2000 --connect-seconds 0.5 --quiet"))
+            string a_dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "radiochat_a_" + Guid.NewGuid().ToString("N"));
+            string b_dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "radiochat_b_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(a_dir);
+            System.IO.Directory.CreateDirectory(b_dir);
+            var started = new System.Collections.Generic.List<System.Diagnostics.Process>();
+            try
             {
-                System.Diagnostics.Process far = null;
-                VarAC core = null;
-                try
-                {
-                    Assert.True(wait(() => { try { using (new System.Net.Sockets.TcpClient("127.0.0.1", b_port)) return true; } catch (Exception) { return false; } }, 20), "modem stand-in up");
-                    far = mono("FarStation.exe", "\"" + far_dir + "\" K1ABC " + b_port + " " + b_kiss);
-                    Assert.Equal("READY", far.StandardOutput.ReadLine());
+                var modem = mono("ModemStandIn.exe", "--a-port " + a_port + " --a-kiss " + a_kiss + " --b-port " + b_port + " --b-kiss " + b_kiss + " --rate 2000 --connect-seconds 0.5 --quiet");
+                started.Add(modem);
+                Assert.True(StandInModem.wait_for(() => { try { using (new System.Net.Sockets.TcpClient("127.0.0.1", b_kiss)) return true; } catch (Exception) { return false; } }, 20000), "modem stand-in up");
+                var b = mono("FarStation.exe", "\"" + b_dir + "\" K1ABC " + b_port + " " + b_kiss);
+                started.Add(b);
+                Assert.Equal("READY", b.StandardOutput.ReadLine());
+                var a = mono("FarStation.exe", "\"" + a_dir + "\" G4XYZ " + a_port + " " + a_kiss + " K1ABC \"Over the air\" \"Line one//nLine two\"");
+                started.Add(a);
+                Assert.Equal("READY", a.StandardOutput.ReadLine());
 
-                    var ini = new IniFile(VarAC.varac_ini_file);
-                    ini.Write("Mycall", "G4XYZ", "MY_INFO");
-                    ini.Write("MyFullCall", "G4XYZ", "MY_INFO");
-                    ini.Write("VarahfMainPort", a_port.ToString(), "VARAHF_CONFIG");
-                    ini.Write("VarahfMainKissPort", a_kiss.ToString(), "VARAHF_CONFIG");
-                    VarAC.load_settings();
-                    VarAC.current_freq = 0;
-                    string guid = VarAC.store_vmail(new VarAC.vmail_item { folder_id = 3, vmail_from = "G4XYZ", vmail_to = "K1ABC", subject = "Over the air", msg = "Line one//nLine two" });
-                    core = new VarAC();
-                    core.modem_connect();
-                    Assert.True(VarAC.vara_connected_to_modem, "modem connected");
-                    Assert.True(VarAC.link_connect("K1ABC"));
-                    Assert.True(wait(() => VarAC.connected_to_station, 30), "linked");
-                    Assert.True(wait(() => VarAC.get_vmail_item(guid).folder_id == 2, 30), "moved to Sent once answered");
-
-                    using (var conn = new SQLiteConnection("Data Source=" + System.IO.Path.Combine(far_dir, VarAC.software_name + ".db")))
-                    {
-                        conn.Open();
-                        using (var cmd = new SQLiteCommand("SELECT folder_id, read_status, vmail_from, subject, msg FROM vmail WHERE guid = @guid", conn))
-                        {
-                            cmd.Parameters.AddWithValue("@guid", guid);
-                            using (var r = cmd.ExecuteReader())
-                            {
-                                Assert.True(r.Read(), "stored at the far station");
-                                Assert.Equal(1, Convert.ToInt32(r["folder_id"]));
-                                Assert.False(Convert.ToBoolean(r["read_status"]));
-                                Assert.Equal("G4XYZ", r["vmail_from"].ToString());
-                                Assert.Equal("Over the air", r["subject"].ToString());
-                                Assert.Equal("Line one//nLine two", r["msg"].ToString());
-                            }
-                        }
-                    }
-                }
-                finally
+                Assert.True(StandInModem.wait_for(() => Convert.ToInt32(vmail_field(a_dir, "Over the air", "folder_id") ?? 0) == 2, 40000), "moved to Sent at A once B answered");
+                Assert.Equal(1, Convert.ToInt32(vmail_field(b_dir, "Over the air", "folder_id")));
+                Assert.False(Convert.ToBoolean(vmail_field(b_dir, "Over the air", "read_status")));
+                Assert.Equal("G4XYZ", vmail_field(b_dir, "Over the air", "vmail_from"));
+                Assert.Equal("Line one//nLine two", vmail_field(b_dir, "Over the air", "msg"));
+            }
+            finally
+            {
+                started.Reverse();
+                foreach (var p in started)
                 {
-                    VarAC.link_disconnect();
-                    wait(() => !VarAC.connected_to_station, 10);
-                    core?.modem_disconnect();
-                    if (far != null)
-                    {
-                        far.StandardInput.Close();
-                        if (!far.WaitForExit(10000)) far.Kill();
-                    }
-                    if (!modem.HasExited) modem.Kill();
+                    try { p.StandardInput.Close(); } catch (Exception) { }
+                    if (!p.WaitForExit(p == started.Last() ? 1 : 8000)) { try { p.Kill(); } catch (Exception) { } }
+                    p.Dispose();
                 }
             }
         }
