@@ -114,6 +114,7 @@ namespace VarAC
             Tuple.Create(tag_verbose_snr_reject, false), Tuple.Create(tag_qsy, true), Tuple.Create(tag_qsy_accept, true),
             Tuple.Create(tag_qsy_reject, false), Tuple.Create(tag_bbs_list, true), Tuple.Create(tag_bbs_list_rejected, false), Tuple.Create(tag_bbs_file_request, true),
             Tuple.Create(tag_pactor_level_change, true), Tuple.Create(tag_pactor_level_change_accept, true), Tuple.Create(tag_pactor_level_change_reject, false),
+            Tuple.Create(tag_vmail_package, true), Tuple.Create(tag_vmail_ack, true), Tuple.Create(tag_vmail_email_gateway, false),
         };
 
         /// <summary>
@@ -273,6 +274,7 @@ namespace VarAC
                 return;
             }
             if (pactor_level_tag_received(tag, value)) return;
+            if (vmail_link_tag(tag, value)) return;
             string answer = inquiry_answer(tag, value);
             if (answer != null)
             {

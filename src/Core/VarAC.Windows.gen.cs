@@ -8,10 +8,7 @@ namespace VarAC
     public partial class VarAC
     {
         public static System.Threading.Thread dxcluster_form_thread;
-        public static System.Threading.Thread read_vmail_thread;
-        public static System.Threading.Thread send_vmail_thread;
         public static System.Threading.Thread software_upgrade_thread;
-        public static bool parking_schedule_peeking_used;
         public static bool play_sound_qsy_invitation;
         public static void play_sound(System.IO.Stream sound, int mode = 0) {  }
     }
