@@ -89,6 +89,14 @@ namespace VarAC
         public static string operation_mode = "Simple";
         public static string in_qso_with_name = "";
         public static string reaction_id_1_char = "\u2764";
+        /// <summary>
+        /// The chat shows earlier chats with the station on linking ([QSO]
+        /// LoadChatHistoryUponConnection) and the recent chat at start ([QSO] LoadDatastreamHistory),
+        /// datastream_load_history_rows rows of it.
+        /// </summary>
+        public static bool load_chat_history_upon_connection = true;
+        public static bool datastream_load_history = true;
+        public static int datastream_load_history_rows = 50;
 
         // EmComm options ([EMCOMM]); each applies only while operation_mode is "EmComm".
         public static bool emcomm_allow_last_connections_peeking;
