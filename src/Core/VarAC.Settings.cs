@@ -176,6 +176,7 @@ namespace VarAC
             ini.Write("VarahfMainKissPort", "8100", "VARAHF_CONFIG");
             ini.Write("VaraModemType", "VaraHF", "VARAHF_CONFIG");
             ini.Write("BeaconIntervalMinutes", "30", "BEACON");
+            ini.Write("BeaconType", "ADVANCED", "BEACON");
             ini.Write("SlotStepHz", "500", "QSO");
             ini.Write("CallsignsDropdownMode", "RECENT", "QSO");
             ini.Write("LocatorsDistanceUnit", "KM", "QSO");
