@@ -164,56 +164,62 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Writes a new profile with the settings a first start needs (the modem on this machine,
-        /// the usual intervals).
+        /// Gives a profile the settings it lacks that the program and the settings window need
+        /// (the modem on this machine, the usual intervals, the folders); a new profile gets all
+        /// of them.
         /// </summary>
         public static void write_default_profile(string ini_path)
         {
-            IniFile ini = new IniFile(ini_path);
-            ini.Write("Mycall", "", "MY_INFO");
-            ini.Write("VarahfMainHost", "127.0.0.1", "VARAHF_CONFIG");
-            ini.Write("VarahfMainPort", "8300", "VARAHF_CONFIG");
-            ini.Write("VarahfMainKissPort", "8100", "VARAHF_CONFIG");
-            ini.Write("VaraModemType", "VaraHF", "VARAHF_CONFIG");
-            ini.Write("BeaconIntervalMinutes", "30", "BEACON");
-            ini.Write("BeaconType", "ADVANCED", "BEACON");
-            ini.Write("SlotStepHz", "500", "QSO");
-            ini.Write("CallsignsDropdownMode", "RECENT", "QSO");
-            ini.Write("LocatorsDistanceUnit", "KM", "QSO");
-            ini.Write("LoadChatHistoryUponConnection", "ON", "QSO");
-            ini.Write("RigFreqControlType", "NONE", "RIG_CONTROL");
-            ini.Write("RigPTTControlType", "VOX", "RIG_CONTROL");
-            ini.Write("AskBeforeClosing", "ON", "OTHER");
-            ini.Write("LinuxCompatibleMode", "ON", "OTHER");
-            ini.Write("DBBusyTimeoutSeconds", "30", "OTHER");
-            ini.Write("BackupRetention", "10", "DATA_RETENTIONS");
-            ini.Write("BackupDirectory", varac_run_dir + "backup", "DATA_RETENTIONS");
-            ini.Write("FrequencyOffsetHZ", "0", "RIG_CONTROL");
-            ini.Write("FlrigHost", "127.0.0.1", "RIG_FLRIG_CONFIG");
-            ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
-            ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
-            ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
-            ini.Write("ControlMethod", "TCP", "RIG_COM_CONFIGS");
-            ini.Write("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
-            ini.Write("TCPPort", "4533", "RIG_COM_CONFIGS");
-            ini.Write("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
-            ini.Write("DxClusterPort", "7300", "QSO_LOGGING");
-            ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
-            ini.Write("PstRotatorPort", "12000", "ROTATOR");
-            ini.Write("DefaultAzimuth", "0", "ROTATOR");
-            ini.Write("LoggerApp", "NONE", "QSO_LOGGING");
-            ini.Write("LoggerAppSecondary", "NONE", "QSO_LOGGING");
-            ini.Write("IncomingFilesSizeLimit", "50000", "FILE_TRANSFER");
-            ini.Write("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
-            ini.Write("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
-            ini.Write("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
-            ini.Write("QSLCardDefaultSaveDir", varac_run_dir + "qsl", "QSL_CARD");
-            ini.Write("BBSDirectory", varac_run_dir + "bbs", "BBS");
+            bool is_new = !File.Exists(ini_path);
+            IniFile file = new IniFile(ini_path);
+            void set(string key, string value, string section)
+            {
+                if (!file.KeyExists(key, section)) file.Write(key, value, section);
+            }
+            set("Mycall", "", "MY_INFO");
+            set("VarahfMainHost", "127.0.0.1", "VARAHF_CONFIG");
+            set("VarahfMainPort", "8300", "VARAHF_CONFIG");
+            set("VarahfMainKissPort", "8100", "VARAHF_CONFIG");
+            set("VaraModemType", "VaraHF", "VARAHF_CONFIG");
+            set("BeaconIntervalMinutes", "30", "BEACON");
+            set("BeaconType", "ADVANCED", "BEACON");
+            set("SlotStepHz", "500", "QSO");
+            set("CallsignsDropdownMode", "RECENT", "QSO");
+            set("LocatorsDistanceUnit", "KM", "QSO");
+            set("LoadChatHistoryUponConnection", "ON", "QSO");
+            set("RigFreqControlType", "NONE", "RIG_CONTROL");
+            set("RigPTTControlType", "VOX", "RIG_CONTROL");
+            set("AskBeforeClosing", "ON", "OTHER");
+            set("LinuxCompatibleMode", "ON", "OTHER");
+            set("DBBusyTimeoutSeconds", "30", "OTHER");
+            set("BackupRetention", "10", "DATA_RETENTIONS");
+            set("BackupDirectory", varac_run_dir + "backup", "DATA_RETENTIONS");
+            set("FrequencyOffsetHZ", "0", "RIG_CONTROL");
+            set("FlrigHost", "127.0.0.1", "RIG_FLRIG_CONFIG");
+            set("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
+            set("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
+            set("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            set("ControlMethod", "TCP", "RIG_COM_CONFIGS");
+            set("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
+            set("TCPPort", "4533", "RIG_COM_CONFIGS");
+            set("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
+            set("DxClusterPort", "7300", "QSO_LOGGING");
+            set("PstRotatorHost", "127.0.0.1", "ROTATOR");
+            set("PstRotatorPort", "12000", "ROTATOR");
+            set("DefaultAzimuth", "0", "ROTATOR");
+            set("LoggerApp", "NONE", "QSO_LOGGING");
+            set("LoggerAppSecondary", "NONE", "QSO_LOGGING");
+            set("IncomingFilesSizeLimit", "50000", "FILE_TRANSFER");
+            set("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
+            set("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
+            set("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
+            set("QSLCardDefaultSaveDir", varac_run_dir + "qsl", "QSL_CARD");
+            set("BBSDirectory", varac_run_dir + "bbs", "BBS");
             foreach (string dir in new[] { "backup", "incoming", "outgoing", "attachments", "qsl", "bbs" })
             {
                 System.IO.Directory.CreateDirectory(varac_run_dir + dir);
             }
-            write_log("Profile created: " + ini_path);
+            if (is_new) write_log("Profile created: " + ini_path);
         }
 
         /// <summary>

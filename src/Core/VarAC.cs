@@ -41,7 +41,7 @@ namespace VarAC
             set_paths(run_dir, ini_name);
             write_log(software_name + " starting, profile " + varac_ini_file);
             string ini_path = varac_run_dir + varac_ini_file;
-            if (!File.Exists(ini_path)) write_default_profile(ini_path);
+            write_default_profile(ini_path);
             load_settings();
             open_database();
             refresh_mailbox_counters();
