@@ -22,6 +22,9 @@ namespace VarAC
                 case "LinkLogList":
                     open_window("QSOLogList", () => make_qso_log_list(x, y));
                     return true;
+                case "Play":
+                    open_hamplay_center(x, y);
+                    return true;
                 case "Panel":
                     pactor_modem_panel_form_is_open = true;
                     open_window("Form57", () => new Form57(x - 400, y - 150));

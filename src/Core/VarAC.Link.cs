@@ -595,6 +595,7 @@ namespace VarAC
                     link_send_call_id();
                     link_send_sn_report(false);
                 }
+                hamplay_link_up();
             }
         }
 
@@ -639,7 +640,7 @@ namespace VarAC
                 qso_close();
                 datastream_write(3, "", link_text("info_disconnected", "Disconnected from {{callsign}}").Replace("{{callsign}}", peer), "", 0, 0);
                 write_log("Link with " + peer + " ended");
-                if (hamplay_game_active && hamplay_active_game_is_open) link_hamplay_move("AB");
+                if (hamplay_game_active && hamplay_active_game_is_open) hamplay_abort_arrived();
                 incoming_ping = false;
                 outgoing_ping = false;
                 current_qso_guid = "";
@@ -879,6 +880,11 @@ namespace VarAC
             if (msg.StartsWith(tag_qsy_accept))
             {
                 qsy_accept_sent(msg);
+                return;
+            }
+            if (hamplay_is_packet(msg))
+            {
+                hamplay_packet_sent(msg);
                 return;
             }
             if (!link_is_protocol_message(msg))

@@ -145,15 +145,16 @@ namespace VarAC
 
         /// <summary>
         /// Writes a chat row of the current QSO (datastream: type 1 received, 2 sent, 3 info,
-        /// 4 separator), also into the data stream log file, and tells the console.
+        /// 4 separator; subtype 0 none, datastream_subtype_hamplay for HamPlay packets), also into
+        /// the data stream log file, and tells the console.
         /// </summary>
-        static void datastream_write(int type, string callsign, string entry, string file_path, int chat_id, int reply_on_chat_id)
+        static void datastream_write(int type, string callsign, string entry, string file_path, int chat_id, int reply_on_chat_id, int subtype = 0)
         {
             try
             {
                 using (SQLiteConnection conn = db_connect())
-                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO datastream (guid, datastream_entry_type_id, qso_guid, callsign, entry, file_path, chat_id, reply_on_chat_id, creation_time, is_deleted, instance_id, reaction_id) " +
-                    "VALUES (@guid, @type, @qso, @call, @entry, @file, @chat, @reply, @time, 0, @instance, 0)", conn))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO datastream (guid, datastream_entry_type_id, qso_guid, callsign, entry, file_path, chat_id, reply_on_chat_id, creation_time, is_deleted, instance_id, reaction_id, datastream_entry_subtype_id) " +
+                    "VALUES (@guid, @type, @qso, @call, @entry, @file, @chat, @reply, @time, 0, @instance, 0, @subtype)", conn))
                 {
                     cmd.Parameters.AddWithValue("@guid", Guid.NewGuid().ToString());
                     cmd.Parameters.AddWithValue("@type", type);
@@ -165,6 +166,7 @@ namespace VarAC
                     cmd.Parameters.AddWithValue("@reply", reply_on_chat_id);
                     cmd.Parameters.AddWithValue("@time", DateTime.UtcNow);
                     cmd.Parameters.AddWithValue("@instance", varac_cluster_instance_number);
+                    cmd.Parameters.AddWithValue("@subtype", subtype == 0 ? (object)DBNull.Value : subtype);
                     cmd.ExecuteNonQuery();
                 }
             }

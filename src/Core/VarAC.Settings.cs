@@ -189,6 +189,8 @@ namespace VarAC
             ini.Write("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
             ini.Write("QSLCardDefaultSaveDir", varac_run_dir + "qsl", "QSL_CARD");
             ini.Write("BBSDirectory", varac_run_dir + "bbs", "BBS");
+            ini.Write("HamPlayEnabled", "ON", "HAMPLAY");
+            ini.Write("HamPlaySuppressMovePacketsFromDatastream", "OFF", "HAMPLAY");
             foreach (string dir in new[] { "backup", "incoming", "outgoing", "attachments", "qsl", "bbs" })
             {
                 System.IO.Directory.CreateDirectory(varac_run_dir + dir);
@@ -288,6 +290,9 @@ namespace VarAC
             varac_cluster_instance_name = read("InstanceName", "VARAC_CLUSTER", "");
             varac_cluster_gps_mode = read("ClusterGPSMode", "VARAC_CLUSTER", "");
             varac_cluster_ptt_lock = on("PTTLock", "VARAC_CLUSTER", false);
+            hamplay_enabled = on("HamPlayEnabled", "HAMPLAY", true);
+            hamplay_suppress_move_packets_from_datastream = on("HamPlaySuppressMovePacketsFromDatastream", "HAMPLAY", false);
+            hamplay_apply_settings();
 
             dictionary_canned_messages.Clear();
             for (int i = 1; i <= 12; i++)

@@ -235,19 +235,11 @@ namespace VarAC
                 link_send_sn_report(true);
                 return;
             }
-            if (tag == tag_hamplay_invite)
+            if (tag == tag_hamplay_invite || tag == tag_hamplay_accept_invitation || tag == tag_hamplay_move || tag == tag_hamplay_abort_game || tag == tag_hamplay_rematch)
             {
-                if (int.TryParse(value, out int game))
-                {
-                    Form36.hamplay_start_game(game, 2);
-                    link_hamplay_move("INVITATION_RECEIVED");
-                }
+                hamplay_tag_received(tag, value);
                 return;
             }
-            if (tag == tag_hamplay_accept_invitation) { link_hamplay_move("INVITATION_ACCEPTED"); return; }
-            if (tag == tag_hamplay_move) { link_hamplay_move(value); return; }
-            if (tag == tag_hamplay_abort_game) { link_hamplay_move("AB"); return; }
-            if (tag == tag_hamplay_rematch) { link_hamplay_move("REMATCH"); return; }
             if (tag == tag_send_file_offer || tag == tag_send_file_ready || tag == tag_send_file_abort || tag == tag_send_file_packet)
             {
                 file_transfer_tag(tag, value);
@@ -279,13 +271,6 @@ namespace VarAC
             bool handled = false;
             link_tag_received_elsewhere(tag, value, "", ref handled);
             if (!handled) write_log("Tag not handled here: " + tag + value);
-        }
-
-        // A game move (or game event) for the game window, which polls it.
-        static void link_hamplay_move(string move)
-        {
-            string now = hamplay_received_move;
-            hamplay_received_move = string.IsNullOrEmpty(now) ? move : now + "|" + move;
         }
 
         /// <summary>

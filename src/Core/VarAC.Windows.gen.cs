@@ -17,6 +17,5 @@ namespace VarAC
         public static bool play_sound_qsy_invitation;
         public static bool tip_popup_form_thread_stop_signal;
         public static void open_broadcast(string p0, string p1, int p2 = default, int p3 = default) {  }
-        public static void play_sound(System.IO.Stream sound, int mode = 0) {  }
     }
 }
