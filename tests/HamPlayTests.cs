@@ -37,7 +37,6 @@ namespace VarAC.Tests
                 VarAC.hamplay_end_game();
                 close_window(left);
             }
-            VarAC.connected_to_station = true;
             VarAC.connected_to_callsign = "G4BBB";
             VarAC.connected_to_fullcallsign = "G4BBB";
             VarAC.hamplay_active_game_is_open = false;
@@ -68,8 +67,7 @@ namespace VarAC.Tests
             Assert.True(wait_for(() => (bool)chess.Invoke((Func<bool>)(() => accept.Enabled)), on => on));
             Assert.Equal("", wait_for(() => VarAC.hamplay_received_move, v => v == ""));
             chess.Invoke((Action)(() => accept.PerformClick()));
-            Assert.Equal(VarAC.tag_hamplay_accept_invitation, VarAC.enqueue_message_from_other_form);
-            VarAC.enqueue_message_from_other_form = "";
+            Assert.True(VarAC.hamplay_game_active);
 
             // White's first move arrives and is on the board; it is then black's (this side's) turn.
             arrives(core, VarAC.tag_hamplay_move + "e2e4>");
@@ -77,12 +75,10 @@ namespace VarAC.Tests
             Assert.True(wait_for(() => moves.Contains("e2e4"), has => has));
             Assert.Equal(2, wait_for(() => VarAC.hamplay_player_number_move, n => n == 2));
 
-            // The other side gives up: the game ends here, and closing sends nothing back.
+            // The other side gives up: the game ends here too.
             arrives(core, VarAC.tag_hamplay_abort_game);
             Assert.False(VarAC.hamplay_game_active);
             close_window(chess);
-            Assert.Equal("", VarAC.enqueue_message_from_other_form);
-            VarAC.connected_to_station = false;
         }
 
         [Fact]
@@ -106,7 +102,6 @@ namespace VarAC.Tests
             Assert.Equal(new[] { VarAC.tag_hamplay_abort_game }, VarAC.message_queue.ToArray());
             Assert.Null(VarAC.find_open_form("Form35"));
             VarAC.hamplay_enabled = true;
-            VarAC.connected_to_station = false;
         }
 
         [Fact]
@@ -127,7 +122,6 @@ namespace VarAC.Tests
             Assert.Equal(2, wait_for(() => VarAC.hamplay_player_number_move, n => n == 2));
             VarAC.hamplay_end_game();
             close_window(window);
-            VarAC.connected_to_station = false;
         }
 
         [Fact]

@@ -45,18 +45,18 @@ namespace VarAC
         public static string myemail = "";
 
         // The look every window takes.
-        public static Color color_background = Color.FromArgb(32, 36, 44);
-        public static Color color_foreground = Color.FromArgb(230, 232, 236);
+        public static Color color_background = Color.FromArgb(240, 240, 240);
+        public static Color color_foreground = Color.Black;
         public static Color color_button_enabled_foreground = Color.White;
         public static Color color_button_set1_background = Color.FromArgb(40, 110, 190);
-        public static Color color_button_set2_background = Color.FromArgb(90, 96, 108);
-        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(70, 60, 30);
+        public static Color color_button_set2_background = Color.FromArgb(110, 116, 128);
+        public static Color color_last_heard_callsign_unknown_background = Color.FromArgb(255, 245, 200);
         public static FlatStyle button_style = FlatStyle.Flat;
-        public static bool dark_mode = true;
-        public static string data_stream_background_color = "Black";
-        public static string data_stream_my_font_color = "DeepSkyBlue";
-        public static string data_stream_his_font_color = "LightGreen";
-        public static string data_stream_info_color = "Gold";
+        public static bool dark_mode;
+        public static string data_stream_background_color = "White";
+        public static string data_stream_my_font_color = "Blue";
+        public static string data_stream_his_font_color = "DarkGreen";
+        public static string data_stream_info_color = "DarkOrange";
         public static string data_stream_separator_color = "Gray";
         public static float data_stream_font_size = 10f;
         public static float mailbox_font_size = 9f;
@@ -82,11 +82,15 @@ namespace VarAC
         public static string callsigns_dropdown_mode = "RECENT";
         public static string callsigns_dropdown_custom_list = "";
         public static string loc_distance_unit = "KM";
+        /// <summary>
+        /// The operation mode the console switches ("Simple" or "EmComm"); the [EMCOMM] options
+        /// apply while it is "EmComm". Nothing reads it from the profile, so each start is Simple.
+        /// </summary>
         public static string operation_mode = "Simple";
         public static string in_qso_with_name = "";
         public static string reaction_id_1_char = "\u2764";
 
-        // EmComm options ([EMCOMM]).
+        // EmComm options ([EMCOMM]); each applies only while operation_mode is "EmComm".
         public static bool emcomm_allow_last_connections_peeking;
         public static bool emcomm_auto_reply_to_check_in_request;
         public static bool emcomm_automatic_incoming_file_approval;
@@ -94,6 +98,7 @@ namespace VarAC
         public static bool emcomm_disable_cf_qsy_selector;
         public static bool emcomm_disable_snr_sending;
         public static bool emcomm_qsy_notify_by_broadcast;
+        public static bool emcomm_vmail_urgent_by_default;
 
         // The QSO log's right-click "set as" values (RichTextBoxExtensionsLog).
         public static string set_log_name = "";
@@ -141,6 +146,7 @@ namespace VarAC
             log_file_varac_log = varac_run_dir + software_name + ".log";
             log_file_data_stream_log = varac_run_dir + software_name + "_datastream.log";
             db_file = varac_run_dir + software_name + ".db";
+            alert_tags_file_name = varac_run_dir + software_name + "_alert_tags.txt";
             if (ini_name == "" && File.Exists(varac_default_startup_ini_file_pointer))
             {
                 ini_name = File.ReadAllText(varac_default_startup_ini_file_pointer).Trim();
@@ -178,6 +184,11 @@ namespace VarAC
             ini.Write("FlrigPort", "12345", "RIG_FLRIG_CONFIG");
             ini.Write("HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG");
             ini.Write("HamlibRigctldPort", "4532", "RIG_HAMLIB_CONFIG");
+            ini.Write("ControlMethod", "TCP", "RIG_COM_CONFIGS");
+            ini.Write("TCPHost", "127.0.0.1", "RIG_COM_CONFIGS");
+            ini.Write("TCPPort", "4533", "RIG_COM_CONFIGS");
+            ini.Write("DxClusterHost", "127.0.0.1", "QSO_LOGGING");
+            ini.Write("DxClusterPort", "7300", "QSO_LOGGING");
             ini.Write("PstRotatorHost", "127.0.0.1", "ROTATOR");
             ini.Write("PstRotatorPort", "12000", "ROTATOR");
             ini.Write("DefaultAzimuth", "0", "ROTATOR");
@@ -264,6 +275,7 @@ namespace VarAC
             emcomm_disable_cf_qsy_selector = on("DisableCallingFrequencyQSYSelector", "EMCOMM", false);
             emcomm_disable_snr_sending = on("DisableSNRSending", "EMCOMM", false);
             emcomm_qsy_notify_by_broadcast = on("QSYNotifyViaBroadcast", "EMCOMM", false);
+            emcomm_vmail_urgent_by_default = on("VMailUrgentByDefault", "EMCOMM", false);
 
             vara_modem_type = read("VaraModemType", "VARAHF_CONFIG", "VaraHF");
             if (main_modem_type == "") main_modem_type = "VARA";
@@ -277,10 +289,39 @@ namespace VarAC
             gps_enabled = on("GPSEnabled", "GPS", false);
             gps_port_name = read("ComPort", "GPS", "");
             gps_reconnect_indefinitely = on("ReconnectGPSIndefinitely", "GPS", false);
+            gps_baud_rate = number("BaudRate", "GPS", 4800);
+            gps_parity = read("Parity", "GPS", "None");
+            gps_data_bits = number("DataBits", "GPS", 8);
+            gps_stop_bits = read("StopBits", "GPS", "One");
+            gps_remember_last_position = on("RememberLastPosition", "GPS", false);
+            gps_write_data_to_file = on("WriteGPSDataToFile", "GPS", false);
+            gps_write_data_to_file_name = read("WriteGPSDataToFileName", "GPS", "");
+            gps_manual_data_enabled = on("ManualGPSDataEnabled", "GPS", false);
+            gps_manual_data = read("ManualGPSData", "GPS", "");
+            mylocator = gps_start_locator(mylocator, read("LastGPSLocator", "GPS", ""));
+            pskreporter_upload = on("PSKReporterUpload", "QSO_LOGGING", false);
+            pskreporter_self_report = on("PSKReporterSelfReport", "QSO_LOGGING", false);
+            pskreporter_host = read("PSKReporterHost", "QSO_LOGGING", "127.0.0.1");
+            pskreporter_port = read("PSKReporterPort", "QSO_LOGGING", "4739");
             ale_enabled = on("ALEEnabled", "ALE", false);
             ale_skip_connect_approval = on("ALESkipConnectApproval", "ALE", false);
             ai_activated = on("EnableAI", "AI", false);
-            ai_api_key_encrypted = read("APIKeyEncrypted", "AI", "");
+            ai_api_key_encrypted = unhash(read("APIKeyEncrypted", "AI", "")) == "" ? "" : read("APIKeyEncrypted", "AI", "");
+            ai_model_name = read("ModelName", "AI", "");
+            ai_api_timeout_seconds = number("APITimeoutSeconds", "AI", 30);
+            ai_limit_response_characters = number("LimitResponseCharacters", "AI", 200);
+            ai_enable_chat_context = on("EnableChatContext", "AI", true);
+            ai_limit_interactions_per_qso = number("LimitInteractionsPerQSO", "AI", 0);
+            ai_limit_access_to_callsigns = on("LimitAccessToCallsigns", "AI", false);
+            ai_limit_access_to_callsigns_list = read("LimitAccessToCallsignsList", "AI", "");
+            ai_customization_prompt = read("CustomizationPrompt", "AI", "");
+            ai_translate_language = read("TranslateLanguage", "AI", "English");
+            ai_endpoint_url = read("EndpointURL", "AI", "http://127.0.0.1:8088/v1/chat/completions");
+            api_enabled = feature_api && on("Enabled", "API", false);
+            api_port = number("Port", "API", api_default_port);
+            api_token = unhash(read("Token", "API", ""));
+            api_lan_enabled = feature_api && on("LanEnabled", "API", false);
+            api_lan_port = number("LanPort", "API", api_default_lan_port);
             bbs_enabled = on("EnableBBS", "BBS", false);
             bbs_dir = read("BBSDirectory", "BBS", varac_run_dir + "bbs");
             email_gateway_enabled = on("EnableEmailGateway", "EMAIL_GATEWAY", false);
@@ -300,6 +341,9 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            alert_tags_reload_if_changed();
+            load_frequency_scheduler();
+            load_rig_settings(ini);
             load_configs = false;
         }
 

@@ -7,7 +7,6 @@ namespace VarAC
 {
     public partial class VarAC
     {
-        public class ComboboxItem { public string Text; public string Value; }
         public static System.Threading.Thread dxcluster_form_thread;
         public static System.Threading.Thread read_vmail_thread;
         public static System.Threading.Thread send_vmail_thread;
@@ -16,6 +15,5 @@ namespace VarAC
         public static bool parking_schedule_peeking_used;
         public static bool play_sound_qsy_invitation;
         public static bool tip_popup_form_thread_stop_signal;
-        public static void open_broadcast(string p0, string p1, int p2 = default, int p3 = default) {  }
     }
 }
