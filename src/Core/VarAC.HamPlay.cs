@@ -160,14 +160,15 @@ namespace VarAC
         }
 
         /// <summary>
-        /// A HamPlay packet went out: it goes into the chat as a sent line of the HamPlay subtype.
+        /// A HamPlay packet went out: it goes into the chat as an info line (with the sender, and
+        /// no chat id, so nothing can answer it) of the HamPlay subtype.
         /// </summary>
         static void hamplay_packet_sent(string msg)
         {
             string tag = new[] { tag_hamplay_invite, tag_hamplay_accept_invitation, tag_hamplay_move, tag_hamplay_abort_game, tag_hamplay_rematch }
                 .First(t => msg.StartsWith(t, StringComparison.Ordinal));
             string value = tag.EndsWith(":") ? msg.Substring(tag.Length).TrimEnd('>') : "";
-            datastream_write(2, myfullcallsign, hamplay_packet_text(tag, value), "", 0, 0, datastream_subtype_hamplay);
+            datastream_write(3, myfullcallsign, hamplay_packet_text(tag, value), "", 0, 0, datastream_subtype_hamplay);
         }
 
         /// <summary>
@@ -176,7 +177,7 @@ namespace VarAC
         /// </summary>
         public static void hamplay_tag_received(string tag, string value)
         {
-            datastream_write(1, connected_to_fullcallsign, hamplay_packet_text(tag, value), "", 0, 0, datastream_subtype_hamplay);
+            datastream_write(3, connected_to_fullcallsign, hamplay_packet_text(tag, value), "", 0, 0, datastream_subtype_hamplay);
             if (tag == tag_hamplay_invite)
             {
                 hamplay_invitation_received(value);
