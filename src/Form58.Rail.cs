@@ -104,37 +104,13 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Opens the game center over the map, on the main window's thread as the main window's
-        /// own Play button would; the Play button stays off until the game center closes.
+        /// Opens the game center over the map (the core's opener); the Play button stays off
+        /// until the game center closes.
         /// </summary>
         private void open_hamplay()
         {
             if (hamplay_busy()) return;
-            VarAC main = get_dashboard();
-            if (main == null) return;
-            int center_x = this.Left + this.Width / 2;
-            int center_y = this.Top + this.Height / 2;
-            try
-            {
-                main.BeginInvoke(new Action(() =>
-                {
-                    try
-                    {
-                        VarAC.button_play_set_enabled_status(false);
-                        Form36 f = new Form36(center_x - 260, center_y - 180);
-                        f.Show();
-                    }
-                    catch (Exception ex)
-                    {
-                        VarAC.button_play_set_enabled_status(true);
-                        VarAC.write_log("Error: unable to open the game center from the map: " + ex.Message + Environment.NewLine + ex.StackTrace);
-                    }
-                }));
-            }
-            catch (Exception ex)
-            {
-                VarAC.write_log("Error: unable to open the game center from the map: " + ex.Message);
-            }
+            VarAC.open_hamplay_center(this.Left + this.Width / 2, this.Top + this.Height / 2);
         }
 
         // ---------------------------------------------------- QSY reminder -------------------

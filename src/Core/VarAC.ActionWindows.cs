@@ -25,6 +25,9 @@ namespace VarAC
                 case "FrequencyScheduler":
                     open_window("Form10", () => new Form10(x - 265, y - 300));
                     return true;
+                case "Play":
+                    open_hamplay_center(x, y);
+                    return true;
                 case "Inbox":
                     open_mailbox(0, x, y);
                     return true;

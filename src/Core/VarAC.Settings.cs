@@ -215,6 +215,8 @@ namespace VarAC
             set("AttachmentsDirectory", varac_run_dir + "attachments", "VMAIL");
             set("QSLCardDefaultSaveDir", varac_run_dir + "qsl", "QSL_CARD");
             set("BBSDirectory", varac_run_dir + "bbs", "BBS");
+            set("HamPlayEnabled", "ON", "HAMPLAY");
+            set("HamPlaySuppressMovePacketsFromDatastream", "OFF", "HAMPLAY");
             foreach (string dir in new[] { "backup", "incoming", "outgoing", "attachments", "qsl", "bbs" })
             {
                 System.IO.Directory.CreateDirectory(varac_run_dir + dir);
@@ -347,6 +349,9 @@ namespace VarAC
             varac_cluster_instance_name = read("InstanceName", "VARAC_CLUSTER", "");
             varac_cluster_gps_mode = read("ClusterGPSMode", "VARAC_CLUSTER", "");
             varac_cluster_ptt_lock = on("PTTLock", "VARAC_CLUSTER", false);
+            hamplay_enabled = on("HamPlayEnabled", "HAMPLAY", true);
+            hamplay_suppress_move_packets_from_datastream = on("HamPlaySuppressMovePacketsFromDatastream", "HAMPLAY", false);
+            hamplay_apply_settings();
 
             dictionary_canned_messages.Clear();
             for (int i = 1; i <= 12; i++)

@@ -12,6 +12,15 @@ namespace VarAC
         public static bool inquire_is_open;
         public static bool image_gallery_form_is_open;
         public static bool gestures_form_is_open;
+        /// <summary>
+        /// The threads of the DX-cluster spot window and the upgrade window.
+        /// </summary>
+        public static Thread dxcluster_form_thread;
+        public static Thread software_upgrade_thread;
+        /// <summary>
+        /// The QSY popup plays its sound (mute_all_sounds still silences it).
+        /// </summary>
+        public static bool play_sound_qsy_invitation = true;
 
         /// <summary>
         /// The open window with this Name, or null.
