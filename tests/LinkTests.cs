@@ -1,0 +1,95 @@
+using System;
+using System.Data.SQLite;
+using System.Linq;
+using Xunit;
+
+namespace VarAC.Tests
+{
+    /// <summary>
+    /// The modem link through the modem stand-in: the core is station A, a PeerStation plays B.
+    /// </summary>
+    public class LinkTests
+    {
+        static long count(string sql)
+        {
+            using (SQLiteConnection conn = VarAC.db_connect())
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                return (long)cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void a_call_links_to_the_station_and_disconnect_ends_the_qso()
+        {
+            StandInModem.start();
+            using (var peer = new PeerStation())
+            {
+                Assert.True(VarAC.link_connect(StandInModem.b_call));
+                Assert.True(StandInModem.wait_for(() => VarAC.connected_to_station, 10000), "linked");
+                Assert.Equal(StandInModem.b_call, VarAC.connected_to_fullcallsign);
+                string qso = VarAC.current_qso_guid;
+                Assert.Equal(1, count("SELECT count(*) FROM qso WHERE guid = '" + qso + "' AND callsign = '" + StandInModem.b_call + "'"));
+                VarAC.link_disconnect();
+                Assert.True(StandInModem.wait_for(() => !VarAC.connected_to_station, 10000), "unlinked");
+                Assert.Equal(1, count("SELECT count(*) FROM qso WHERE guid = '" + qso + "' AND endtime > starttime"));
+            }
+        }
+
+        [Fact]
+        public void chat_lines_go_both_ways_into_the_chat_history()
+        {
+            StandInModem.start();
+            using (var peer = new PeerStation())
+            {
+                peer.link_to_core();
+                VarAC.enqueue_message_from_other_form = "hello from A";
+                Assert.NotNull(peer.messages_until(m => m == "hello from A", 10000));
+                peer.send_message("hi from B");
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 1 AND entry = 'hi from B'") == 1, 10000), "received line stored");
+                Assert.Equal(1, count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = 'hello from A'"));
+                Assert.Contains(VarAC.map_get_chat(VarAC.current_qso_guid, null), l => l.type == 1 && l.text == "hi from B");
+                VarAC.link_disconnect();
+                StandInModem.wait_for(() => !VarAC.connected_to_station, 10000);
+            }
+        }
+
+        [Fact]
+        public void a_tag_from_the_other_station_reaches_its_handler()
+        {
+            StandInModem.start();
+            using (var peer = new PeerStation())
+            {
+                peer.link_to_core();
+                peer.send_message(VarAC.tag_sn + "-12>");
+                Assert.True(StandInModem.wait_for(() => { lock (VarAC.my_sn_arr) return VarAC.my_sn_arr.Any(s => s.Item2 == -12); }, 10000), "SNR report taken");
+                VarAC.link_disconnect();
+                StandInModem.wait_for(() => !VarAC.connected_to_station, 10000);
+            }
+        }
+
+        [Fact]
+        public void a_broadcast_frame_round_trips_and_one_heard_is_stored()
+        {
+            byte[] frame = VarAC.encode_ax25_message("ALL", "G4EMB", "", VarAC.sanitize_text("QRV <20m> tonight"));
+            var d = VarAC.decode_ax25_message(frame);
+            Assert.Equal("G4EMB", d.Item2);
+            Assert.Equal("QRV <20m> tonight", VarAC.desanitize_text(d.Item4));
+            StandInModem.start();
+            using (var peer = new PeerStation())
+            {
+                peer.send_frame(frame);
+                Assert.True(StandInModem.wait_for(() => VarAC.map_get_broadcasts(DateTime.MinValue, 0, 10).Any(b => b.from == "G4EMB" && b.text == "QRV <20m> tonight"), 10000), "broadcast stored");
+            }
+        }
+
+        [Fact]
+        public void a_call_to_an_invalid_callsign_is_refused()
+        {
+            StandInModem.start();
+            Assert.False(VarAC.link_connect("HELLO"));
+            Assert.Contains("valid callsign", VarAC.map_notice);
+            Assert.False(VarAC.trying_to_connect_station);
+        }
+    }
+}
