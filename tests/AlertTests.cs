@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -107,6 +108,29 @@ namespace VarAC.Tests
                 cmd.Parameters.AddWithValue("@g", guid);
                 return System.Convert.ToInt32(cmd.ExecuteScalar());
             }
+        }
+
+        [Fact]
+        public void tags_saved_in_the_tags_window_are_read_back_as_it_loads_them()
+        {
+            TestRun.start();
+            System.IO.File.WriteAllLines(VarAC.alert_tags_file_name, new[] { "QRP,Low power,White,Red,1|0|1|1,a@b.org", "POTA,Parks,Black,Yellow,0|1|0|1," });
+            Exception error = null;
+            var ui = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    Form24 tags = new Form24();
+                    tags.Shown += (s, e) => typeof(Form24).GetMethod("button_save_and_close_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tags, new object[] { tags, EventArgs.Empty });
+                    System.Windows.Forms.Application.Run(tags);
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            ui.SetApartmentState(System.Threading.ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(30000));
+            Assert.Null(error);
+            Assert.Equal(new[] { "QRP,Low power,White,Red,1|0|1|1,a@b.org", "POTA,Parks,Black,Yellow,0|1|0|1," }, System.IO.File.ReadAllLines(VarAC.alert_tags_file_name));
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Collections.Generic;
 using System;
 using System.Data.SQLite;
 using System.Linq;
@@ -117,6 +119,42 @@ namespace VarAC.Tests
             Assert.True(ui.Join(30000), "ui ended");
             Assert.False(VarAC.map_is_open);
             Assert.Null(VarAC.dashboard_map);
+        }
+
+        [Fact]
+        public void the_consoles_type_and_band_filters_choose_the_stations_on_the_map()
+        {
+            TestRun.start();
+            heard("DL1AAA", 1, "20m", 10, "JN58");
+            heard("G4BBB", 2, "40m", 10, "IO91");
+            heard("F5CCC", 2, "20m", 10, "JN18");
+            List<string> all = null, no_beacons = null, on_40m = null;
+            var ui = new Thread(() =>
+            {
+                Form58 console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42"));
+                IntPtr handle = console.Handle;
+                BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public;
+                Func<List<string>> shown = () => ((IEnumerable<IGrouping<string, VarAC.map_data>>)typeof(Form58).GetMethod("stations_shown", any).Invoke(console, new object[] { true })).Select(g => g.Key).OrderBy(c => c).ToList();
+                var beacons = (System.Windows.Forms.CheckBox)typeof(Form58).GetField("checkbox_beacons", any).GetValue(console);
+                var cq = (System.Windows.Forms.CheckBox)typeof(Form58).GetField("checkbox_cq", any).GetValue(console);
+                var band = (System.Windows.Forms.ComboBox)typeof(Form58).GetField("combobox_band", any).GetValue(console);
+                beacons.Checked = true;
+                cq.Checked = true;
+                band.Text = "All";
+                all = shown();
+                beacons.Checked = false;
+                no_beacons = shown();
+                beacons.Checked = true;
+                band.Text = "40m";
+                on_40m = shown();
+                console.Dispose();
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(30000));
+            Assert.Equal(new[] { "DL1AAA", "F5CCC", "G4BBB" }, all);
+            Assert.Equal(new[] { "DL1AAA" }, no_beacons);
+            Assert.Equal(new[] { "G4BBB" }, on_40m);
         }
     }
 }
