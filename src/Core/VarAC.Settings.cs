@@ -190,6 +190,8 @@ namespace VarAC
             set("RigFreqControlType", "NONE", "RIG_CONTROL");
             set("RigPTTControlType", "VOX", "RIG_CONTROL");
             set("AskBeforeClosing", "ON", "OTHER");
+            set("MapSizeX", "1280", "OTHER");
+            set("MapSizeY", "900", "OTHER");
             set("LinuxCompatibleMode", "ON", "OTHER");
             set("DBBusyTimeoutSeconds", "30", "OTHER");
             set("BackupRetention", "10", "DATA_RETENTIONS");
