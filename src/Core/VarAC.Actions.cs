@@ -19,6 +19,7 @@ namespace VarAC
             try
             {
                 if (debug_mode) write_log("Console action: " + action);
+                last_user_activity_time = DateTime.UtcNow;
                 if (action.StartsWith("Connect:") && ale_connect(action.Substring("Connect:".Length))) return;
                 if (map_action_link(action)) return;
                 if (map_action_services(action)) return;

@@ -131,6 +131,7 @@ namespace VarAC
                     return;
                 }
                 file_incoming = false;
+                if (away_file_refused(file_incoming_name)) return;
                 incoming_file_alert_form_thread_stop_signal = false;
                 System.Drawing.Point c = main_screen_center();
                 open_window("Form37", () => new Form37(c.X - 200, c.Y - 100, size));

@@ -594,7 +594,9 @@ namespace VarAC
                 }
                 if (outgoing_ping) return;
                 vmail_link_up();
-                if (!link_is_outgoing) link_send_welcome();
+                link_welcome_pending = !link_is_outgoing;
+                link_send_welcome();
+                away_link_up();
                 if (!link_on_calling_frequency())
                 {
                     link_send_call_id();
@@ -713,14 +715,19 @@ namespace VarAC
             return exchange_call_snr_after_qsy && current_freq > 0 && gatehring_freqs.Contains(current_freq);
         }
 
-        // The welcome message to a station that called this one: always, or only to a station
-        // never worked before (setting). Of the canned tags only the locator may be in it.
+        // The welcome message to a station that called this one, with "de" and this station's
+        // callsign at its end, once the link is off the calling frequency: unless this station
+        // is away, or always (setting). Of the canned tags only the locator may be in it.
         static void link_send_welcome()
         {
+            if (!link_welcome_pending || link_on_calling_frequency()) return;
+            link_welcome_pending = false;
             if (welcome_message.Trim() == "") return;
-            if (!welcome_message_send_always && qso_count_with(connected_to_callsign) > 1) return;
-            message_queue.Enqueue(welcome_message);
+            if (!welcome_message_send_always && me_away) return;
+            message_queue.Enqueue(welcome_message + " de " + myfullcallsign);
         }
+
+        static bool link_welcome_pending;
 
         // The QSO's timers: idle disconnect, call ID, SNR reports, the ping's end, typing expiry.
         void link_qso_timers()
@@ -742,6 +749,7 @@ namespace VarAC
                 return;
             }
             if (link_on_calling_frequency()) return;
+            link_send_welcome();
             if (call_id_interval_minutes > 0 && (now - link_last_call_id_time).TotalMinutes >= call_id_interval_minutes && link_out_frame == null) link_send_call_id();
             if (!link_sn_reported && his_sn_first != 9999) link_send_sn_report(false);
             if (link_verbose_snr && (now - link_last_sn_report_time).TotalSeconds >= 60 && link_out_frame == null) link_send_sn_report(true);

@@ -38,7 +38,7 @@ namespace VarAC
                         }
                     }
                     string sql = "INSERT INTO qso (guid, vara_modem_type, mode, submode, starttime, endtime, frequency, band, bandwidth, callsign, my_callsign, name, qth, locator, my_power, my_rig, my_antenna, varac_version, is_ping, is_deleted, slot, vara_version, clean_callsign, me_away_during_qso, instance_id) " +
-                        "VALUES (@guid, @modem, 'DYNAMIC', @submode, @start, @start, @freq, @band, @bw, @call, @me, @name, @qth, @loc, @power, @rig, @ant, @version, @ping, 0, @slot, @vara_version, @clean, 0, @instance)";
+                        "VALUES (@guid, @modem, 'DYNAMIC', @submode, @start, @start, @freq, @band, @bw, @call, @me, @name, @qth, @loc, @power, @rig, @ant, @version, @ping, 0, @slot, @vara_version, @clean, @away, @instance)";
                     using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
                     {
                         cmd.Parameters.AddWithValue("@guid", current_qso_guid);
@@ -61,6 +61,7 @@ namespace VarAC
                         cmd.Parameters.AddWithValue("@slot", selected_slot ?? "");
                         cmd.Parameters.AddWithValue("@vara_version", vara_version);
                         cmd.Parameters.AddWithValue("@clean", connected_to_callsign);
+                        cmd.Parameters.AddWithValue("@away", me_away);
                         cmd.Parameters.AddWithValue("@instance", varac_cluster_instance_number);
                         cmd.ExecuteNonQuery();
                     }
@@ -119,27 +120,6 @@ namespace VarAC
             catch (Exception ex)
             {
                 write_log("ERROR writing an SNR report: " + ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// How many QSOs (pings left out) there are with a callsign, the current one included.
-        /// </summary>
-        static int qso_count_with(string callsign)
-        {
-            try
-            {
-                using (SQLiteConnection conn = db_connect())
-                using (SQLiteCommand cmd = new SQLiteCommand("SELECT count(*) FROM qso WHERE clean_callsign = @call AND is_ping = 0 AND is_deleted = 0", conn))
-                {
-                    cmd.Parameters.AddWithValue("@call", link_base_callsign(callsign));
-                    return Convert.ToInt32(cmd.ExecuteScalar());
-                }
-            }
-            catch (Exception ex)
-            {
-                write_log("ERROR counting QSOs: " + ex.Message);
-                return 0;
             }
         }
 

@@ -284,6 +284,8 @@ namespace VarAC
             cq_alert_popup_enabled = on("CQShowPopupAlert", "QSO", false);
             allow_non_ham_radio_callsigns = on("AllowNonHamRadioCallsigns", "QSO", false);
             disable_leave_vmail_popup_alert = on("DisableLeaveVmailPopupAlert", "QSO", false);
+            auto_away = on("AutoAway", "QSO", false);
+            auto_away_minutes = number("AutoAwayMinutes", "QSO", 10);
 
             emcomm_allow_last_connections_peeking = on("AllowLastConnectionsPeeking", "EMCOMM", false);
             emcomm_auto_reply_to_check_in_request = on("AutoReplyCheckinRequest", "EMCOMM", false);

@@ -96,6 +96,8 @@ namespace VarAC
         static readonly string tag_qsy = "<QSY:";
         static readonly string tag_qsy_accept = "<QSY_ACCEPT:";
         static readonly string tag_qsy_reject = "<QSY_REJECT>";
+        /// <summary>The called station is away (auto away): the caller may leave it a VMail.</summary>
+        public static readonly string tag_away = "<AWAY>";
 
         // The protocol's tags, with whether each carries a value.
         static readonly Tuple<string, bool>[] link_protocol_tags =
@@ -115,6 +117,7 @@ namespace VarAC
             Tuple.Create(tag_qsy_reject, false), Tuple.Create(tag_bbs_list, true), Tuple.Create(tag_bbs_list_rejected, false), Tuple.Create(tag_bbs_file_request, true),
             Tuple.Create(tag_pactor_level_change, true), Tuple.Create(tag_pactor_level_change_accept, true), Tuple.Create(tag_pactor_level_change_reject, false),
             Tuple.Create(tag_vmail_package, true), Tuple.Create(tag_vmail_ack, true), Tuple.Create(tag_vmail_email_gateway, false),
+            Tuple.Create(tag_away, false),
         };
 
         /// <summary>
@@ -249,6 +252,7 @@ namespace VarAC
                 return;
             }
             if (tag == tag_verbose_snr_invite) { verbose_snr_invitation_received(); return; }
+            if (tag == tag_away) { away_tag_received(); return; }
             if (tag == tag_verbose_snr_accept)
             {
                 link_verbose_snr = true;

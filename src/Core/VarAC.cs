@@ -62,6 +62,7 @@ namespace VarAC
                 Text = software_form_title();
                 settings_timer.Start();
                 CreateHandle();
+                away_watch_start();
                 open_console();
                 start_services();
                 frequency_scheduler_start_up();
