@@ -54,7 +54,7 @@ namespace VarAC.Tests
         {
             StandInModem.start();
             new IniFile(VarAC.varac_ini_file).Write("CannedMsgWelcome", "Welcome", "CANNED_MESSAGES");
-            TestRun.core().load_modem_settings();
+            VarAC.load_settings();
             set_away(away);
             using (var b = new PeerStation())
             {
@@ -72,8 +72,6 @@ namespace VarAC.Tests
                     Assert.Equal(away, Convert.ToBoolean(cmd.ExecuteScalar()));
                 }
             }
-            new IniFile(VarAC.varac_ini_file).Write("CannedMsgWelcome", "", "CANNED_MESSAGES");
-            TestRun.core().load_modem_settings();
             VarAC.last_user_activity_time = DateTime.UtcNow;
         }
 

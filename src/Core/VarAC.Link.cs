@@ -862,6 +862,7 @@ namespace VarAC
             }
             msg = sb.ToString();
             if (!link_is_protocol_message(msg)) msg = expand_canned_tags(msg);
+            if (!link_is_protocol_message(msg) && msg.Contains(tag_canned_disconnect)) { msg = msg.Replace(tag_canned_disconnect, "").Trim(); link_disconnect_when_sent = true; }
             return msg;
         }
 
@@ -879,12 +880,13 @@ namespace VarAC
             var values = new Dictionary<string, string>
             {
                 { tag_init_callsign, myfullcallsign }, { tag_init_name, myname }, { tag_init_qth, myqth },
-                { tag_init_locator, mylocator }, { tag_init_gpslocator, mylocator }, { tag_init_rig, myrig },
+                { tag_init_locator, mylocator }, { tag_init_gpslocator, gps_location_text() != "" ? "<GPS:" + gps_location_text() + ">" : mylocator }, { tag_init_rig, myrig },
                 { tag_init_power, mypower != "" ? mypower + "W" : "" }, { tag_init_antenna, myantenna }, { tag_init_email, myemail },
                 { tag_init_hcall, connected_to_fullcallsign }, { tag_init_hname, qso_log_name }, { tag_init_hqth, qso_log_qth },
                 { tag_init_hlocator, qso_log_locator }, { tag_init_frequency_scheduler_plan, scheduler }, { tag_init_icebreaker, "" },
                 { tag_init_my_date_time, now.ToString("MMM dd, yyyy HH:mm", ci) + " Local" },
                 { tag_init_utc_date_time, utc.ToString("MMM dd, yyyy HH:mm", ci) + " UTC" },
+                { tag_init_my_date_time_short, now.ToString("MMM dd, yyyy HH:mm", ci) + " Local" }, { tag_init_utc_date_time_short, utc.ToString("MMM dd, yyyy HH:mm", ci) + " UTC" },
                 { tag_init_utc_date, utc.ToString("MMM dd, yyyy", ci) }, { tag_init_utc_time, utc.ToString("HH:mm", ci) + " UTC" },
             };
             foreach (var kv in values) text = text.Replace(kv.Key, kv.Value ?? "");

@@ -121,7 +121,7 @@ namespace VarAC
         /// canned_tag_send is sent at once instead of being put in the input box.
         /// </summary>
         public static Dictionary<string, string> dictionary_canned_messages = new Dictionary<string, string>();
-        public static string canned_tag_send = "<SEND>";
+        public static string canned_tag_send = "<SND>";
 
         /// <summary>
         /// Words in a chat line or VMail that play a gesture on the other side.
@@ -363,6 +363,7 @@ namespace VarAC
                 string name = ini.Read("CannedName" + i, "CANNED_MESSAGES");
                 if (name != "") dictionary_canned_messages[name] = ini.Read("CannedMsg" + i, "CANNED_MESSAGES");
             }
+            load_link_settings(ini);
             alert_tags_reload_if_changed();
             load_frequency_scheduler();
             load_rig_settings(ini);

@@ -67,11 +67,16 @@ namespace VarAC
         public static readonly string tag_init_hqth = "<HQTH>";
         public static readonly string tag_init_hlocator = "<HLOC>";
         public static readonly string tag_init_frequency_scheduler_plan = "<FS>";
-        public static readonly string tag_init_icebreaker = "<ICEBREAKER>";
+        public static readonly string tag_init_icebreaker = "<ICE>";
         public static readonly string tag_init_my_date_time = "<MYTIME>";
         public static readonly string tag_init_utc_date_time = "<UTCTIME>";
-        public static readonly string tag_init_utc_date = "<UTCDATE>";
-        public static readonly string tag_init_utc_time = "<UTCHOUR>";
+        public static readonly string tag_init_utc_date = "<UTCD>";
+        public static readonly string tag_init_utc_time = "<UTCT>";
+        /// <summary>The canned messages window's (Form7) names of the two date-and-time tags.</summary>
+        public static readonly string tag_init_my_date_time_short = "<MYDT>";
+        public static readonly string tag_init_utc_date_time_short = "<UTCDT>";
+        /// <summary>A canned message's tag: the link ends once the message went out.</summary>
+        public static readonly string tag_canned_disconnect = "<DISC>";
         /// <summary>
         /// The canned tags a welcome message may not hold (its locator tag is allowed).
         /// </summary>
@@ -80,7 +85,7 @@ namespace VarAC
             tag_init_callsign, tag_init_name, tag_init_qth, tag_init_gpslocator, tag_init_rig, tag_init_power,
             tag_init_antenna, tag_init_email, tag_init_hcall, tag_init_hname, tag_init_hqth, tag_init_hlocator,
             tag_init_frequency_scheduler_plan, tag_init_icebreaker, tag_init_my_date_time, tag_init_utc_date_time,
-            tag_init_utc_date, tag_init_utc_time,
+            tag_init_utc_date, tag_init_utc_time, tag_init_my_date_time_short, tag_init_utc_date_time_short,
         };
 
         // Tags the link itself needs besides those the windows use.
