@@ -196,20 +196,7 @@ namespace VarAC
 
         static void run_alert_update(string sql, string guid, object value)
         {
-            try
-            {
-                using (SQLiteConnection conn = db_connect())
-                using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-                {
-                    cmd.Parameters.AddWithValue("@guid", guid ?? "");
-                    if (value != null) cmd.Parameters.AddWithValue("@value", value);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            catch (Exception ex)
-            {
-                write_log("ERROR updating alert " + guid + ": " + ex.Message);
-            }
+            run_guid_update(sql, guid, value, "alert");
             refresh_alerts_count();
         }
     }

@@ -62,6 +62,28 @@ namespace VarAC
         }
 
         /// <summary>
+        /// Runs an UPDATE or DELETE on the row with @guid (and @value when given); an error is
+        /// logged under what.
+        /// </summary>
+        static void run_guid_update(string sql, string guid, object value, string what)
+        {
+            try
+            {
+                using (SQLiteConnection conn = db_connect())
+                using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+                {
+                    cmd.Parameters.AddWithValue("@guid", guid ?? "");
+                    if (value != null) cmd.Parameters.AddWithValue("@value", value);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                write_log("ERROR updating " + what + " " + guid + ": " + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Rebuilds the database file to reclaim free space (VACUUM).
         /// </summary>
         public static void database_vacuum()

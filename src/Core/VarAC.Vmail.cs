@@ -354,20 +354,7 @@ namespace VarAC
 
         static void run_vmail_update(string sql, string guid, object value)
         {
-            try
-            {
-                using (SQLiteConnection conn = db_connect())
-                using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-                {
-                    cmd.Parameters.AddWithValue("@guid", guid ?? "");
-                    if (value != null) cmd.Parameters.AddWithValue("@value", value);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            catch (Exception ex)
-            {
-                write_log("ERROR updating VMail " + guid + ": " + ex.Message);
-            }
+            run_guid_update(sql, guid, value, "VMail");
         }
 
         /// <summary>
