@@ -236,8 +236,8 @@ namespace VarAC
             // it waits in the outbox (unless that notice was turned off).
             if (!linked_to_addressee && !checkbox_send_to_email.Checked && !VarAC.vmail_disable_vmail_will_be_queued_popup)
             {
-                Form55 queued = new Form55(Location.X + Width / 2 - 200, Location.Y + Height / 2 - 100);
-                queued.ShowDialog(this);
+                using (Form55 queued = new Form55(Location.X + Width / 2 - 200, Location.Y + Height / 2 - 100))
+                    queued.ShowDialog(this);
             }
             Close();
         }

@@ -1017,10 +1017,9 @@ namespace VarAC
                         VarAC.read_vmail_thread.Abort();
                     }
 
-                    // Form14 runs on its own STA thread, as Windows Forms requires. Its ShowDialog
-                    // blocks only that thread, so the mailbox stays usable while the message is
-                    // open.
-                    VarAC.read_vmail_thread = new Thread(() =>
+                    // Form14 is run as a dialog by run_window from its own STA thread, as Windows
+                    // Forms requires.
+                    VarAC.read_vmail_thread = new Thread(() => VarAC.run_window(() =>
                     {
                         Form14 FooNewForm = new Form14(
                                     guid,
@@ -1029,8 +1028,8 @@ namespace VarAC
 
                         FooNewForm.StartPosition = FormStartPosition.CenterParent;
                         FooNewForm.TopMost = true;
-                        FooNewForm.ShowDialog();
-                    });
+                        return FooNewForm;
+                    }, true));
 
                     VarAC.read_vmail_thread.SetApartmentState(ApartmentState.STA);
                     VarAC.read_vmail_thread.Name = "Read Vmail Form";

@@ -485,13 +485,13 @@ namespace VarAC
             string from_text = textbox_from.Text;
             string subject_text = textbox_subject.Text;
             string msg_text = richtextbox_msg.Text;
-            VarAC.send_vmail_thread = new Thread(() =>
+            VarAC.send_vmail_thread = new Thread(() => VarAC.run_window(() =>
             {
                 Form12 send_vmail_form = new Form12(from_text, VarAC.myfullcallsign, VarAC.spell_check, VarAC.main_screen_center().X - 307, VarAC.main_screen_center().Y - 219, subject_text, false, VarAC.linux_compatible_mode, msg_text, true, false, "", VarAC.operation_mode, urgent, false, false, false);
                 send_vmail_form.StartPosition = FormStartPosition.CenterParent;
                 send_vmail_form.TopMost = true;
-                send_vmail_form.ShowDialog();
-            });
+                return send_vmail_form;
+            }, true));
             VarAC.send_vmail_thread.SetApartmentState(ApartmentState.STA);
             VarAC.send_vmail_thread.Name = "Send Vmail Form";
             VarAC.send_vmail_thread.Start();
@@ -532,13 +532,13 @@ namespace VarAC
             string from_text = textbox_from.Text;
             string subject_text = textbox_subject.Text;
             string msg_text = richtextbox_msg.Text;
-            VarAC.send_vmail_thread = new Thread(() =>
+            VarAC.send_vmail_thread = new Thread(() => VarAC.run_window(() =>
             {
                 Form12 send_vmail_form = new Form12(to_text, from_text, VarAC.spell_check, VarAC.main_screen_center().X - 307, VarAC.main_screen_center().Y - 219, subject_text, false, VarAC.linux_compatible_mode, msg_text, false, true, guid, VarAC.operation_mode, urgent, is_draft, send_to_email, raw_email);
                 send_vmail_form.StartPosition = FormStartPosition.CenterParent;
                 send_vmail_form.TopMost = true;
-                send_vmail_form.ShowDialog();
-            });
+                return send_vmail_form;
+            }, true));
             VarAC.send_vmail_thread.SetApartmentState(ApartmentState.STA);
             VarAC.send_vmail_thread.Name = "Send Vmail Form";
             VarAC.send_vmail_thread.Start();
@@ -674,13 +674,13 @@ namespace VarAC
         {
             string selected_callsign = textbox_from.Text;
 
-            VarAC.callsign_history_form_thread = new Thread(() =>
+            VarAC.callsign_history_form_thread = new Thread(() => VarAC.run_window(() =>
             {
                 Form15 callsign_history_form = new Form15(selected_callsign, VarAC.main_screen_center().X - 472, VarAC.main_screen_center().Y - 297);
                 callsign_history_form.StartPosition = FormStartPosition.CenterParent;
                 callsign_history_form.TopMost = true;
-                Application.Run(callsign_history_form);
-            });
+                return callsign_history_form;
+            }));
             VarAC.callsign_history_form_thread.SetApartmentState(ApartmentState.STA);
             VarAC.callsign_history_form_thread.Start();
         }

@@ -1400,13 +1400,13 @@ namespace VarAC
                         // first.
                         VarAC.message_form_thread.Abort();
                     }
-                    VarAC.message_form_thread = new Thread(delegate ()
+                    VarAC.message_form_thread = new Thread(() => VarAC.run_window(delegate ()
                     {
                     Form33 form_message = new Form33(VarAC.main_screen_center().X - 300, VarAC.main_screen_center().Y - 130, msg);
                         form_message.StartPosition = FormStartPosition.CenterParent;
-                        Application.Run(form_message);
-                    });
-                    // A form run with Application.Run needs an STA thread.
+                        return form_message;
+                    }));
+                    // A form run with run_window needs an STA thread.
                     VarAC.message_form_thread.SetApartmentState(System.Threading.ApartmentState.STA);
                     VarAC.message_form_thread.Start();
                 }

@@ -114,9 +114,9 @@ namespace VarAC
                 ini2.Write("DisableLeaveVmailPopupAlert", "ON", "QSO");
             }
 
-            // The editor gets its own thread and message loop through Application.Run, so it stays
-            // open after this pop-up closes below.
-            leave_msg_send_mail_form_thread = new Thread(() =>
+            // The editor is run by run_window from its own thread, so it stays open after this
+            // pop-up closes below.
+            leave_msg_send_mail_form_thread = new Thread(() => VarAC.run_window(() =>
             {
                 Form12 frm12 = new Form12(VarAC.connected_to_fullcallsign, 
                 VarAC.myfullcallsign, 
@@ -138,8 +138,8 @@ namespace VarAC
                 );  // used during a QSO 1:1
 
                 frm12.StartPosition = FormStartPosition.CenterParent;
-                System.Windows.Forms.Application.Run(frm12);
-            });
+                return frm12;
+            }));
 
             // WinForms controls need a single-threaded apartment. This must be set before Start,
             // or the editor's thread cannot host the form.

@@ -298,46 +298,45 @@ namespace VarAC
                 {
                     // toc-tac-toe
                     case 1:
-                        // Each game form runs its own message loop through ShowDialog on a
-                        // separate thread. This lets it stay responsive independently of the main
-                        // window.
-                        VarAC.hamplay_active_game_form_thread = new Thread(() =>
+                        // Each game form is run as a dialog by run_window from a separate
+                        // thread.
+                        VarAC.hamplay_active_game_form_thread = new Thread(() => VarAC.run_window(() =>
                         {
                             Form35 hamplay_toc_tac_toe_form = new Form35(screen_center.X - 246, screen_center.Y - 372);
                             hamplay_toc_tac_toe_form.StartPosition = FormStartPosition.CenterParent;
                             hamplay_toc_tac_toe_form.TopMost = true;
-                            hamplay_toc_tac_toe_form.ShowDialog();
-                        });
+                            return hamplay_toc_tac_toe_form;
+                        }, true));
                         break;
                     // connect four
                     case 2:
-                        VarAC.hamplay_active_game_form_thread = new Thread(() =>
+                        VarAC.hamplay_active_game_form_thread = new Thread(() => VarAC.run_window(() =>
                         {
                             Form39 hamplay_connect_four_form = new Form39(screen_center.X - 326, screen_center.Y - 459);
                             hamplay_connect_four_form.StartPosition = FormStartPosition.CenterParent;
                             hamplay_connect_four_form.TopMost = true;
-                            hamplay_connect_four_form.ShowDialog();
-                        });
+                            return hamplay_connect_four_form;
+                        }, true));
                         break;
                     // chess
                     case 3:
-                        VarAC.hamplay_active_game_form_thread = new Thread(() =>
+                        VarAC.hamplay_active_game_form_thread = new Thread(() => VarAC.run_window(() =>
                         {
                             Form61 hamplay_chess_form = new Form61(screen_center.X - 248, screen_center.Y - 345);
                             hamplay_chess_form.StartPosition = FormStartPosition.CenterParent;
                             hamplay_chess_form.TopMost = true;
-                            hamplay_chess_form.ShowDialog();
-                        });
+                            return hamplay_chess_form;
+                        }, true));
                         break;
                     // battleship
                     case 4:
-                        VarAC.hamplay_active_game_form_thread = new Thread(() =>
+                        VarAC.hamplay_active_game_form_thread = new Thread(() => VarAC.run_window(() =>
                         {
                             Form63 hamplay_battleship_form = new Form63(screen_center.X - 360, screen_center.Y - 300);
                             hamplay_battleship_form.StartPosition = FormStartPosition.CenterParent;
                             hamplay_battleship_form.TopMost = true;
-                            hamplay_battleship_form.ShowDialog();
-                        });
+                            return hamplay_battleship_form;
+                        }, true));
                         break;
                 }
                 // Windows Forms needs a single-threaded apartment, and that must be set before

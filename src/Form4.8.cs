@@ -53,9 +53,7 @@ namespace VarAC
             r.omnirig_vfo = Convert.ToString(combobox_omnirig_vfo.SelectedItem);
             r.port = port;
             r.dtr_rts_port = dtr_rts_port;
-            // Text is added by assignment: under Mono, AppendText scrolls the box through an X
-            // call that can wait forever in a window on its own thread.
-            r.log = text => richtextbox_test_log.Text += text;
+            r.log = text => richtextbox_test_log.AppendText(text);
             r.clear_log = () => richtextbox_test_log.Clear();
             return r;
         }

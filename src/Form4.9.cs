@@ -594,18 +594,18 @@ namespace VarAC
 			}
 			else
 			{
-				// The test window runs on its own STA thread with its own message loop from
-				// Application.Run, so this settings form stays responsive. Windows Forms windows
+				// The test window is run by run_window from its own STA thread, so this settings
+				// form stays responsive. Windows Forms windows
 				// need an STA thread. Each click starts a new thread and replaces the stored
 				// reference to the previous one.
-				VarAC.dxcluster_form_thread = new Thread(delegate ()
+				VarAC.dxcluster_form_thread = new Thread(() => VarAC.run_window(delegate ()
 				{
 					// The login uses myfullcallsign, while the default username set when the
 					// cluster is enabled comes from mycallsign.
 					Form19 frm = new Form19(textbox_dxcluster_host.Text, Convert.ToInt32(textbox_dxcluster_port.Text), textbox_dxcluster_username.Text, textbox_dxcluster_password.Text, VarAC.myfullcallsign, VarAC.current_freq, "Test", Location.X + Size.Width / 2 - 53, Location.Y + Size.Height / 2 - 18);
 					frm.StartPosition = FormStartPosition.CenterParent;
-					Application.Run(frm);
-				});
+					return frm;
+				}));
 				VarAC.dxcluster_form_thread.SetApartmentState(ApartmentState.STA);
 				VarAC.dxcluster_form_thread.Name = "DXCluster Form";
 				VarAC.dxcluster_form_thread.Start();

@@ -235,11 +235,8 @@ namespace VarAC
             {
                 richtextbox_pactor_panel_monitor_data.Text = VarAC.pactor_modem_panel_monitor_data;
                 // Moving the caret to the end scrolls the two line box to the newest monitor text.
-                if (Type.GetType("Mono.Runtime") == null) // Mono: scrolling from this window's own thread can hang the X connection
-                {
                 richtextbox_pactor_panel_monitor_data.SelectionStart = richtextbox_pactor_panel_monitor_data.TextLength;
                 richtextbox_pactor_panel_monitor_data.ScrollToCaret();
-                }
             }
             //panel LEDs (the panel is drawn over the artwork in the paint events)
             string led_signature = string.Join(",", VarAC.pactor_panel_leds) + VarAC.vara_registered;

@@ -1083,16 +1083,16 @@ namespace VarAC
                 {
                     VarAC.message_form_thread.Abort();
                 }
-                VarAC.message_form_thread = new Thread(new ThreadStart(delegate ()
+                VarAC.message_form_thread = new Thread(() => VarAC.run_window(delegate ()
                 {
                     // The viewer's top-left is placed 300 px left of and 130 px above the map
                     // window's centre.
                     Form33 f = new Form33(center_x - 300, center_y - 130, text);
                     f.StartPosition = FormStartPosition.CenterParent;
-                    Application.Run(f);
+                    return f;
                 }));
-                // Windows Forms on its own thread needs an STA apartment; Application.Run gives
-                // the viewer its own message loop.
+                // Windows Forms on its own thread needs an STA apartment; run_window gives the
+                // viewer its message loop.
                 VarAC.message_form_thread.SetApartmentState(ApartmentState.STA);
                 VarAC.message_form_thread.Name = "Message Form";
                 VarAC.message_form_thread.Start();

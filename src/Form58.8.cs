@@ -444,12 +444,12 @@ namespace VarAC
                     (s, ex) => { VarAC.write_log("FATAL Send VMail form exception: " + ex.Exception.ToString()); });
                 // Built on the new thread for the same reason as the upgrade window: a form must
                 // live on the thread that pumps its messages.
-                Form12 dd = new Form12(to_callsign, VarAC.myfullcallsign, VarAC.spell_check,
+                VarAC.run_window(() => { Form12 dd = new Form12(to_callsign, VarAC.myfullcallsign, VarAC.spell_check,
                     center_x - 307, center_y - 219, "", false, VarAC.linux_compatible_mode, "",
                     false, false, "", VarAC.operation_mode, false, false, false, false);
                 dd.StartPosition = FormStartPosition.CenterParent;
                 dd.TopMost = true;
-                dd.ShowDialog();
+                return dd; }, true);
             });
             // Must be set before Start, since the apartment state cannot be changed once the
             // thread is running. Windows Forms dialogs need STA.
@@ -496,17 +496,17 @@ namespace VarAC
             int center_y = this.Top + this.Height / 2;
             try
             {
-                VarAC.software_upgrade_thread = new System.Threading.Thread(() =>
+                VarAC.software_upgrade_thread = new System.Threading.Thread(() => VarAC.run_window(() =>
                 {
-                    // Created inside the new thread so the window belongs to the thread that runs
-                    // its message loop.
+                    // Created inside run_window so the window belongs to the thread that runs its
+                    // message loop.
                     Form51 dd = new Form51(center_x - 261, center_y - 200, feature_id);
                     dd.StartPosition = FormStartPosition.CenterParent;
                     dd.TopMost = true;
-                    // Application.Run gives the upgrade window its own message loop. The thread
-                    // lasts until that window closes.
-                    System.Windows.Forms.Application.Run(dd);
-                });
+                    // run_window gives the upgrade window its message loop. The thread lasts until
+                    // that window closes.
+                    return dd;
+                }));
                 VarAC.software_upgrade_thread.SetApartmentState(ApartmentState.STA);
                 VarAC.software_upgrade_thread.Start();
             }

@@ -478,13 +478,13 @@ namespace VarAC
             {
                 VarAC.snr_chart_is_open = true;
                 // The window gets its own STA thread and message loop, as Windows Forms needs.
-                VarAC.snr_chart_form_thread = new System.Threading.Thread(delegate ()
+                VarAC.snr_chart_form_thread = new System.Threading.Thread(() => VarAC.run_window(delegate ()
                 {
                     Form21 form = new Form21(cx - 250, cy - 170, "REALTIME", 0, "", "");
                     form.StartPosition = FormStartPosition.CenterParent;
                     form.TopMost = true;
-                    Application.Run(form);
-                });
+                    return form;
+                }));
                 VarAC.snr_chart_form_thread.SetApartmentState(System.Threading.ApartmentState.STA);
                 VarAC.snr_chart_form_thread.Start();
                 return;

@@ -345,8 +345,6 @@ namespace VarAC
         private void timeline(string text)
         {
             // Timestamps are UTC. TopIndex keeps the newest entry in view.
-            // Under Mono scrolling the list can hang its thread (X11 ScrollWindow), so the newest entry goes on top there.
-            if (Type.GetType("Mono.Runtime") != null) { listbox_timeline.Items.Insert(0, DateTime.UtcNow.ToString("HH:mm:ss") + "  " + text); return; }
             listbox_timeline.Items.Add(DateTime.UtcNow.ToString("HH:mm:ss") + "  " + text);
             listbox_timeline.TopIndex = listbox_timeline.Items.Count - 1;
         }

@@ -10,11 +10,12 @@ namespace VarAC.Tests
     /// </summary>
     public class LinkTests
     {
-        static long count(string sql)
+        static long count(string sql, params object[] values)
         {
             using (SQLiteConnection conn = VarAC.db_connect())
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 return (long)cmd.ExecuteScalar();
             }
         }
@@ -28,11 +29,11 @@ namespace VarAC.Tests
                 Assert.True(VarAC.link_connect(StandInModem.b_call));
                 Assert.True(StandInModem.wait_for(() => VarAC.connected_to_station, 10000), "linked");
                 Assert.Equal(StandInModem.b_call, VarAC.connected_to_fullcallsign);
-                string qso = VarAC.current_qso_guid;
-                Assert.Equal(1, count("SELECT count(*) FROM qso WHERE guid = '" + qso + "' AND callsign = '" + StandInModem.b_call + "'"));
+                string qso = "";
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM qso WHERE guid = @p0 AND callsign = @p1", qso = VarAC.current_qso_guid, StandInModem.b_call) == 1, 10000), "qso stored");
                 VarAC.link_disconnect();
                 Assert.True(StandInModem.wait_for(() => !VarAC.connected_to_station, 10000), "unlinked");
-                Assert.Equal(1, count("SELECT count(*) FROM qso WHERE guid = '" + qso + "' AND endtime > starttime"));
+                Assert.Equal(1, count("SELECT count(*) FROM qso WHERE guid = @p0 AND endtime > starttime", qso));
             }
         }
 

@@ -100,7 +100,7 @@ namespace VarAC
         /// </summary>
         public static void play_sound(Stream sound, int mode = 0)
         {
-            if (mute_all_sounds || sound == null) return;
+            if (mute_all_sounds || sound == null || !sound_device_present.Value) return;
             Thread player = new Thread(() =>
             {
                 try
@@ -118,6 +118,29 @@ namespace VarAC
             player.Start();
             if (mode != 0) player.Join();
         }
+
+        /// <summary>
+        /// Whether there is a sound device to play on: always outside Mono; under Mono, when ALSA
+        /// opens its default playback device (Mono's player loops for ever without one).
+        /// </summary>
+        static readonly Lazy<bool> sound_device_present = new Lazy<bool>(() =>
+        {
+            if (Type.GetType("Mono.Runtime") == null) return true;
+            try
+            {
+                if (snd_pcm_open(out IntPtr pcm, "default", 0, 0) < 0) return false;
+                snd_pcm_close(pcm);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        });
+        [System.Runtime.InteropServices.DllImport("libasound.so.2")]
+        static extern int snd_pcm_open(out IntPtr pcm, string name, int stream, int mode);
+        [System.Runtime.InteropServices.DllImport("libasound.so.2")]
+        static extern int snd_pcm_close(IntPtr pcm);
 
         /// <summary>
         /// Reads the [HAMPLAY] settings' effect into the chat: move packets are left out of the

@@ -100,12 +100,12 @@ namespace VarAC
             try
             {
                 System.Drawing.Point center = main_screen_center();
-                software_upgrade_thread = new Thread(() =>
+                software_upgrade_thread = new Thread(() => run_window(() =>
                 {
                     Form51 upgrade = new Form51(center.X - 261, center.Y - 200, feature_id);
                     upgrade.TopMost = true;
-                    Application.Run(upgrade);
-                });
+                    return upgrade;
+                }));
                 software_upgrade_thread.SetApartmentState(ApartmentState.STA);
                 software_upgrade_thread.Start();
             }

@@ -46,8 +46,8 @@ namespace VarAC
                 try
                 {
                     qsy_invitation_form_is_open = true;
-                    Form9_QSYF form = new Form9_QSYF(here, 0, false, x - 300, y - 250);
-                    if (form.ShowDialog() == DialogResult.Yes && form.selected_qsy_freq > 0)
+                    Form9_QSYF form = null;
+                    if (run_window(() => form = new Form9_QSYF(here, 0, false, x - 300, y - 250), true) == DialogResult.Yes && form.selected_qsy_freq > 0)
                     {
                         qsy_invite(form.selected_qsy_freq);
                     }

@@ -53,8 +53,7 @@ namespace VarAC
             {
                 try
                 {
-                    Form form = make();
-                    if (form != null) Application.Run(form);
+                    run_window(make);
                 }
                 catch (Exception ex)
                 {
@@ -65,6 +64,56 @@ namespace VarAC
             thread.IsBackground = true;
             thread.Start();
             return thread;
+        }
+
+        /// <summary>
+        /// Runs the window that make creates until it is closed, for the thread that opens it; a
+        /// dialog is shown modal, disposed once closed, and its answer returned. Under Mono's X11
+        /// driver a second thread's message loop takes the X events that another thread waits for,
+        /// and a scrolling box then hangs the program: there, while the console is shown, the
+        /// window is created and shown on the console's thread and this thread waits until it is
+        /// closed (or, aborted, closes it). Elsewhere it gets this thread's own loop.
+        /// </summary>
+        public static DialogResult run_window(Func<Form> make, bool dialog = false)
+        {
+            Form58 console = dashboard_map;
+            if (Type.GetType("Mono.Runtime") == null || console == null || console.IsDisposed || !console.IsHandleCreated)
+            {
+                return show_window(make(), dialog, null);
+            }
+            Form form = null;
+            DialogResult answer = DialogResult.None;
+            ManualResetEvent closed = new ManualResetEvent(false);
+            try
+            {
+                console.Invoke(new Action(() => answer = show_window(form = make(), dialog, closed)));
+                while (!closed.WaitOne(1000) && !console.IsDisposed) { }
+            }
+            catch (ThreadAbortException)
+            {
+                if (form != null && !form.IsDisposed) console.BeginInvoke(new Action(form.Close));
+            }
+            return answer;
+        }
+
+        // Shows form: a dialog modal; without closed, in this thread's own message loop (either
+        // disposed once its loop ends, even by an error); else shown, closed being set when it
+        // closes.
+        static DialogResult show_window(Form form, bool dialog, ManualResetEvent closed)
+        {
+            DialogResult answer = DialogResult.None;
+            if (form == null || dialog)
+            {
+                if (form != null) using (form) answer = form.ShowDialog();
+                closed?.Set();
+            }
+            else if (closed == null) using (form) Application.Run(form);
+            else
+            {
+                form.FormClosed += (s, e) => closed.Set();
+                form.Show();
+            }
+            return answer;
         }
 
         /// <summary>
