@@ -586,10 +586,10 @@ namespace VarAC
 				int badge_w = (int)(14f * k + dotd + 7f * k + tsz.Width + 12f * k + iw + 5f * k);
 				int badge_h = (int)(tsz.Height + 14f * k);
 				// The banner is centred in the space left of the rail, but never closer than 8
-				// pixels to the left edge.
+				// pixels to the left edge; it rests below the chips row, so the time chip keeps its presses.
 				int bx = (rail_rect.X - badge_w) / 2;
 				if (bx < 8) bx = 8;
-				int top_y = top_stack_y();
+				int top_y = chips_row_bottom() + (int)(8f * k);
 				int resting_y = top_y + badge_h + (int)(12f * k);
 				// At appear 0 the top edge is -(badge_h + 12k), fully above the map. At 1 it rests
 				// at top_y. With top_y 40, badge_h 30 and k 1, appear 0.5 puts it at 40 - 41 = -1.

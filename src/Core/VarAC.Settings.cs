@@ -132,12 +132,11 @@ namespace VarAC
         public static string[] gestures_trigger_word_birthday = { "HAPPY BIRTHDAY", "HBD" };
 
         /// <summary>
-        /// The window title: the program's name, the profile and the callsign.
+        /// The window title: the program's name and the profile (the console adds the callsign).
         /// </summary>
         public static string software_form_title()
         {
             string title = software_name;
-            if (mycallsign != "") title += " - " + myfullcallsign;
             if (varac_ini_file != "" && varac_ini_file != software_name + ".ini") title += " [" + Path.GetFileNameWithoutExtension(varac_ini_file) + "]";
             return title;
         }
@@ -190,6 +189,8 @@ namespace VarAC
             set("RigFreqControlType", "NONE", "RIG_CONTROL");
             set("RigPTTControlType", "VOX", "RIG_CONTROL");
             set("AskBeforeClosing", "ON", "OTHER");
+            set("MapPositionX", "100", "OTHER");
+            set("MapPositionY", "100", "OTHER");
             set("MapSizeX", "1280", "OTHER");
             set("MapSizeY", "900", "OTHER");
             set("LinuxCompatibleMode", "ON", "OTHER");
