@@ -37,7 +37,7 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void chat_lines_go_both_ways_into_the_chat_history()
+        public void chat_lines_go_both_ways_into_the_chat_history_and_one_handed_over_is_not_stopped()
         {
             StandInModem.start();
             using (var peer = new PeerStation())
@@ -49,6 +49,18 @@ namespace VarAC.Tests
                 Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 1 AND entry = 'hi from B'") == 1, 10000), "received line stored");
                 Assert.Equal(1, count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = 'hello from A'"));
                 Assert.Contains(VarAC.map_get_chat(VarAC.current_qso_guid, null), l => l.type == 1 && l.text == "hi from B");
+                // Stop sending after the modem took a message whole leaves it sent.
+                var any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
+                StandInModem.wait_for(() => TestRun.core().message_being_sent == "" && VarAC.message_queue.IsEmpty, 10000);
+                lock (typeof(VarAC).GetField("link_lock", any).GetValue(null))
+                {
+                    VarAC.message_queue.Enqueue("all handed over");
+                    typeof(VarAC).GetMethod("link_send_tick", any).Invoke(TestRun.core(), null);
+                    TestRun.core().stop_sending();
+                }
+                Assert.NotNull(peer.messages_until(m => m == "all handed over", 10000));
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = 'all handed over'") == 1, 10000), "sent line stored");
+                Assert.Equal(0, count("SELECT count(*) FROM datastream WHERE entry LIKE '%all handed over%' AND datastream_entry_type_id = 3"));
                 VarAC.link_disconnect();
                 StandInModem.wait_for(() => !VarAC.connected_to_station, 10000);
             }

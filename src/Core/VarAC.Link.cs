@@ -754,7 +754,7 @@ namespace VarAC
             if (!link_sn_reported && his_sn_first != 9999) link_send_sn_report(false);
             if (link_verbose_snr && (now - link_last_sn_report_time).TotalSeconds >= 60 && link_out_frame == null) link_send_sn_report(true);
             // The live SNR chart opened during the link asks the other station for verbose SNR.
-            if (snr_chart_is_open && !link_verbose_snr && !link_verbose_invited) verbose_snr_invite();
+            if (snr_chart_is_open && !link_verbose_snr && !link_verbose_invited && (find_open_form("Form21") as Form21)?.graph_type == "REALTIME") verbose_snr_invite();
             if (his_is_typing_status && (now - last_his_is_typing_status_time).TotalSeconds > 60) his_is_typing_status = false;
         }
 
@@ -810,13 +810,14 @@ namespace VarAC
 
         /// <summary>
         /// Stops the message being sent (console "StopSending"): what the modem hasn't taken yet
-        /// is dropped and the other station is told to drop the part it got.
+        /// is dropped and the other station is told to drop the part it got. A message the modem
+        /// has taken whole is sent, and is left to finish.
         /// </summary>
         public void stop_sending()
         {
             lock (link_lock)
             {
-                if (link_out_frame == null) return;
+                if (link_out_frame == null || link_out_pos >= link_out_frame.Length) return;
                 modem_send_data(new[] { link_can }, 0, 1);
                 write_log("Stopped sending: " + link_out_message);
                 if (!link_is_protocol_message(link_out_message))
