@@ -480,9 +480,9 @@ namespace VarAC
                 {
                     if (dg.CurrentCell != null)
                     {
-                        // Column 4 is used as the sender callsign, the same column that
-                        // connect-and-relay and path finder read.
-                        string from_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[4].Value.ToString();
+                        // Column 5 holds the sender callsign (From) in every grid;
+                        // connect-and-relay and path finder read the To at 4.
+                        string from_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[5].Value.ToString();
                         // The callsign is appended to the URL as it stands. On .NET Framework,
                         // Process.Start with a URL opens it in the default browser.
                         System.Diagnostics.Process.Start("https://qrz.com/lookup/" + from_callsign);
@@ -511,7 +511,7 @@ namespace VarAC
                 {
                     if (dg.CurrentCell != null)
                     {
-                        string from_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[4].Value.ToString();
+                        string from_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[5].Value.ToString();
                         
                         // The history dialog is placed relative to the main screen centre. This is
                         // done whether or not the map dashboard is shown.
@@ -546,7 +546,7 @@ namespace VarAC
                 {
                     if (dg.CurrentCell != null)
                     {
-                        string from_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[4].Value.ToString();
+                        string from_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[5].Value.ToString();
                         // VarAC.software_id picks the mode value in the PSK Reporter query. Only 1
                         // and 2 open a page; any other value makes the item do nothing.
                         if (VarAC.software_id == 1)
@@ -582,9 +582,9 @@ namespace VarAC
                 {
                     if (dg.CurrentCell != null)
                     {
-                        // The recipient lookup reads column 3, not the column 4 used by the sender
-                        // lookups.
-                        string to_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[3].Value.ToString();
+                        // The recipient lookup reads column 4 (To), the sender lookups column 5
+                        // (From).
+                        string to_callsign = dg.Rows[dg.CurrentCell.RowIndex].Cells[4].Value.ToString();
                         System.Diagnostics.Process.Start("https://qrz.com/lookup/" + to_callsign);
                     }
                     else
