@@ -123,7 +123,7 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void an_unreachable_rig_is_reported_not_thrown()
+        public void an_unreachable_rig_is_reported_not_thrown_nor_taken()
         {
             int port = free_port();
             start("RigFreqControlType", "HAMLIB-RIGCTLD", "RIG_CONTROL", "HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG", "HamlibRigctldPort", port.ToString(), "RIG_HAMLIB_CONFIG");
@@ -131,7 +131,9 @@ namespace VarAC.Tests
             VarAC.change_freq(14105000, false, false);
             Assert.Equal("WARNING", VarAC.map_notice_type);
             Assert.Contains("Frequency 14.105.000: ", VarAC.map_notice);
-            Assert.Equal(14105000, VarAC.current_freq);
+            // Only a frequency the rig took is shown and saved.
+            Assert.Equal(0, VarAC.current_freq);
+            Assert.Equal("", new IniFile(VarAC.varac_ini_file).Read("LastFrequency", "RIG_CONTROL"));
         }
 
         [Fact]

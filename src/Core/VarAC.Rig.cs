@@ -289,12 +289,13 @@ namespace VarAC
         /// <summary>
         /// Moves the rig to freq (Hz) through the chosen control type and takes it as the current
         /// frequency; remembers it as the last frequency, and a calling frequency as the one to go
-        /// back to. no_tune skips the antenna tuner; quiet logs without a notice.
+        /// back to. no_tune skips the antenna tuner; quiet logs without a notice. A frequency the
+        /// rig did not take is neither shown nor saved.
         /// </summary>
         public static void change_freq(long freq, bool no_tune, bool quiet)
         {
             if (freq <= 0) return;
-            change_freq_no_slot(freq, no_tune, quiet);
+            if (!change_freq_no_slot(freq, no_tune, quiet)) return;
             if (gatehring_freqs.Contains(freq)) last_calling_freq = freq;
             try
             {
@@ -310,17 +311,18 @@ namespace VarAC
         /// Moves the rig to freq (Hz) and takes it as the current frequency, without the calling
         /// frequency and last-frequency bookkeeping (the slot sniffer's short moves). The
         /// frequency offset is added for the rig; the tuner runs on every change (ALWAYS) or on a
-        /// band change (BANDSKIP), as does the antenna selector.
+        /// band change (BANDSKIP), as does the antenna selector. False when the rig reported an
+        /// error: current_freq stays as it was.
         /// </summary>
-        public static void change_freq_no_slot(long freq, bool no_tune, bool quiet)
+        public static bool change_freq_no_slot(long freq, bool no_tune, bool quiet)
         {
-            if (freq <= 0) return;
+            if (freq <= 0) return false;
             bool band_change = convert_freq_to_band(freq, 1) != convert_freq_to_band(current_freq, 1);
             string tuner = rig_antenna_tuner;
             if (no_tune || (tuner == "BANDSKIP" && !band_change)) tuner = "OFF";
             int rig_freq = (int)(freq + rig_frequency_offset_hz);
             string type = rig_freq_control_type;
-            rig_operation("Frequency " + convert_freq_long_to_string(freq), r =>
+            if (!rig_operation("Frequency " + convert_freq_long_to_string(freq), r =>
             {
                 r.antenna_tuner = tuner;
                 r.antenna_selector_band_change = rig_antenna_selector_band_change && band_change;
@@ -342,9 +344,10 @@ namespace VarAC
                         pactor_rig_set_freq(rig_freq);
                         break;
                 }
-            }, !quiet);
+            }, !quiet)) return false;
             current_freq = freq;
             write_log("Frequency: " + convert_freq_long_to_string(freq) + " (" + type + ")");
+            return true;
         }
 
         /// <summary>
