@@ -239,6 +239,7 @@ namespace VarAC
             this.checkbox_scan_freq_enabled_1.Size = new System.Drawing.Size(15, 14);
             this.checkbox_scan_freq_enabled_1.Name = "checkbox_scan_freq_enabled_1";
             this.checkbox_scan_freq_enabled_1.TabIndex = 12;
+            this.checkbox_scan_freq_enabled_1.Checked = true;
             this.checkbox_scan_freq_enabled_1.UseVisualStyleBackColor = true;
             // 
             // checkbox_scan_freq_send_beacon_1
