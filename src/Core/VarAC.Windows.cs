@@ -77,11 +77,12 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Opens the BBS file list of the linked station.
+        /// Opens the BBS file list of the linked station, showing the list already come.
         /// </summary>
         public static void open_bbs_file_list(int center_x, int center_y)
         {
             bbs_file_list_is_open = true;
+            bbs_refresh_file_list = true;
             open_window("Form50", () => new Form50(center_x, center_y));
         }
 
