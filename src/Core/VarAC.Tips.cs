@@ -53,13 +53,19 @@ namespace VarAC
         }
 
         /// <summary>
-        /// At start, when [OTHER] ShowTips is ON: one tip, picked at random, a few seconds after
-        /// the console opened.
+        /// At start, when [OTHER] ShowTips is ON: every other start the next tip, in order, a few
+        /// seconds after the console opened, until all have been shown. The starts counted so far
+        /// are kept in the profile ([OTHER] TipsStarts).
         /// </summary>
         static void show_tip_at_start()
         {
-            if (new IniFile(varac_ini_file).Read("ShowTips", "OTHER") != "ON") return;
-            int index = new Random().Next(tips.Length);
+            IniFile ini = new IniFile(varac_ini_file);
+            if (ini.Read("ShowTips", "OTHER") != "ON") return;
+            int.TryParse(ini.Read("TipsStarts", "OTHER"), out int starts);
+            if (starts / 2 >= tips.Length) return;
+            ini.Write("TipsStarts", (starts + 1).ToString(), "OTHER");
+            if (starts % 2 != 0) return;
+            int index = starts / 2;
             start_background("tip", () =>
             {
                 Thread.Sleep(5000);
