@@ -17,13 +17,6 @@ namespace VarAC
     public partial class Form4 : Form
     {
         /// <summary>
-        /// Host and port that the AI TEST button checks for reachability (the AI service the
-        /// gateway uses). Public so that a run on this machine can point it at a local stand-in.
-        /// </summary>
-        public static string ai_service_host = "127.0.0.1";
-        public static int ai_service_port = 8088;
-
-        /// <summary>
         /// The model-name warning is shown once per opened window, the first time the box is
         /// entered.
         /// </summary>
@@ -601,19 +594,42 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Needs a key, then checks that the AI service answers a connection
-        /// (ai_service_host:ai_service_port).
+        /// Needs a key, then sends a short request through the core's AI request to the profile's
+        /// endpoint ([AI] EndpointURL) with the key and model typed in the window.
         /// </summary>
         private void button_ai_test_api_Click(object sender, EventArgs e)
         {
-            if (textbox_ai_api_key.Text.Trim() == "")
+            string key = textbox_ai_api_key.Text.Trim();
+            string model = textbox_ai_model_name.Text.Trim();
+            if (key == "")
             {
                 label_ai_test_status.Text = label_ai_test_status_failed;
                 return;
             }
-            test_server_reachable(ai_service_host, ai_service_port.ToString(), false, null, combobox_ai_api_timeout_sec,
-                label_ai_test_status, button_ai_test_api,
-                label_ai_test_status_testing, label_ai_test_status_success, label_ai_test_status_failed);
+            label_ai_test_status.Text = label_ai_test_status_testing;
+            button_ai_test_api.Enabled = false;
+            new Thread(() =>
+            {
+                bool success = false;
+                try
+                {
+                    VarAC.ai_request("Answer in one word.", new[] { new KeyValuePair<string, string>("user", "Test") }, key, model);
+                    success = true;
+                }
+                catch (Exception ex)
+                {
+                    VarAC.write_log("Settings: AI test at " + VarAC.ai_endpoint_url + " failed: " + ex.Message);
+                }
+                try
+                {
+                    BeginInvoke(new Action(() =>
+                    {
+                        label_ai_test_status.Text = success ? label_ai_test_status_success : label_ai_test_status_failed;
+                        button_ai_test_api.Enabled = true;
+                    }));
+                }
+                catch (InvalidOperationException) { }
+            }) { IsBackground = true }.Start();
         }
 
         // ----------------------------------------------------------------- BBS, cluster, diploma

@@ -74,14 +74,15 @@ namespace VarAC
         /// Sends a chat-completions request (system instructions, then the messages as
         /// role/content pairs) to the AI endpoint and returns the answer's text. Throws with an
         /// {{ERROR_...}} token as message when there is no key, the service refuses or times out.
+        /// A key and model given (the settings window's test) stand in for the saved ones.
         /// </summary>
-        public static string ai_request(string system_prompt, IEnumerable<KeyValuePair<string, string>> messages)
+        public static string ai_request(string system_prompt, IEnumerable<KeyValuePair<string, string>> messages, string api_key = null, string model = null)
         {
-            string key = unhash(ai_api_key_encrypted);
+            string key = api_key ?? unhash(ai_api_key_encrypted);
             if (key == "") throw new InvalidOperationException("{{ERROR_NO_API_KEY}}");
             var all = new List<Dictionary<string, string>> { new Dictionary<string, string> { { "role", "system" }, { "content", system_prompt } } };
             all.AddRange(messages.Select(m => new Dictionary<string, string> { { "role", m.Key }, { "content", m.Value } }));
-            var body = new Dictionary<string, object> { { "model", ai_model_name }, { "messages", all } };
+            var body = new Dictionary<string, object> { { "model", model ?? ai_model_name }, { "messages", all } };
             using (HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(ai_api_timeout_seconds > 0 ? ai_api_timeout_seconds : 30) })
             using (HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, ai_endpoint_url))
             {
