@@ -287,7 +287,8 @@ namespace VarAC
 
         // Opens the port and reads NMEA lines until stopped; a port that can't be opened or read
         // counts as a failed attempt and is tried again every gps_retry_interval_seconds, at most
-        // max_gps_reading_faild_attempts times unless retrying is indefinite.
+        // max_gps_reading_faild_attempts times (that many + 1 attempts in all) unless retrying is
+        // indefinite.
         static void gps_reader_loop(int generation)
         {
             while (!gps_stop_signal && generation == gps_generation)
@@ -317,7 +318,7 @@ namespace VarAC
                     if (gps_stop_signal || generation != gps_generation) break;
                     gps_current_failed_gps_reading_attempts++;
                     write_log("GPS: failed to read " + (gps_port_name == "" ? "(no port)" : gps_port_name) + ": " + ex.Message
-                        + " (attempt " + gps_current_failed_gps_reading_attempts + (gps_reconnect_indefinitely ? "" : " of " + max_gps_reading_faild_attempts) + ")");
+                        + " (attempt " + gps_current_failed_gps_reading_attempts + (gps_reconnect_indefinitely ? "" : " of " + (max_gps_reading_faild_attempts + 1)) + ")");
                 }
                 finally
                 {
@@ -325,7 +326,7 @@ namespace VarAC
                 }
                 if (!gps_reconnect_indefinitely && gps_current_failed_gps_reading_attempts > max_gps_reading_faild_attempts)
                 {
-                    write_log("GPS: giving up on " + gps_port_name + " after " + max_gps_reading_faild_attempts + " attempts");
+                    write_log("GPS: giving up on " + (gps_port_name == "" ? "(no port)" : gps_port_name) + " after " + gps_current_failed_gps_reading_attempts + " attempts");
                     break;
                 }
                 for (int i = 0; i < gps_retry_interval_seconds * 10 && !gps_stop_signal && generation == gps_generation; i++) Thread.Sleep(100);
