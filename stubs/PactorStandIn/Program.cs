@@ -9,8 +9,8 @@
 // CRC-CCITT), then sends frames (channel, code 0 data / 1 command, length - 1, bytes), each
 // answered by one frame (channel, code 0 ok / 1 text / 2 error / 3 link status / 4 monitor header,
 // text ending in 0; 6 monitor data / 7 link data: length - 1 and the bytes).
-// Channels: 0 unproto (beacons, CQ, broadcasts) and monitor, 31 the Pactor link, 249 GPS (none
-// here: refused), 250 spectrum (256 bins, not while transmitting or linked), 254 status (see
+// Channels: 0 unproto (beacons, CQ, broadcasts) and monitor, 31 the Pactor link, 249 GPS (GGA
+// and RMC sentences of the station's --a-gps / --b-gps position; refused without one), 250 spectrum (256 bins, not while transmitting or linked), 254 status (see
 // status_bytes), 255 the general poll ("G": the channels, plus one, that hold something).
 // Commands: MYCALL, MYALIAS, CONNECT [!]call ("!" long path), DISCONNECT, DD, CLEAR, LISTEN
 // ON/OFF, MYLEVEL n, MAXTRY, ROBUST, CSDELAY, TXDELAY, CWID, DCD, ENCRYPT, PROTOCOL
@@ -19,12 +19,14 @@
 // Usage (build with `dotnet build`, run with mono):
 //   mono bin/Debug/net48/PactorStandIn.exe [--host 127.0.0.1] [--a-port 8500] [--b-port 8600]
 //        [--a-pty /tmp/pactor_a] [--b-pty /tmp/pactor_b] [--snr-ab -5] [--snr-ba -8]
-//        [--p5] [--connect-seconds 3] [--quiet]
+//        [--p5] [--connect-seconds 3] [--quiet] [--a-gps LAT,LON] [--b-gps LAT,LON]
 //   --a-pty PATH: station A is also on a serial line: socat makes the pair PATH (the program's
 //   ComPort) and PATH.modem (the stand-in's end), as
 //   `socat pty,raw,echo=0,link=PATH pty,raw,echo=0,link=PATH.modem`.
 //   --snr-ab: the SNR (dB) at which B hears A; --snr-ba: at which A hears B.
 //   --p5: the modem offers level 5 (its VER answer says P1-P5).
+//   --a-gps / --b-gps: the station's GPS position in decimal degrees (south and west negative),
+//   e.g. --a-gps 48.1466,11.6076, given on the GPS channel (the program's [GPS] ComPort=MODEM).
 //   socat ends by itself within a second of the stand-in ending.
 using System;
 using System.Collections.Generic;
@@ -91,6 +93,8 @@ namespace PactorStandIn
         public int last_snr = 127;
         public byte[] spectrum = new byte[256];
         public bool spectrum_new;
+        // The GPS position (decimal degrees), when one was given.
+        public double[] gps;
     }
 
     static class Program
@@ -124,6 +128,8 @@ namespace PactorStandIn
                     case "--snr-ab": a.snr_heard_by_peer = double.Parse(val, CultureInfo.InvariantCulture); break;
                     case "--snr-ba": b.snr_heard_by_peer = double.Parse(val, CultureInfo.InvariantCulture); break;
                     case "--connect-seconds": connect_seconds = double.Parse(val, CultureInfo.InvariantCulture); break;
+                    case "--a-gps": a.gps = val.Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray(); break;
+                    case "--b-gps": b.gps = val.Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray(); break;
                     default: Console.Error.WriteLine("unknown option " + opt); return 2;
                 }
             }
@@ -467,13 +473,38 @@ namespace PactorStandIn
                     s.spectrum_new = false;
                     return answer_data(250, 7, s.spectrum);
                 case 249:
-                    return answer_text(249, 2, "NO GPS");
+                    if (s.gps == null) return answer_text(249, 2, "NO GPS");
+                    return answer_data(249, 7, gps_sentences(s.gps[0], s.gps[1]));
                 case 31:
                     return take(s.pending_link, 31);
                 case 0:
                     return take(s.pending_monitor, 0);
             }
             return answer_code(channel, 0);
+        }
+
+        // A GGA and an RMC sentence for the position, as a GPS receiver gives them.
+        static byte[] gps_sentences(double lat, double lon)
+        {
+            string time = DateTime.UtcNow.ToString("HHmmss.00", CultureInfo.InvariantCulture);
+            string at = coordinate(lat, 2) + (lat >= 0 ? ",N," : ",S,") + coordinate(lon, 3) + (lon >= 0 ? ",E" : ",W");
+            return Encoding.ASCII.GetBytes(nmea("GPGGA," + time + "," + at + ",1,08,0.9,520.0,M,46.9,M,,")
+                + nmea("GPRMC," + time + ",A," + at + ",0.0,0.0," + DateTime.UtcNow.ToString("ddMMyy", CultureInfo.InvariantCulture) + ",,,A"));
+        }
+
+        // Degrees as NMEA's ddmm.mmmm (dddmm.mmmm for a longitude).
+        static string coordinate(double value, int degree_digits)
+        {
+            value = Math.Abs(value);
+            int degrees = (int)value;
+            return degrees.ToString(new string('0', degree_digits)) + ((value - degrees) * 60).ToString("00.0000", CultureInfo.InvariantCulture);
+        }
+
+        static string nmea(string body)
+        {
+            int sum = 0;
+            foreach (char c in body) sum ^= c;
+            return "$" + body + "*" + sum.ToString("X2") + "\r\n";
         }
 
         static byte[] take(Queue<Tuple<int, byte[]>> queue, int channel)
