@@ -138,9 +138,10 @@ namespace VarAC.Tests
         }
     
         [Fact]
-        public void the_consoles_outbox_opens_the_mailbox_on_the_outbox_tab()
+        public void the_consoles_outbox_opens_the_mailbox_on_the_outbox_tab_and_the_senders_history()
         {
             TestRun.start();
+            string guid = store(3, "G4BBB", "K1ABC", "lookup");
             VarAC core = new VarAC();
             core.map_action("Outbox|600|400");
             Form mailbox = null;
@@ -153,6 +154,22 @@ namespace VarAC.Tests
             Assert.True(VarAC.mailbox_is_open);
             int tab = (int)mailbox.Invoke((Func<int>)(() => mailbox.Controls.Find("tabcontrol_vmail", true).OfType<TabControl>().Single().SelectedIndex));
             Assert.Equal(2, tab);
+            // The sender's history item opens the history of the From column.
+            mailbox.BeginInvoke((Action)(() =>
+            {
+                DataGridView grid = mailbox.Controls.Find("datagridview_mailbox_outbox", true).OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == guid).Cells[1];
+                grid.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Sender Callsign History(From)").PerformClick();
+            }));
+            Form history = null;
+            for (int i = 0; i < 100 && history == null; i++)
+            {
+                Thread.Sleep(100);
+                history = Application.OpenForms.OfType<Form15>().FirstOrDefault();
+            }
+            Assert.NotNull(history);
+            Assert.Equal("K1ABC", (string)history.Invoke((Func<string>)(() => history.Controls.Find("textbox_ch_callsign", true).Single().Text)));
+            history.Invoke((Action)(() => history.Close()));
             mailbox.Invoke((Action)(() => mailbox.Close()));
         }
     }
