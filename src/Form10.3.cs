@@ -70,21 +70,7 @@ namespace VarAC
             }
             Location = new Point(start_screen_position_x, start_screen_position_y);
 
-            BackColor = VarAC.color_background;
-            foreach (Control c in Controls)
-            {
-                if (c is Button b)
-                {
-                    b.ForeColor = VarAC.color_button_enabled_foreground;
-                    b.BackColor = (b == button_cancel) ? VarAC.color_button_set2_background : VarAC.color_button_set1_background;
-                    b.FlatStyle = VarAC.button_style;
-                }
-                else
-                {
-                    c.ForeColor = VarAC.color_foreground;
-                    c.BackColor = VarAC.color_background;
-                }
-            }
+            ui_uplift.colour(this, button_cancel);
 
             load_localization();
             load_rows();
@@ -95,12 +81,7 @@ namespace VarAC
         void load_localization()
         {
             if (!VarAC.ui_language_from_file) return;
-            IniFile ini = new IniFile(VarAC.ui_language_file_path);
-            Func<string, string, string> text = (key, otherwise) =>
-            {
-                string s = VarAC.get_localization_text(ini, "frequency_scheduler_" + key);
-                return s != "" ? s : otherwise;
-            };
+            Func<string, string, string> text = (key, otherwise) => VarAC.localized_text("frequency_scheduler_" + key, otherwise);
             direction = text("direction", direction);
             Text = text("form_title", Text);
             foreach (Control c in new Control[] { label_frequency_scheduler_info, label_scan_freq_frequency, label_scan_freq_what_is_wait_time, label_scan_freq_enabled,

@@ -107,13 +107,7 @@ namespace VarAC
         void load_localization()
         {
             if (!VarAC.ui_language_from_file) return;
-            IniFile ini = new IniFile(VarAC.ui_language_file_path);
-            string prefix = "compose_vmail_";
-            Func<string, string, string> text = (key, otherwise) =>
-            {
-                string s = VarAC.get_localization_text(ini, prefix + key);
-                return s != "" ? s : otherwise;
-            };
+            Func<string, string, string> text = (key, otherwise) => VarAC.localized_text("compose_vmail_" + key, otherwise);
 
             direction = text("direction", direction);
             Text = text("form_title", Text);
@@ -156,27 +150,8 @@ namespace VarAC
             }
             Location = new Point(start_screen_position_x, start_screen_position_y);
 
-            BackColor = VarAC.color_background;
             ForeColor = VarAC.color_foreground;
-            foreach (Control c in Controls)
-            {
-                if (c is TextBox || c is RichTextBox)
-                {
-                    c.ForeColor = VarAC.color_foreground;
-                    c.BackColor = VarAC.color_background;
-                }
-                else if (c is Label || c is CheckBox)
-                {
-                    c.ForeColor = VarAC.color_foreground;
-                    c.BackColor = VarAC.color_background;
-                }
-                else if (c is Button b)
-                {
-                    b.ForeColor = VarAC.color_button_enabled_foreground;
-                    b.BackColor = (b == button_cancel) ? VarAC.color_button_set2_background : VarAC.color_button_set1_background;
-                    b.FlatStyle = VarAC.button_style;
-                }
-            }
+            ui_uplift.colour(this, button_cancel);
 
             bool attach = VarAC.enable_vmail_attachment;
             label_attachment.Visible = attach || attachment_path != "";

@@ -51,7 +51,7 @@ namespace VarAC
             load_localization();
             textbox_to.Text = (to ?? "").Trim().ToUpper();
             textbox_via.Text = (via ?? "").Trim().ToUpper();
-            textbox_message.MaxLength = char_limit();
+            textbox_message.MaxLength = Form58.bcast_char_limit();
             show_counter();
         }
 
@@ -89,12 +89,7 @@ namespace VarAC
         void load_localization()
         {
             if (!VarAC.ui_language_from_file) return;
-            IniFile ini = new IniFile(VarAC.ui_language_file_path);
-            Func<string, string, string> text = (key, otherwise) =>
-            {
-                string s = VarAC.get_localization_text(ini, "broadcast_" + key);
-                return s != "" ? s : otherwise;
-            };
+            Func<string, string, string> text = (key, otherwise) => VarAC.localized_text("broadcast_" + key, otherwise);
             direction = text("direction", direction);
             Text = text("form_title", Text);
             label_to.Text = text("label_to", label_to.Text);
@@ -116,42 +111,14 @@ namespace VarAC
                 Icon = global::VarAC.Properties.Resources.app_icon_SylaRio;
             }
             Location = new Point(start_screen_position_x, start_screen_position_y);
-            BackColor = VarAC.color_background;
-            foreach (Control c in Controls)
-            {
-                if (c is Button b)
-                {
-                    b.ForeColor = VarAC.color_button_enabled_foreground;
-                    b.BackColor = (b == button_cancel) ? VarAC.color_button_set2_background : VarAC.color_button_set1_background;
-                    b.FlatStyle = VarAC.button_style;
-                }
-                else
-                {
-                    c.ForeColor = VarAC.color_foreground;
-                    c.BackColor = VarAC.color_background;
-                }
-            }
+            ui_uplift.colour(this, button_cancel);
             ui_uplift.apply(this, button_send);
             textbox_message.Select();
         }
 
-        /// <summary>
-        /// The character limit for the modem type and whether the current frequency is a calling
-        /// frequency, as the console's broadcast strip counts it.
-        /// </summary>
-        public static int char_limit()
-        {
-            bool calling_freq = VarAC.gatehring_freqs.Any(VarAC.current_freq.Equals);
-            if (VarAC.main_modem_type == "PACTOR")
-            {
-                return calling_freq ? broadcast_pactor_char_limit_cf : broadcast_pactor_char_limit_other;
-            }
-            return calling_freq ? broadcast_vara_char_limit_cf : broadcast_vara_char_limit_other;
-        }
-
         void show_counter()
         {
-            int limit = char_limit();
+            int limit = Form58.bcast_char_limit();
             label_counter.Text = textbox_message.Text.Length + "/" + limit;
             label_counter.ForeColor = textbox_message.Text.Length >= limit ? Color.OrangeRed : VarAC.color_foreground;
         }
@@ -196,7 +163,7 @@ namespace VarAC
                 textbox_to.Select();
                 return;
             }
-            int limit = char_limit();
+            int limit = Form58.bcast_char_limit();
             if (text.Length > limit) text = text.Substring(0, limit);
             byte[] outgoing = VarAC.encode_ax25_message(to, VarAC.mycallsign, textbox_via.Text.Trim().ToUpper(), VarAC.sanitize_text(text));
             VarAC.write_log("Queueing a broadcast to " + (to == "" ? "ALL" : to));

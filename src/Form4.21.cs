@@ -110,15 +110,7 @@ namespace VarAC
         /// </summary>
         private void fit_label_heights()
         {
-            if (Type.GetType("Mono.Runtime") == null) return;
-            foreach (Control control in all_controls(this))
-            {
-                Label label = control as Label;
-                if (label != null && !label.AutoSize && label.Height < label.Font.Height + 3)
-                {
-                    label.Height = label.Font.Height + 3;
-                }
-            }
+            foreach (Control control in all_controls(this)) ui_uplift.fit_label(control);
         }
 
         /// <summary>

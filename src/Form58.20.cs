@@ -1010,7 +1010,7 @@ namespace VarAC
 			}
 			send_broadcast_input();
 		}
-		private int bcast_char_limit()
+		internal static int bcast_char_limit()
 		{
 			// Four limits are possible: PACTOR or not, crossed with whether the current frequency
 			// is one of gatehring_freqs.

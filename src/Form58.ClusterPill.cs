@@ -252,21 +252,8 @@ namespace VarAC
             RectangleF r = new RectangleF(right - w, y, w, h);
             action_buttons["Cluster"] = Rectangle.Round(r);
             cluster_pill_rect = Rectangle.Round(r);
-            bool hover = action_hover == "Cluster" && action_pressed == "";
-            bool pressed = action_pressed == "Cluster" && action_hover == "Cluster";
-            if (pressed) r.Offset(0f, 1f);
             bool down = cluster_db_down();
-            int a = 28;
-            if (hover || cluster_shown) a = 60;
-            if (pressed) a = 18;
-            Color fill = Color.FromArgb(a, 255, 255, 255);
-            Color ink = Color.FromArgb(185, 185, 185);
-            if (down)
-            {
-                fill = Color.FromArgb(hover ? 200 : 175, 235, 160, 35);
-                ink = Color.FromArgb(45, 30, 8);
-            }
-            using (Brush b = new SolidBrush(fill)) fill_rounded(g, r, h / 2f, b);
+            Color ink = draw_pill_back(g, ref r, "Cluster", cluster_shown, down, h);
             float dot = 12f * k;
             float cy = r.Y + h / 2f;
             float x = r.X + 10f * k;

@@ -114,6 +114,30 @@ namespace VarAC
             return 9f * k + icon + 2f * k + g.MeasureString(map_text("pill_services", "Services"), f).Width + 4f * k + dots + 9f * k;
         }
 
+        /// <summary>
+        /// Draws the back of the status pill of action: brighter while hovered or while its panel
+        /// is shown, dimmer pressed (and a pixel lower), amber when it calls for attention.
+        /// Returns the colour its text is drawn in.
+        /// </summary>
+        private Color draw_pill_back(Graphics g, ref RectangleF r, string action, bool shown, bool attention, float h)
+        {
+            bool hover = action_hover == action && action_pressed == "";
+            bool pressed = action_pressed == action && action_hover == action;
+            if (pressed) r.Offset(0f, 1f);
+            int a = 28;
+            if (hover || shown) a = 60;
+            if (pressed) a = 18;
+            Color fill = Color.FromArgb(a, 255, 255, 255);
+            Color ink = Color.FromArgb(185, 185, 185);
+            if (attention)
+            {
+                fill = Color.FromArgb(hover ? 200 : 175, 235, 160, 35);
+                ink = Color.FromArgb(45, 30, 8);
+            }
+            using (Brush b = new SolidBrush(fill)) fill_rounded(g, r, h / 2f, b);
+            return ink;
+        }
+
         /// <summary>The services pill at the right of the status strip; returns where the next pill ends.</summary>
         private float draw_services_pill(Graphics g, Font f, float right, float y, float h, float k, bool compact)
         {
@@ -124,22 +148,9 @@ namespace VarAC
             RectangleF r = new RectangleF(right - w, y, w, h);
             action_buttons["Services"] = Rectangle.Round(r);
             services_pill_rect = Rectangle.Round(r);
-            bool hover = action_hover == "Services" && action_pressed == "";
-            bool pressed = action_pressed == "Services" && action_hover == "Services";
-            if (pressed) r.Offset(0f, 1f);
             bool attention = false;
             foreach (service_info s in list) if (s.attention) attention = true;
-            int a = 28;
-            if (hover || services_shown) a = 60;
-            if (pressed) a = 18;
-            Color fill = Color.FromArgb(a, 255, 255, 255);
-            Color ink = Color.FromArgb(185, 185, 185);
-            if (attention)
-            {
-                fill = Color.FromArgb(hover ? 200 : 175, 235, 160, 35);
-                ink = Color.FromArgb(45, 30, 8);
-            }
-            using (Brush b = new SolidBrush(fill)) fill_rounded(g, r, h / 2f, b);
+            Color ink = draw_pill_back(g, ref r, "Services", services_shown, attention, h);
             float x = r.X + 9f * k;
             SizeF isz = g.MeasureString("⚙", symbol_font);
             using (Brush ib = new SolidBrush(ink))

@@ -102,12 +102,7 @@ namespace VarAC
         void load_localization()
         {
             if (!VarAC.ui_language_from_file) return;
-            IniFile ini = new IniFile(VarAC.ui_language_file_path);
-            Func<string, string, string> text = (key, otherwise) =>
-            {
-                string s = VarAC.get_localization_text(ini, "cluster_view_" + key);
-                return s != "" ? s : otherwise;
-            };
+            Func<string, string, string> text = (key, otherwise) => VarAC.localized_text("cluster_view_" + key, otherwise);
             direction = text("direction", direction);
             Text = text("form_title", Text);
             dg_instances.Columns["instance_name"].HeaderText = text("column_name", dg_instances.Columns["instance_name"].HeaderText);

@@ -47,47 +47,23 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void an_alert_is_archived_then_deleted()
+        public void an_alert_is_marked_read_archived_and_deleted()
         {
             TestRun.start();
             tags("SOTA,Summits,White,Blue,1|1|1|1,");
             VarAC.check_alerts(3, "G4BBB", "ALL", "on SOTA G/LD-001", 7105000);
-            string guid = guid_of("G4BBB");
-            VarAC.archive_alert(guid);
+            VarAC.check_alerts(4, "F5CCC", "K1ABC", "SOTA tomorrow?", 7105000);
+            string archived = guid_of("G4BBB");
+            string read = guid_of("F5CCC");
+            VarAC.set_alert_read_status(read, true);
+            Assert.Equal(1, VarAC.alerts_count);
+            VarAC.archive_alert(archived);
             Assert.Equal(0, VarAC.alerts_count);
-            Assert.Equal(2, folder_of(guid));
+            Assert.Equal(2, folder_of(archived));
             VarAC.delete_all_archived_alerts();
+            Assert.Equal(new[] { "F5CCC" }, VarAC.map_get_alerts(10).Keys.ToArray());
+            VarAC.delete_alert(read);
             Assert.Empty(VarAC.map_get_alerts(10));
-        }
-
-        [Fact]
-        public void an_alert_is_marked_read_and_deleted()
-        {
-            TestRun.start();
-            tags("SOTA,Summits,White,Blue,1|1|1|1,");
-            VarAC.check_alerts(4, "G4BBB", "K1ABC", "SOTA tomorrow?", 7105000);
-            string guid = guid_of("G4BBB");
-            VarAC.set_alert_read_status(guid, true);
-            Assert.Equal(0, VarAC.alerts_count);
-            VarAC.delete_alert(guid);
-            Assert.Empty(VarAC.map_get_alerts(10));
-        }
-
-        [Fact]
-        public void the_consoles_alerts_opens_the_alert_center()
-        {
-            TestRun.start();
-            VarAC core = new VarAC();
-            core.map_action("Alerts|600|400");
-            Form center = null;
-            for (int i = 0; i < 100 && center == null; i++)
-            {
-                Thread.Sleep(100);
-                center = VarAC.find_open_form("Form28");
-            }
-            Assert.NotNull(center);
-            Assert.True(VarAC.alerts_form_is_open);
-            center.Invoke((System.Action)(() => center.Close()));
         }
 
         static string guid_of(string call)

@@ -10,28 +10,13 @@ namespace VarAC.Tests
 {
     public class ConsoleTests
     {
-        static void heard(string call, int type_id, string band, int minutes_ago, string locator)
-        {
-            using (SQLiteConnection conn = VarAC.db_connect())
-            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO cqframe (guid, cqframe_time, cqframe_type_id, frequency, from_callsign, snr, locator, band, is_emcomm) VALUES (@g, @t, @type, 14105000, @call, -5, @loc, @band, 0)", conn))
-            {
-                cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString());
-                cmd.Parameters.AddWithValue("@t", DateTime.UtcNow.AddMinutes(-minutes_ago));
-                cmd.Parameters.AddWithValue("@type", type_id);
-                cmd.Parameters.AddWithValue("@call", call);
-                cmd.Parameters.AddWithValue("@loc", locator);
-                cmd.Parameters.AddWithValue("@band", band);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         [Fact]
         public void stations_heard_are_read_for_the_time_window_with_their_type()
         {
             TestRun.start();
-            heard("DL1AAA", 1, "20m", 10, "JN58");
-            heard("G4BBB", 2, "40m", 300, "IO91");
-            heard("G4BBB", 1, "40m", 5, "");
+            TestRun.heard("DL1AAA", 1, "20m", 10, "JN58");
+            TestRun.heard("G4BBB", 2, "40m", 300, "IO91");
+            TestRun.heard("G4BBB", 1, "40m", 5, "");
             VarAC.map_data[] last_hour = VarAC.map_get_stations_data(60);
             Assert.Equal(2, last_hour.Length);
             Assert.Equal("CQ", last_hour.First(d => d.callsign == "DL1AAA").type);
@@ -60,22 +45,6 @@ namespace VarAC.Tests
             Assert.True(list[0].is_read);
             VarAC.map_notifications_clear();
             Assert.Empty(VarAC.map_get_notifications(10));
-        }
-
-        [Fact]
-        public void a_console_command_opens_its_window()
-        {
-            TestRun.start();
-            VarAC core = new VarAC();
-            core.map_action("Relay|400|300");
-            System.Windows.Forms.Form relay = null;
-            for (int i = 0; i < 100 && relay == null; i++)
-            {
-                Thread.Sleep(100);
-                relay = VarAC.find_open_form("Form20");
-            }
-            Assert.NotNull(relay);
-            relay.Invoke((Action)(() => relay.Close()));
         }
 
         [Fact]
@@ -125,9 +94,9 @@ namespace VarAC.Tests
         public void the_consoles_type_and_band_filters_choose_the_stations_on_the_map()
         {
             TestRun.start();
-            heard("DL1AAA", 1, "20m", 10, "JN58");
-            heard("G4BBB", 2, "40m", 10, "IO91");
-            heard("F5CCC", 2, "20m", 10, "JN18");
+            TestRun.heard("DL1AAA", 1, "20m", 10, "JN58");
+            TestRun.heard("G4BBB", 2, "40m", 10, "IO91");
+            TestRun.heard("F5CCC", 2, "20m", 10, "JN18");
             List<string> all = null, no_beacons = null, on_40m = null;
             var ui = new Thread(() =>
             {

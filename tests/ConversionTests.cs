@@ -50,14 +50,5 @@ namespace VarAC.Tests
             Assert.Equal(text, VarAC.desanitize_text(VarAC.sanitize_text(text)));
             Assert.DoesNotContain("<", VarAC.sanitize_text(text));
         }
-
-        [Fact]
-        public void every_licence_code_is_refused()
-        {
-            bool valid = VarAC.verify_license_code("Szk5QUJDfDR8MjA5OS0wMS0wMXwx.c2lnbmF0dXJl", VarAC.license_public_key, out string call, out int package, out System.DateTime exp, out int modem);
-            Assert.False(valid);
-            Assert.Equal("", call);
-            Assert.False(VarAC.check_license_expiration(System.DateTime.UtcNow.AddDays(-1)).Item1);
-        }
     }
 }

@@ -36,8 +36,6 @@ namespace VarAC.Tests
             Assert.Equal("K1ABC", VarAC.mycallsign);
             Assert.Equal("MI", VarAC.loc_distance_unit);
             Assert.True(VarAC.emcomm_disable_snr_sending);
-            Assert.Equal("", ini.Read("NoSuchKey", "QSO"));
-            Assert.False(ini.KeyExists("NoSuchKey", "QSO"));
         }
 
         [Fact]

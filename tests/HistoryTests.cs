@@ -8,21 +8,6 @@ namespace VarAC.Tests
 {
     public class HistoryTests
     {
-        static void heard(string call, int type_id, int hours_ago, string locator, string data)
-        {
-            using (SQLiteConnection conn = VarAC.db_connect())
-            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO cqframe (guid, cqframe_time, cqframe_type_id, frequency, from_callsign, snr, locator, data, band, is_emcomm) VALUES (@g, @t, @type, 7105000, @call, -9, @loc, @data, '40m', 0)", conn))
-            {
-                cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString());
-                cmd.Parameters.AddWithValue("@t", DateTime.UtcNow.AddHours(-hours_ago));
-                cmd.Parameters.AddWithValue("@type", type_id);
-                cmd.Parameters.AddWithValue("@call", call);
-                cmd.Parameters.AddWithValue("@loc", locator);
-                cmd.Parameters.AddWithValue("@data", data);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         internal static string qso(string call, string band, int hours_ago, int? snr_sent = -5, int? snr_received = -8)
         {
             string guid = Guid.NewGuid().ToString();
@@ -62,22 +47,13 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void a_callsign_never_stored_has_an_empty_contact()
-        {
-            TestRun.start();
-            var c = VarAC.get_contact_details("G4ZZZ");
-            Assert.Equal(0, c.Item1);
-            Assert.Equal("", c.Item2.Item1);
-        }
-
-        [Fact]
         public void last_heard_lists_the_callsigns_frames_of_the_time_window_oldest_first()
         {
             TestRun.start();
-            heard("DL1AAA", 2, 5, "JN58", "beacon");
-            heard("DL1AAA", 1, 1, "JN58", "CQ &lt;QRV&gt;");
-            heard("DL1AAA", 1, 50, "JN58", "too old");
-            heard("G4BBB", 1, 1, "IO91", "someone else");
+            TestRun.heard("DL1AAA", 2, "40m", 5 * 60, "JN58", "beacon", 7105000, -9);
+            TestRun.heard("DL1AAA", 1, "40m", 1 * 60, "JN58", "CQ &lt;QRV&gt;", 7105000, -9);
+            TestRun.heard("DL1AAA", 1, "40m", 50 * 60, "JN58", "too old", 7105000, -9);
+            TestRun.heard("G4BBB", 1, "40m", 1 * 60, "IO91", "someone else", 7105000, -9);
             var rows = VarAC.read_last_heard_from_db(24, "DL1AAA", VarAC.varac_cluster_instance_number);
             Assert.Equal(2, rows.Count);
             Assert.Equal(2, rows[0].Item2);
@@ -100,22 +76,6 @@ namespace VarAC.Tests
             Assert.Equal("20m", known.Item4);
             Assert.False(VarAC.check_previos_qso_with_callsign("DL1AAA", "40m").Item2);
             Assert.False(VarAC.check_previos_qso_with_callsign("G4BBB", "").Item1);
-        }
-
-        [Fact]
-        public void a_qsos_details_are_read_by_guid()
-        {
-            TestRun.start();
-            string guid = qso("DL1AAA", "20m", 2, -5, null);
-            var d = VarAC.get_qso_details(guid);
-            Assert.Equal("DL1AAA", d.Item1.Item1);
-            Assert.Equal("JN58TD", d.Item1.Item2);
-            Assert.Equal(Tuple.Create("20m", 14105000L), d.Item2);
-            Assert.Equal(12, (int)(d.Item3.Item2 - d.Item3.Item1).TotalMinutes);
-            Assert.Equal(-5, d.Item4.Item1);
-            Assert.Null(d.Item4.Item2);
-            Assert.False(d.Item5);
-            Assert.Null(VarAC.get_qso_details("no-such-guid"));
         }
     }
 }

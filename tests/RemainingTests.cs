@@ -9,20 +9,6 @@ namespace VarAC.Tests
 {
     public class RemainingTests
     {
-        static void heard(string call, long freq, int? snr, int minutes_ago)
-        {
-            using (SQLiteConnection conn = VarAC.db_connect())
-            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO cqframe (guid, cqframe_time, cqframe_type_id, frequency, from_callsign, snr, band, is_emcomm) VALUES (@g, @t, 2, @f, @call, @snr, '20m', 0)", conn))
-            {
-                cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString());
-                cmd.Parameters.AddWithValue("@t", DateTime.UtcNow.AddMinutes(-minutes_ago));
-                cmd.Parameters.AddWithValue("@f", freq);
-                cmd.Parameters.AddWithValue("@call", call);
-                cmd.Parameters.AddWithValue("@snr", snr.HasValue ? (object)snr.Value : DBNull.Value);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         static T control<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
@@ -67,12 +53,12 @@ namespace VarAC.Tests
             VarAC.auto_qsy_allowed_frequency_list_file_name = allowed;
             VarAC.current_freq = 14105000;
             VarAC.frequency_scanner_list = new[] { 14105000L, 14108000L, 14111000L }.Select(f => f + "|10|1|0|00:00|00:00").ToList();
-            heard("DL1AAA", 14105000, -12, 30);
-            heard("DL1AAA", 14105000, -10, 20);
-            heard("DL1AAA/P", 14108000, -3, 90);
-            heard("DL1AAA", 14111000, -19, 5);
-            heard("DL1AAA", 14114000, 2, 5);
-            heard("G4BBB", 14105000, 5, 5);
+            TestRun.heard("DL1AAA", 2, "20m", 30, null, null, 14105000, -12);
+            TestRun.heard("DL1AAA", 2, "20m", 20, null, null, 14105000, -10);
+            TestRun.heard("DL1AAA/P", 2, "20m", 90, null, null, 14108000, -3);
+            TestRun.heard("DL1AAA", 2, "20m", 5, null, null, 14111000, -19);
+            TestRun.heard("DL1AAA", 2, "20m", 5, null, null, 14114000, 2);
+            TestRun.heard("G4BBB", 2, "20m", 5, null, null, 14105000, 5);
             var list = VarAC.ale_candidates("DL1AAA");
             Assert.Equal(new[] { 14108000L, 14105000L, 14114000L, 14111000L }, list.Select(c => c.frequency));
             Assert.Equal(-11, list[1].avg_snr);

@@ -12,15 +12,6 @@ namespace VarAC.Tests
 {
     public class RigTests
     {
-        static int free_port()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         // A fresh run folder whose profile's rig settings are set to the given keys.
         static void start(params string[] key_value_section)
         {
@@ -67,7 +58,7 @@ namespace VarAC.Tests
         [Fact]
         public void a_frequency_set_through_rigctld_is_read_back()
         {
-            int port = free_port();
+            int port = TestRun.free_port();
             using (Process rigctld = Process.Start(new ProcessStartInfo("rigctld", "-m 1 -T 127.0.0.1 -t " + port) { UseShellExecute = false }))
             {
                 try
@@ -92,7 +83,7 @@ namespace VarAC.Tests
         [Fact]
         public void a_civ_rig_gets_the_set_frequency_command_of_the_commands_file()
         {
-            int port = free_port();
+            int port = TestRun.free_port();
             List<byte> received = fake_rig(port, null, out TcpListener listener);
             start("RigFreqControlType", "CAT", "RIG_CONTROL", "RigFreqControl", "Icom IC-7300", "RIG_COM_CONFIGS", "ControlMethod", "TCP", "RIG_COM_CONFIGS", "TCPPort", port.ToString(), "RIG_COM_CONFIGS");
             VarAC.change_freq(14105000, false, false);
@@ -104,7 +95,7 @@ namespace VarAC.Tests
         [Fact]
         public void a_text_rig_is_read_with_its_read_command()
         {
-            int port = free_port();
+            int port = TestRun.free_port();
             List<byte> received = fake_rig(port, Encoding.ASCII.GetBytes("FA00021105000;"), out TcpListener listener);
             start("RigFreqControlType", "CAT", "RIG_CONTROL", "RigFreqControl", "Kenwood TS-590", "RIG_COM_CONFIGS", "ControlMethod", "TCP", "RIG_COM_CONFIGS", "TCPPort", port.ToString(), "RIG_COM_CONFIGS");
             VarAC.read_freq();
@@ -125,7 +116,7 @@ namespace VarAC.Tests
         [Fact]
         public void an_unreachable_rig_is_reported_not_thrown_nor_taken()
         {
-            int port = free_port();
+            int port = TestRun.free_port();
             start("RigFreqControlType", "HAMLIB-RIGCTLD", "RIG_CONTROL", "HamlibRigctldHost", "127.0.0.1", "RIG_HAMLIB_CONFIG", "HamlibRigctldPort", port.ToString(), "RIG_HAMLIB_CONFIG");
             VarAC.map_notice = "";
             VarAC.change_freq(14105000, false, false);
@@ -139,7 +130,7 @@ namespace VarAC.Tests
         [Fact]
         public void the_ptt_lock_refuses_to_key_the_rig()
         {
-            int port = free_port();
+            int port = TestRun.free_port();
             List<byte> received = fake_rig(port, null, out TcpListener listener);
             start("RigPTTControlType", "CAT", "RIG_CONTROL", "RigPTT", "Kenwood TS-590", "RIG_COM_CONFIGS", "ControlMethod", "TCP", "RIG_COM_CONFIGS", "TCPPort", port.ToString(), "RIG_COM_CONFIGS");
             VarAC.disable_ptt = true;

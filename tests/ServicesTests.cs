@@ -14,15 +14,6 @@ namespace VarAC.Tests
 {
     public class ServicesTests
     {
-        static int free_port()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         [Fact]
         public void nmea_sentences_give_the_six_character_locator_and_the_station_follows_it()
         {
@@ -65,9 +56,9 @@ namespace VarAC.Tests
             VarAC.myfullcallsign = "K1ABC";
             VarAC.api_enabled = true;
             VarAC.api_token = "secret-token";
-            VarAC.api_port = free_port();
+            VarAC.api_port = TestRun.free_port();
             VarAC.api_lan_enabled = true;
-            VarAC.api_lan_port = free_port();
+            VarAC.api_lan_port = TestRun.free_port();
             VarAC.api_start();
         }
 
@@ -105,7 +96,7 @@ namespace VarAC.Tests
         static AiStandIn start_ai()
         {
             TestRun.start();
-            AiStandIn ai = new AiStandIn(free_port());
+            AiStandIn ai = new AiStandIn(TestRun.free_port());
             VarAC.ai_endpoint_url = ai.url;
             VarAC.ai_activated = true;
             VarAC.ai_api_key_encrypted = VarAC.hash("test-key");

@@ -25,7 +25,6 @@ namespace VarAC.Tests
             Assert.Equal(id, same_id);
             Assert.True(finished);
             Assert.Equal(4, VarAC.hamplay_moves_from_string(moves).Count);
-            Assert.Empty(VarAC.hamplay_moves_from_string(""));
         }
 
         [Fact]

@@ -230,15 +230,6 @@ namespace VarAC.Tests
             }
         }
 
-        static int free_port()
-        {
-            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         static System.Diagnostics.Process mono(string exe, string args)
         {
             string dir = System.IO.Path.GetDirectoryName(new Uri(typeof(VmailLinkTests).Assembly.CodeBase).LocalPath);
@@ -271,7 +262,7 @@ namespace VarAC.Tests
             // Both stations are the program's core in processes and run folders of their own
             // (tests/FarStation), linked through the modem stand-in; A has the VMail for B in its
             // outbox and calls B.
-            int a_port = free_port(), a_kiss = free_port(), b_port = free_port(), b_kiss = free_port();
+            int a_port = TestRun.free_port(), a_kiss = TestRun.free_port(), b_port = TestRun.free_port(), b_kiss = TestRun.free_port();
             string a_dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "radiochat_a_" + Guid.NewGuid().ToString("N"));
             string b_dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "radiochat_b_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(a_dir);

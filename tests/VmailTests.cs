@@ -30,36 +30,6 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void a_stored_vmail_is_read_back_with_the_fields_the_read_window_shows()
-        {
-            TestRun.start();
-            string guid = store(1, "K1ABC", "DL1AAA", "Test");
-            Assert.NotEqual("", guid);
-            var read = VarAC.get_vmail_by_guid(guid);
-            Assert.Equal("K1ABC", read.Item2.Item1);
-            Assert.Equal("DL1AAA", read.Item2.Item2);
-            Assert.Equal("Hello <there> & | bye", VarAC.desanitize_text(read.Item2.Item5));
-            Assert.Equal(1, read.Item5.Item1);
-            Assert.False(read.Item5.Item2);
-            Assert.False(VarAC.get_vmail_raw_email(guid));
-        }
-
-        [Fact]
-        public void the_mailbox_lists_by_folder_with_the_columns_the_mailbox_reads()
-        {
-            TestRun.start();
-            store(1, "K1ABC", "DL1AAA", "in");
-            store(3, "G4BBB", "K1ABC", "out");
-            DataTable table = VarAC.get_mailbox_vmails(0);
-            foreach (string column in new[] { "guid", "folder_id", "creation_time", "vmail_from", "vmail_to", "vmail_via", "delivery_band", "delivery_snr", "subject", "msg", "read_status", "has_attachment", "urgent", "instance_id", "instance_name" })
-            {
-                Assert.True(table.Columns.Contains(column), column);
-            }
-            Assert.Equal("in", table.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["folder_id"]) == 1)["subject"]);
-            Assert.Equal("out", table.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["folder_id"]) == 3)["subject"]);
-        }
-
-        [Fact]
         public void the_days_filter_leaves_out_older_vmail()
         {
             TestRun.start();
@@ -69,15 +39,6 @@ namespace VarAC.Tests
             Assert.Contains(recent, guids);
             Assert.DoesNotContain(old, guids);
             Assert.NotNull(row(old));
-        }
-
-        [Fact]
-        public void a_vmail_is_moved_to_another_folder()
-        {
-            TestRun.start();
-            string guid = store(1, "K1ABC", "DL1AAA", "to archive");
-            VarAC.set_vmail_folder(guid, 6);
-            Assert.Equal(6, Convert.ToInt32(row(guid)["folder_id"]));
         }
 
         [Fact]

@@ -114,11 +114,7 @@ namespace VarAC
             return new List<map_menu_entry> { settings, tools, logs, resources };
         }
 
-        static string menu_text(string key, string english)
-        {
-            string text = ui_language_from_file ? get_localization_text(null, "main_menu_" + key) : "";
-            return text != "" ? text : english;
-        }
+        static string menu_text(string key, string english) => localized_text("main_menu_" + key, english);
 
         /// <summary>
         /// Runs an app menu item.

@@ -64,11 +64,7 @@ namespace VarAC
         static int ai_interactions_this_qso;
 
         // A localised text with its English default.
-        static string ai_text(string key, string english)
-        {
-            string text = get_localization_text(null, key);
-            return text != "" ? text : english;
-        }
+        static string ai_text(string key, string english) => localized_text(key, english);
 
         /// <summary>
         /// Sends a chat-completions request (system instructions, then the messages as

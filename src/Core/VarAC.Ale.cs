@@ -44,7 +44,6 @@ namespace VarAC
         static string ale_attempt_state = "";
         static bool ale_attempt_abort;
         static bool ale_attempt_ptt;
-        static long ale_attempt_freq;
         // The weak-link watch: since when the SNR is low, and the link already offered a QSY.
         static DateTime ale_low_snr_since = DateTime.MinValue;
         static string ale_suggested_for_qso = "";
@@ -59,11 +58,7 @@ namespace VarAC
             return int.TryParse(new IniFile(varac_ini_file).Read("ALESnrThreshold", "ALE"), out value) ? value : -15;
         }
 
-        static string ale_text(string key, string english)
-        {
-            string text = ui_language_from_file ? get_localization_text(null, "ale_" + key) : "";
-            return text != "" ? text : english;
-        }
+        static string ale_text(string key, string english) => localized_text("ale_" + key, english);
 
         /// <summary>
         /// The frequencies ALE may call callsign on, best first: one per frequency where its
@@ -163,7 +158,6 @@ namespace VarAC
         /// </summary>
         public void ale_start_attempt(long freq)
         {
-            ale_attempt_freq = freq;
             ale_attempt_abort = false;
             ale_attempt_ptt = false;
             ale_attempt_state = "STARTING";

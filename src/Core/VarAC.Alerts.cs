@@ -183,7 +183,7 @@ namespace VarAC
         /// </summary>
         public static void delete_all_archived_alerts()
         {
-            run_alert_update("UPDATE alert SET is_deleted = 1 WHERE folder_id = 2 AND @guid = @guid", "", null);
+            run_alert_update("UPDATE alert SET is_deleted = 1 WHERE folder_id = 2", "", null);
         }
 
         /// <summary>

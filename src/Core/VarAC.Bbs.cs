@@ -50,11 +50,7 @@ namespace VarAC
         static Timer bbs_timer;
         static string bbs_qso_guid = "";
 
-        static string bbs_text(string key, string english)
-        {
-            string text = ui_language_from_file ? get_localization_text(null, "bbs_" + key) : "";
-            return text != "" ? text : english;
-        }
+        static string bbs_text(string key, string english) => localized_text("bbs_" + key, english);
 
         /// <summary>
         /// A tag the link hands on (link_tag_received_elsewhere): true when it is one of the BBS's

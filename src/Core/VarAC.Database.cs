@@ -62,8 +62,8 @@ namespace VarAC
         }
 
         /// <summary>
-        /// Runs an UPDATE or DELETE on the row with @guid (and @value when given); an error is
-        /// logged under what.
+        /// Runs an UPDATE or DELETE on the row with @guid (and @value when given), binding only
+        /// the parameters the SQL names; an error is logged under what.
         /// </summary>
         static void run_guid_update(string sql, string guid, object value, string what)
         {
@@ -72,7 +72,7 @@ namespace VarAC
                 using (SQLiteConnection conn = db_connect())
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
                 {
-                    cmd.Parameters.AddWithValue("@guid", guid ?? "");
+                    if (sql.Contains("@guid")) cmd.Parameters.AddWithValue("@guid", guid ?? "");
                     if (value != null) cmd.Parameters.AddWithValue("@value", value);
                     cmd.ExecuteNonQuery();
                 }

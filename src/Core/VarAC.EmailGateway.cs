@@ -195,11 +195,7 @@ namespace VarAC
             }
         }
 
-        static string email_gateway_text(string key, string english)
-        {
-            string text = ui_language_from_file ? get_localization_text(null, "email_gateway_" + key) : "";
-            return text != "" ? text : english;
-        }
+        static string email_gateway_text(string key, string english) => localized_text("email_gateway_" + key, english);
 
         /// <summary>
         /// One VMail as an email: from the gateway's address, the sender's callsign in brackets in

@@ -219,21 +219,5 @@ namespace VarAC
         /// The thread of the last callsign history window opened.
         /// </summary>
         public static System.Threading.Thread callsign_history_form_thread;
-
-        /// <summary>
-        /// Opens the callsign history window (Form15) of a callsign centred at x,y; an already
-        /// open history of that callsign comes to the front.
-        /// </summary>
-        public static void open_callsign_history(string callsign, int x, int y)
-        {
-            string name = "Form15_" + callsign;
-            System.Threading.Thread thread = open_window(name, () =>
-            {
-                Form15 history = new Form15(callsign, x - 472, y - 297);
-                history.Name = name;
-                return history;
-            });
-            if (thread != null) callsign_history_form_thread = thread;
-        }
     }
 }

@@ -163,7 +163,6 @@ namespace VarAC
         static readonly object link_lock = new object();
         static Thread link_loop_thread;
         static VarAC link_core;
-        static string link_my_call_in_link = "";
         static DateTime link_connect_started;
         static DateTime link_wait_clear_started;
         static DateTime link_last_activity_time;
@@ -174,13 +173,11 @@ namespace VarAC
         static bool link_disconnect_when_sent;
         static bool link_verbose_snr;
         static bool link_sn_reported;
-        static long link_qso_freq;
 
         // The message going out: its frame, how much of it went to the modem, the text.
         static byte[] link_out_frame;
         static int link_out_pos;
         static string link_out_message = "";
-        static DateTime link_out_started;
 
         // The message coming in.
         static int link_in_state;
@@ -235,11 +232,7 @@ namespace VarAC
         /// <summary>
         /// A user text: the language file's "link_" key when one is loaded, otherwise English.
         /// </summary>
-        static string link_text(string key, string english)
-        {
-            string text = ui_language_from_file ? get_localization_text(null, "link_" + key) : "";
-            return text != "" ? text : english;
-        }
+        static string link_text(string key, string english) => localized_text("link_" + key, english);
 
         /// <summary>
         /// A callsign without SSID and without the prefix/suffix around it: "EA/K1ABC/P-7" is
@@ -521,7 +514,6 @@ namespace VarAC
                 link_core = this;
                 bool outgoing = link_is_my_callsign(source);
                 string peer = outgoing ? destination : source;
-                link_my_call_in_link = outgoing ? source : destination;
                 bool ping_in = !outgoing && destination.ToUpper().EndsWith(ping_callsign_suffix);
                 if (peer.ToUpper().EndsWith(ping_callsign_suffix)) peer = peer.Substring(0, peer.Length - ping_callsign_suffix.Length);
                 if (!outgoing && ((!allow_non_ham_radio_callsigns && !validate_callsign(peer)) || link_callsign_blocked(peer) || (ping_in && !allow_incoming_pings)))
@@ -543,7 +535,6 @@ namespace VarAC
                 if (bandwidth != "") current_vara_bw = bandwidth;
                 current_qso_guid = Guid.NewGuid().ToString();
                 qso_starttime = DateTime.UtcNow;
-                link_qso_freq = current_freq;
                 link_chat_id = 0;
                 lock (my_sn_arr) my_sn_arr.Clear();
                 lock (his_sn_arr) his_sn_arr.Clear();
@@ -786,7 +777,6 @@ namespace VarAC
                 Array.Copy(body, 0, link_out_frame, 2 + head.Length, body.Length);
                 Array.Copy(tail, 0, link_out_frame, 2 + head.Length + body.Length, tail.Length);
                 link_out_pos = 0;
-                link_out_started = DateTime.UtcNow;
                 message_being_sent = msg;
             }
             while (link_out_pos < link_out_frame.Length && modem_buffer < 512)

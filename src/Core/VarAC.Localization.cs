@@ -64,6 +64,16 @@ namespace VarAC
         static Dictionary<string, string> localization_table = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
+        /// A user text: the chosen language file's key when one is loaded, otherwise the English
+        /// default.
+        /// </summary>
+        public static string localized_text(string key, string english)
+        {
+            string text = ui_language_from_file ? get_localization_text(null, key) : "";
+            return text != "" ? text : english;
+        }
+
+        /// <summary>
         /// The text of key in the language file (ini, or the chosen language file when ini is
         /// null), or "" when there is none, so that the caller keeps its English default.
         /// </summary>

@@ -401,7 +401,7 @@ namespace VarAC
                 using (SQLiteConnection conn = db_connect())
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
                 {
-                    cmd.Parameters.AddWithValue("@id", id);
+                    if (sql.Contains("@id")) cmd.Parameters.AddWithValue("@id", id);
                     cmd.ExecuteNonQuery();
                 }
                 Interlocked.Increment(ref notification_version);
@@ -425,17 +425,17 @@ namespace VarAC
         /// <summary>
         /// Marks every notification read.
         /// </summary>
-        public static void map_notifications_all_read() { update_notifications("UPDATE notification SET is_read = 1, is_new = 0 WHERE is_deleted = 0 AND @id = @id", 0); }
+        public static void map_notifications_all_read() { update_notifications("UPDATE notification SET is_read = 1, is_new = 0 WHERE is_deleted = 0", 0); }
 
         /// <summary>
         /// Deletes every notification.
         /// </summary>
-        public static void map_notifications_clear() { update_notifications("UPDATE notification SET is_deleted = 1 WHERE @id = @id", 0); }
+        public static void map_notifications_clear() { update_notifications("UPDATE notification SET is_deleted = 1", 0); }
 
         /// <summary>
         /// The bell was opened: no notification counts as new any more.
         /// </summary>
-        public static void map_notifications_seen() { update_notifications("UPDATE notification SET is_new = 0 WHERE is_new = 1 AND @id = @id", 0); }
+        public static void map_notifications_seen() { update_notifications("UPDATE notification SET is_new = 0 WHERE is_new = 1", 0); }
 
         // Chat rows (datastream) as the console shows them, oldest first; reply_on_chat_id is
         // resolved to the text and sender of the row it answers in the same QSO.

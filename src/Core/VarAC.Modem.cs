@@ -25,7 +25,6 @@ namespace VarAC
         public static string varahf_main_host = "127.0.0.1";
         public static int varahf_main_port = 8300;
         public static int varahf_main_kiss_port = 8100;
-        public static int varahf_monitor_port;
         public static string varahf_main_path = "";
         /// <summary>
         /// Start the modem program (VarahfMainPath) when it doesn't answer a modem connect.
@@ -113,7 +112,6 @@ namespace VarAC
             varahf_main_host = host == "" ? "127.0.0.1" : host;
             varahf_main_port = int.TryParse(ini.Read("VarahfMainPort", "VARAHF_CONFIG"), out int port) ? port : 8300;
             varahf_main_kiss_port = int.TryParse(ini.Read("VarahfMainKissPort", "VARAHF_CONFIG"), out int kiss) ? kiss : 0;
-            varahf_monitor_port = int.TryParse(ini.Read("VarahfMonitorPort", "VARAHF_CONFIG"), out int monitor) ? monitor : 0;
             varahf_main_path = ini.Read("VarahfMainPath", "VARAHF_CONFIG");
             varahf_launch_upon_modem_connect = ini.Read("VarahfLaunchOnModemConnect", "VARAHF_CONFIG") == "ON";
             log_vara_commands = ini.Read("LogVARACommands", "VARAHF_CONFIG") == "ON";
@@ -283,14 +281,7 @@ namespace VarAC
             if (connected_to_station || trying_to_connect_station) modem_send_command("ABORT");
             modem_send_command("LISTEN OFF");
             Thread.Sleep(300);
-            modem_close_ports();
-            vara_connected_to_modem = false;
-            vara_registered = false;
-            ptt_is_on = false;
-            freq_not_busy = true;
-            link_on_disconnected();
-            air_reset();
-            button_connect_modem_state = "CONNECT";
+            modem_set_disconnected();
             write_log("Disconnected from the modem");
         }
 
@@ -410,12 +401,9 @@ namespace VarAC
             if (client == modem_command_client) modem_connection_lost();
         }
 
-        // The modem's connection dropped without being asked to: the link ends, and it is made
-        // again when the settings allow.
-        void modem_connection_lost()
+        // The modem is gone, asked or not: its ports closed, the link ended, Connect offered again.
+        static void modem_set_disconnected()
         {
-            if (modem_disconnect_requested || !vara_connected_to_modem) return;
-            write_log("The connection to the modem was lost");
             modem_close_ports();
             vara_connected_to_modem = false;
             vara_registered = false;
@@ -424,6 +412,15 @@ namespace VarAC
             link_on_disconnected();
             air_reset();
             button_connect_modem_state = "CONNECT";
+        }
+
+        // The modem's connection dropped without being asked to: the link ends, and it is made
+        // again when the settings allow.
+        void modem_connection_lost()
+        {
+            if (modem_disconnect_requested || !vara_connected_to_modem) return;
+            write_log("The connection to the modem was lost");
+            modem_set_disconnected();
             if (modem_restart_count >= vara_auto_restart_limit) return;
             modem_restart_count++;
             varahf_restart_in_progress = true;

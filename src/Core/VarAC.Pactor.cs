@@ -196,7 +196,7 @@ namespace VarAC
 
         // The status last read, and what changed with it.
         static int pactor_status_heard_count = -1;
-        static bool pactor_sending, pactor_linked_state;
+        static bool pactor_sending;
         static int pactor_mode;
         static string pactor_band_level_applied = "";
         static readonly List<byte> pactor_monitor_in = new List<byte>();
@@ -349,11 +349,7 @@ namespace VarAC
 
         // A user text: the language file's key when one is loaded (the console's own keys are
         // "map_"), otherwise English.
-        static string pactor_text(string key, string english)
-        {
-            string text = ui_language_from_file ? get_localization_text(null, "map_" + key) : "";
-            return text != "" ? text : english;
-        }
+        static string pactor_text(string key, string english) => localized_text("map_" + key, english);
 
         // Opens the control port the settings choose; false (and logged) when it can't be opened.
         static bool pactor_open()
@@ -903,7 +899,6 @@ namespace VarAC
             bool long_path = (s[6] & 4) != 0;
             int waiting = s[7] | (s[8] << 8);
             pactor_link_status = pactor_status_words[status];
-            pactor_linked_state = pactor_mode == 2 && level > 0;
             if (ptt != ptt_is_on)
             {
                 ptt_is_on = ptt;

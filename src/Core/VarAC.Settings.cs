@@ -78,9 +78,7 @@ namespace VarAC
         public static bool skip_cq_slot_selector;
         public static bool disable_leave_vmail_popup_alert;
         public static bool beacon_start_upon_startup;
-        public static bool ask_before_closing = true;
         public static string callsigns_dropdown_mode = "RECENT";
-        public static string callsigns_dropdown_custom_list = "";
         public static string loc_distance_unit = "KM";
         /// <summary>
         /// The operation mode the console switches ("Simple" or "EmComm"); the [EMCOMM] options
@@ -261,7 +259,6 @@ namespace VarAC
 
             debug_mode = on("DebugMode", "DEBUG", false);
             ui_language = read("Language", "OTHER", "English");
-            ask_before_closing = on("AskBeforeClosing", "OTHER", true);
             linux_compatible_mode = on("LinuxCompatibleMode", "OTHER", true);
             sqlite_deafult_timeout_seconds = number("DBBusyTimeoutSeconds", "OTHER", 30);
             spell_check = on("SpellCheck", "APPEARANCE", false);
@@ -273,7 +270,6 @@ namespace VarAC
 
             allow_auto_qsy = on("AllowAutoQSY", "QSO", false);
             callsigns_dropdown_mode = read("CallsignsDropdownMode", "QSO", "RECENT");
-            callsigns_dropdown_custom_list = read("CallsignsDropdownCustomList", "QSO", "");
             digipeat_via = read("DigipeatVia", "QSO", "");
             load_chat_history_upon_connection = on("LoadChatHistoryUponConnection", "QSO", true);
             datastream_load_history = on("LoadDatastreamHistory", "QSO", true);

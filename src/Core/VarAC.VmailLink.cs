@@ -83,7 +83,6 @@ namespace VarAC
         // VMail addressed to email goes to the linked station (its gateway announced itself and
         // Form44 said relay).
         static bool vmail_email_relay_this_link;
-        static bool vmail_peer_is_email_gateway;
 
         // The receiving side: the VMail whose attachments are arriving, how many, and the answer
         // it will get.
@@ -162,7 +161,6 @@ namespace VarAC
             vmail_link_skip.Clear();
             vmail_cf_notice_shown = false;
             vmail_email_relay_this_link = false;
-            vmail_peer_is_email_gateway = false;
             email_gateway_auto_relay_during_this_connection = false;
             vmail_in = null;
             vmail_in_expected = 0;
@@ -487,7 +485,6 @@ namespace VarAC
         // through it when the user (or auto relay, Form44) says so.
         static void vmail_email_gateway_announced()
         {
-            vmail_peer_is_email_gateway = true;
             if (read_vmails("v.folder_id IN (3, 4) AND v.is_deleted = 0 AND v.send_to_email = 1", cmd => { }).Count == 0) return;
             email_gateway_auto_relay_during_this_connection = false;
             System.Drawing.Point c = main_screen_center();

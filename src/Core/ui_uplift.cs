@@ -34,11 +34,7 @@ namespace VarAC
             foreach (Control c in all_controls(form))
             {
                 if (skipped.TryGetValue(c, out _)) continue;
-                if (c is Label label && on_mono && !label.AutoSize && label.Height < label.Font.Height + 3)
-                {
-                    // Mono draws no text in a fixed-size label lower than its font's line.
-                    label.Height = label.Font.Height + 3;
-                }
+                fit_label(c);
                 if (c is Button b)
                 {
                     b.FlatStyle = VarAC.button_style;
@@ -49,6 +45,42 @@ namespace VarAC
                         b.ForeColor = VarAC.color_button_enabled_foreground;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Colours a window's controls with the program's colours: its buttons in the button
+        /// colours (cancel in the second set), every other control in the foreground and
+        /// background colours, on the window's background.
+        /// </summary>
+        public static void colour(Form form, Button cancel)
+        {
+            form.BackColor = VarAC.color_background;
+            foreach (Control c in form.Controls)
+            {
+                if (c is Button b)
+                {
+                    b.ForeColor = VarAC.color_button_enabled_foreground;
+                    b.BackColor = (b == cancel) ? VarAC.color_button_set2_background : VarAC.color_button_set1_background;
+                    b.FlatStyle = VarAC.button_style;
+                }
+                else
+                {
+                    c.ForeColor = VarAC.color_foreground;
+                    c.BackColor = VarAC.color_background;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mono draws no text in a fixed-size label lower than its font's line: such a label is
+        /// made as tall as the line.
+        /// </summary>
+        public static void fit_label(Control c)
+        {
+            if (c is Label label && on_mono && !label.AutoSize && label.Height < label.Font.Height + 3)
+            {
+                label.Height = label.Font.Height + 3;
             }
         }
 
