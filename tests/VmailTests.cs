@@ -123,15 +123,16 @@ namespace VarAC.Tests
                 grid.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Sender Callsign History(From)").PerformClick();
             }));
             Form history = null;
-            for (int i = 0; i < 100 && history == null; i++)
+            string shown = "";
+            for (int i = 0; i < 100 && shown == ""; i++)
             {
                 Thread.Sleep(100);
                 history = Application.OpenForms.OfType<Form15>().FirstOrDefault();
+                if (history != null) shown = (string)history.Invoke((Func<string>)(() => history.Controls.Find("textbox_ch_callsign", true).Single().Text));
             }
-            Assert.NotNull(history);
-            Assert.Equal("K1ABC", (string)history.Invoke((Func<string>)(() => history.Controls.Find("textbox_ch_callsign", true).Single().Text)));
-            history.Invoke((Action)(() => history.Close()));
+            if (history != null) history.Invoke((Action)(() => history.Close()));
             mailbox.Invoke((Action)(() => mailbox.Close()));
+            Assert.Equal("K1ABC", shown);
         }
     }
 }
