@@ -345,7 +345,7 @@ namespace VarAC.Tests
                 {
                     Form selector = VarAC.find_open_form("Form9_QSYF");
                     selector.Invoke(new Action(selector.Close));
-                    StandInModem.wait_for(() => !VarAC.qsy_invitation_form_is_open, 3000);
+                    StandInModem.wait_for(() => VarAC.find_open_form("Form9_QSYF") == null, 3000);
                 }
             }
             VarAC.current_freq = 0;

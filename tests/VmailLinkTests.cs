@@ -166,7 +166,7 @@ namespace VarAC.Tests
                                 {
                                     form.Invoke((Action)(() =>
                                     {
-                                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.GetType().Name.Contains("MessageBox"));
                                         if (box != null)
                                         {
                                             shown = box.Text + ": " + string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
