@@ -97,7 +97,12 @@ namespace VarAC.Tests
                 try
                 {
                     Form24 tags = new Form24();
-                    tags.Shown += (s, e) => typeof(Form24).GetMethod("button_save_and_close_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tags, new object[] { tags, EventArgs.Empty });
+                    tags.Shown += (s, e) =>
+                    {
+                        tags.Controls.Find("textbox_tag_alert3_text", true)[0].Text = "SOTA";
+                        tags.Controls.Find("textbox_tag_alert3_description", true)[0].Text = "Summits";
+                        typeof(Form24).GetMethod("button_save_and_close_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tags, new object[] { tags, EventArgs.Empty });
+                    };
                     System.Windows.Forms.Application.Run(tags);
                 }
                 catch (Exception ex) { error = ex; }
@@ -106,7 +111,9 @@ namespace VarAC.Tests
             ui.Start();
             Assert.True(ui.Join(30000));
             Assert.Null(error);
-            Assert.Equal(new[] { "QRP,Low power,White,Red,1|0|1|1,a@b.org", "POTA,Parks,Black,Yellow,0|1|0|1," }, System.IO.File.ReadAllLines(VarAC.alert_tags_file_name));
+            string[] saved = System.IO.File.ReadAllLines(VarAC.alert_tags_file_name);
+            Assert.Equal(new[] { "QRP,Low power,White,Red,1|0|1|1,a@b.org", "POTA,Parks,Black,Yellow,0|1|0|1," }, saved.Take(2));
+            Assert.StartsWith("SOTA,Summits,", saved[2]);
         }
     }
 }

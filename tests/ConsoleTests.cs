@@ -63,7 +63,7 @@ namespace VarAC.Tests
         }
     
         [Fact]
-        public void the_console_opens_as_the_main_screen_and_exit_closes_it()
+        public void the_console_opens_as_the_main_screen_takes_the_keyboard_runs_windows_and_exit_closes_it()
         {
             TestRun.start();
             new IniFile(VarAC.varac_ini_file).Write("AskBeforeClosing", "OFF", "OTHER");
@@ -83,6 +83,33 @@ namespace VarAC.Tests
             ui.Start();
             Assert.True(shown.Wait(30000), "console shown");
             Assert.True(VarAC.map_is_open, "map open");
+            // Keyboard access: Tab and F6 move through the console's items, Return on the menu
+            // button opens the app menu and Escape closes it.
+            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            Func<string, object[], object> call = (name, args) => console.Invoke((Func<object>)(() => typeof(Form58).GetMethod(name, any).Invoke(console, args)));
+            Func<string, object> field = name => console.Invoke((Func<object>)(() => typeof(Form58).GetField(name, any).GetValue(console)));
+            Action<System.Windows.Forms.Keys> key = k => call("ProcessCmdKey", new object[] { new System.Windows.Forms.Message(), k });
+            key(System.Windows.Forms.Keys.Tab);
+            object first = field("acc_focus_id");
+            Assert.NotEqual("", first);
+            key(System.Windows.Forms.Keys.Tab);
+            Assert.NotEqual(first, field("acc_focus_id"));
+            object region = field("acc_focus_region");
+            key(System.Windows.Forms.Keys.F6);
+            Assert.NotEqual(region, field("acc_focus_region"));
+            var items = (List<Form58.acc_item>)call("acc_items", null);
+            call("acc_focus", new object[] { items.First(i => i.kind == "logo").id });
+            key(System.Windows.Forms.Keys.Return);
+            Assert.True((bool)field("app_menu_shown"), "app menu opened");
+            key(System.Windows.Forms.Keys.Escape);
+            Assert.False((bool)field("app_menu_shown"), "app menu closed");
+            // A window opened from the menu runs on the console's thread and closes there.
+            core.map_menu_click("canned_messages_tool_strip_menu_item");
+            System.Windows.Forms.Form canned = null;
+            Assert.True(StandInModem.wait_for(() => (canned = VarAC.find_open_form("Form7")) != null, 30000), "window opened");
+            Assert.Equal(ui.ManagedThreadId, canned.Invoke((Func<int>)(() => Thread.CurrentThread.ManagedThreadId)));
+            canned.Invoke((Action)canned.Close);
+            Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form7") == null, 10000), "window closed");
             Assert.True(core.confirm_close_program(console));
             core.Invoke((Action)(() => core.map_action("Exit")));
             Assert.True(ui.Join(30000), "ui ended");

@@ -47,8 +47,8 @@ namespace VarAC.Tests
                 VarAC.enqueue_message_from_other_form = "hello from A";
                 Assert.NotNull(peer.messages_until(m => m == "hello from A", 10000));
                 peer.send_message("hi from B");
-                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 1 AND entry = 'hi from B'") == 1, 10000), "received line stored");
-                Assert.Equal(1, count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = 'hello from A'"));
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 1 AND entry = @p0", "hi from B") == 1, 10000), "received line stored");
+                Assert.Equal(1, count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = @p0", "hello from A"));
                 Assert.Contains(VarAC.map_get_chat(VarAC.current_qso_guid, null), l => l.type == 1 && l.text == "hi from B");
                 // Stop sending after the modem took a message whole leaves it sent.
                 var any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
@@ -60,8 +60,8 @@ namespace VarAC.Tests
                     TestRun.core().stop_sending();
                 }
                 Assert.NotNull(peer.messages_until(m => m == "all handed over", 10000));
-                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = 'all handed over'") == 1, 10000), "sent line stored");
-                Assert.Equal(0, count("SELECT count(*) FROM datastream WHERE entry LIKE '%all handed over%' AND datastream_entry_type_id = 3"));
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM datastream WHERE datastream_entry_type_id = 2 AND entry = @p0", "all handed over") == 1, 10000), "sent line stored");
+                Assert.Equal(0, count("SELECT count(*) FROM datastream WHERE entry LIKE @p0 AND datastream_entry_type_id = 3", "%all handed over%"));
                 VarAC.link_disconnect();
                 StandInModem.wait_for(() => !VarAC.connected_to_station, 10000);
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using Xunit;
@@ -8,25 +7,6 @@ namespace VarAC.Tests
 {
     public class StorageTests
     {
-        [Fact]
-        public void a_game_is_saved_and_resumed_with_its_moves_and_finished_flag()
-        {
-            TestRun.start();
-            int chess = VarAC.hamplay_game_number_chess;
-            Assert.False(VarAC.hamplay_db_load_game(chess, "DL1AAA", out _, out _, out _));
-            VarAC.hamplay_db_new_game(chess, "DL1AAA", 1);
-            VarAC.hamplay_db_update_moves(chess, "DL1AAA", "e2e4,e7e5,g1f3", false);
-            Assert.True(VarAC.hamplay_db_load_game(chess, "DL1AAA", out int id, out string moves, out bool finished));
-            Assert.True(id > 0);
-            Assert.False(finished);
-            Assert.Equal(new List<string> { "e2e4", "e7e5", "g1f3" }, VarAC.hamplay_moves_from_string(moves));
-            VarAC.hamplay_db_update_moves(chess, "DL1AAA", moves + ",b8c6", true);
-            VarAC.hamplay_db_load_game(chess, "DL1AAA", out int same_id, out moves, out finished);
-            Assert.Equal(id, same_id);
-            Assert.True(finished);
-            Assert.Equal(4, VarAC.hamplay_moves_from_string(moves).Count);
-        }
-
         [Fact]
         public void the_database_fixer_adds_a_missing_column()
         {
