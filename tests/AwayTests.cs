@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -88,6 +89,33 @@ namespace VarAC.Tests
                 Assert.Null(VarAC.find_open_form("Form37"));
             }
             VarAC.last_user_activity_time = DateTime.UtcNow;
+        }
+
+        [Fact]
+        public void a_file_sent_over_the_link_arrives_byte_identical_in_the_incoming_folder()
+        {
+            StandInModem.start();
+            string incoming = Path.Combine(VarAC.varac_run_dir, "incoming");
+            new IniFile(VarAC.varac_ini_file).Write("IncomingFilesDir", incoming, "FILE_TRANSFER");
+            VarAC.load_settings();
+            byte[] bytes = Enumerable.Range(0, 1000).Select(i => (byte)(i * 7)).ToArray();
+            string path = Path.Combine(VarAC.varac_run_dir, "photo.bin");
+            File.WriteAllBytes(path, bytes);
+            using (var b = new PeerStation())
+            {
+                b.link_to_core();
+                // A offers the file to B, which accepts it and offers what came back to A.
+                Assert.True(VarAC.send_file_path(path));
+                string offer = b.messages_until(m => m.StartsWith("<FILE_OFFER:photo.bin|"), 8000)?.Last();
+                b.send_message(VarAC.tag_send_file_ready);
+                string packet = b.messages_until(m => m.StartsWith(VarAC.tag_send_file_packet), 8000)?.Last();
+                b.send_message(offer);
+                Assert.NotNull(b.messages_until(m => m == VarAC.tag_send_file_ready, 8000));
+                b.send_message(packet);
+                Assert.True(StandInModem.wait_for(() => VarAC.map_get_chat(VarAC.current_qso_guid, null).Any(l => l.text == "File received: photo.bin"), 8000), "file received");
+                Assert.EndsWith("_photo.bin", Directory.GetFiles(incoming).Single());
+                Assert.Equal(bytes, File.ReadAllBytes(Directory.GetFiles(incoming).Single()));
+            }
         }
 
         [Theory]

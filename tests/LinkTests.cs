@@ -82,6 +82,70 @@ namespace VarAC.Tests
         }
 
         [Fact]
+        public void a_ping_brings_back_how_the_other_station_hears_this_one_and_one_from_it_is_answered()
+        {
+            StandInModem.start();
+            using (var peer = new PeerStation())
+            {
+                peer.send_command("MYCALL " + StandInModem.b_call + " " + StandInModem.b_call + VarAC.ping_callsign_suffix);
+                Assert.True(VarAC.link_ping(StandInModem.b_call));
+                Assert.True(StandInModem.wait_for(() => VarAC.connected_to_station, 10000), "linked");
+                peer.send_message(VarAC.tag_sn + "-07>");
+                Assert.True(StandInModem.wait_for(() => VarAC.map_ping_result_time > DateTime.UtcNow.AddMinutes(-1) && !VarAC.connected_to_station, 10000), "answered, then unlinked");
+                Assert.Equal("-07", VarAC.map_ping_result);
+                Assert.Equal(1, count("SELECT count(*) FROM datastream WHERE entry = @p0", StandInModem.b_call + " hears you at -07 dB"));
+                Assert.Equal(1, count("SELECT count(*) FROM qso_snr_report r JOIN qso q ON q.guid = r.qso_guid WHERE q.is_ping = 1 AND q.callsign = @p0 AND r.snr_direction = @p1 AND r.snr = -7", StandInModem.b_call, VarAC.snr_direction_my));
+                // B pings A: A answers with the SNR the modem heard B at (about -8), then ends the link.
+                peer.send_command("CONNECT " + StandInModem.b_call + " " + StandInModem.a_call + VarAC.ping_callsign_suffix);
+                string answer = peer.messages_until(m => m.StartsWith(VarAC.tag_sn), 10000)?.Last();
+                Assert.NotNull(answer);
+                Assert.InRange(int.Parse(VarAC.tag_decode(answer, VarAC.tag_sn)), -9, -7);
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM qso WHERE is_ping = 1 AND endtime > starttime") == 2, 10000), "A ended the ping");
+            }
+        }
+
+        [Fact]
+        public void a_call_out_sends_a_cq_and_a_cq_heard_is_stored_and_shown_as_a_cq()
+        {
+            VarAC core = StandInModem.start();
+            using (var peer = new PeerStation())
+            {
+                core.call_out_start();
+                byte[] frame = peer.next_frame(8000);
+                Assert.NotNull(frame);
+                var cq = VarAC.decode_ax25_message(frame);
+                Assert.Equal("CQ", cq.Item1);
+                Assert.Equal(StandInModem.a_call, cq.Item2);
+                // B calls CQ in the same words: A stores it and shows it as a CQ.
+                peer.send_frame(VarAC.encode_ax25_message("CQ", StandInModem.b_call, "", cq.Item4));
+                Assert.True(StandInModem.wait_for(() => VarAC.map_get_stations_data(10).Any(d => d.callsign == StandInModem.b_call && d.type == "CQ" && d.snr != ""), 10000), "the CQ heard is shown");
+                core.call_out_end();
+            }
+        }
+
+        [Fact]
+        public void a_path_finder_request_and_an_inquiry_are_answered_from_the_stations_heard_here()
+        {
+            StandInModem.start();
+            new IniFile(VarAC.varac_ini_file).Write("AllowLastHeardPeeking", "ON", "QSO");
+            VarAC.load_settings();
+            TestRun.heard("DL1AAA", 1, "20m", 30, snr: -9);
+            using (var peer = new PeerStation())
+            {
+                peer.send_frame(VarAC.encode_ax25_message("DL1AAA", StandInModem.b_call, "", VarAC.path_finder_tag_to));
+                byte[] frame = peer.next_frame(10000);
+                Assert.NotNull(frame);
+                var answer = VarAC.decode_ax25_message(frame);
+                Assert.Equal(StandInModem.b_call, answer.Item1);
+                Assert.Equal("PATH FINDER: heard DL1AAA at -09 dB on 20m, 0 h ago", VarAC.path_finder_text(answer.Item1, answer.Item4));
+                peer.link_to_core();
+                peer.send_message(VarAC.tag_last_heard_peeking_callsign_request + "dl1aaa>");
+                string heard = peer.messages_until(m => m.StartsWith("LAST HEARD DL1AAA: "), 10000)?.Last();
+                Assert.Matches("^LAST HEARD DL1AAA: DL1AAA 20m .*z -09dB$", heard);
+            }
+        }
+
+        [Fact]
         public void a_broadcast_frame_round_trips_and_one_heard_is_stored()
         {
             byte[] frame = VarAC.encode_ax25_message("ALL", "G4EMB", "", VarAC.sanitize_text("QRV <20m> tonight"));
