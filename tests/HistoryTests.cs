@@ -2,6 +2,8 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace VarAC.Tests
@@ -76,6 +78,71 @@ namespace VarAC.Tests
             Assert.Equal("20m", known.Item4);
             Assert.False(VarAC.check_previos_qso_with_callsign("DL1AAA", "40m").Item2);
             Assert.False(VarAC.check_previos_qso_with_callsign("G4BBB", "").Item1);
+        }
+
+        [Fact]
+        public void the_snr_chart_of_a_past_qso_draws_its_stored_reports_in_time_order()
+        {
+            TestRun.start();
+            VarAC.myfullcallsign = "N0CALL";
+            string guid = qso("DL1AAA", "20m", 2);
+            DateTime start = DateTime.UtcNow.AddHours(-2);
+            var reports = new[] { Tuple.Create(guid, "HIS", -7, 2), Tuple.Create(guid, "MY", -3, 3), Tuple.Create(guid, "HIS", -12, 1), Tuple.Create(qso("G4BBB", "20m", 2), "HIS", 5, 1) };
+            foreach (var r in reports)
+            {
+                using (SQLiteConnection conn = VarAC.db_connect())
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO qso_snr_report (guid, qso_guid, snr_direction, snr, creation_time) VALUES (@g, @qso, @dir, @snr, @time)", conn))
+                {
+                    cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString());
+                    cmd.Parameters.AddWithValue("@qso", r.Item1);
+                    cmd.Parameters.AddWithValue("@dir", r.Item2);
+                    cmd.Parameters.AddWithValue("@snr", r.Item3);
+                    cmd.Parameters.AddWithValue("@time", start.AddMinutes(r.Item4));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            // What a click on the chart cell of the QSO in the callsign history does.
+            VarAC.load_snr_data_by_qso_guid(guid);
+            using (Form21 form = new Form21(0, 0, "HISTORICAL", 14105000, "DL1AAA", "2024-03-01 10:15"))
+            {
+                form.Show();
+                SeriesCollection series = RemainingTests.control<Chart>(form, "chart1").Series;
+                Assert.Equal("Mine (N0CALL)", series[0].Name);
+                Assert.Equal(new[] { -3.0 }, series[0].Points.Select(p => p.YValues[0]));
+                Assert.Equal("DL1AAA", series[1].Name);
+                Assert.Equal(new[] { -12.0, -7.0 }, series[1].Points.Select(p => p.YValues[0]));
+                Assert.Equal(start.AddMinutes(1).ToOADate(), series[1].Points[0].XValue, 6);
+            }
+        }
+
+        [Fact]
+        public void the_path_analyzer_averages_the_snr_heard_by_hour_and_marks_the_best_hour()
+        {
+            TestRun.start();
+            VarAC.mycallsign = "N0CALL";
+            // Half past an hour a day ago, so that frames a day apart fall into one hour.
+            int day = 1440 + DateTime.UtcNow.Minute - 30;
+            TestRun.heard("DL1AAA", 2, "20m", day, null, null, 14105000, -10);
+            TestRun.heard("DL1AAA", 1, "20m", day + 1440, null, null, 14105000, -4);
+            TestRun.heard("DL1AAA", 2, "20m", day + 180, null, null, 14105000, -2);
+            TestRun.heard("DL1AAA", 2, "40m", day + 360, null, null, 7105000, 5);
+            TestRun.heard("G4BBB", 2, "20m", day + 360, null, null, 14105000, 5);
+            TestRun.heard("DL1AAA", 2, "20m", day + 40 * 1440 + 360, null, null, 14105000, 5);
+            string hour = DateTime.UtcNow.AddMinutes(-day).ToString("HH:00");
+            string best_hour = DateTime.UtcNow.AddMinutes(-day - 180).ToString("HH:00");
+            using (Form48 form = new Form48(0, 0, "DL1AAA", "20m"))
+            {
+                form.Show();
+                RemainingTests.control<Button>(form, "button_analyze").PerformClick();
+                var rows = RemainingTests.control<DataGridView>(form, "dg_snr_by_hour").Rows.Cast<DataGridViewRow>()
+                    .ToDictionary(r => r.Cells[0].Value.ToString(), r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)));
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("-7|-4|2|1|DL1AAA", rows[hour]);
+                Assert.Equal("-2|-2|1|1|DL1AAA", rows[best_hour]);
+                DataPoint best = RemainingTests.control<Chart>(form, "chart_snr_by_hour").Series[0].Points.Single(p => p.Label != "");
+                Assert.Equal("-2 dB (Best)", best.Label);
+                Assert.Equal(best_hour, DateTime.FromOADate(best.XValue).ToString("HH:00"));
+            }
         }
     }
 }

@@ -1,6 +1,11 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VarAC.Tests
@@ -55,6 +60,29 @@ namespace VarAC.Tests
             Assert.False(core.map_log_link());
             core.map_set_log_field("Callsign", "NOT A CALL");
             Assert.False(core.map_log_link());
+        }
+
+        [Fact]
+        public void the_qsl_button_writes_the_card_of_the_last_qso_and_shows_it()
+        {
+            string dir = TestRun.start();
+            VarAC.myfullcallsign = "N0CALL";
+            HistoryTests.qso("DL1AAA", "20m", 1);
+            VarAC.current_qso_guid = "";
+            VarAC.qso_log_callsign = "";
+            VarAC.qso_log_previous_callsign = "DL1AAA";
+            VarAC.map_qsl_card();
+            string card = Directory.GetFiles(dir + "qsl").Single();
+            Assert.StartsWith("QSL_N0CALL_DL1AAA_", Path.GetFileName(card));
+            using (Image image = Image.FromFile(card))
+            {
+                Assert.Equal(new Size(1400, 900), image.Size);
+            }
+            Form viewer = null;
+            Stopwatch sw = Stopwatch.StartNew();
+            while ((viewer = VarAC.find_open_form("Form32_" + card)) == null && sw.Elapsed.TotalSeconds < 20) Thread.Sleep(50);
+            Assert.NotNull(viewer);
+            viewer.Invoke((Action)viewer.Close);
         }
     }
 }

@@ -1,7 +1,10 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,7 +12,7 @@ namespace VarAC.Tests
 {
     public class RemainingTests
     {
-        static T control<T>(Form form, string name) where T : Control
+        internal static T control<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
@@ -98,6 +101,99 @@ namespace VarAC.Tests
             new IniFile(VarAC.varac_ini_file).Write("LimitAccessToCallsignsList", "G4BBB, F5CCC", "BBS");
             Assert.Equal("<BBS_LIST_REJECTED>", VarAC.bbs_list_answer("DL1AAA"));
             Assert.StartsWith("<BBS_LIST:", VarAC.bbs_list_answer("G4BBB-7"));
+        }
+
+        [Fact]
+        public void back_up_now_copies_the_database_and_profile_and_drops_the_oldest_beyond_the_retention()
+        {
+            string dir = TestRun.start();
+            IniFile ini = new IniFile(VarAC.varac_ini_file);
+            ini.Write("BackupRetention", "2", "DATA_RETENTIONS");
+            ini.Write("BackupDirectory", dir + "saved", "DATA_RETENTIONS");
+            VarAC.load_settings();
+            string guid = HistoryTests.qso("DL1AAA", "20m", 1);
+            foreach (string old in new[] { "20240101_000000", "20250101_000000" }) Directory.CreateDirectory(Path.Combine(dir + "saved", VarAC.software_name + "_backup_" + old));
+            new VarAC().map_menu_click("backup_tool_strip_menu_item");
+            string[] kept = Directory.GetDirectories(dir + "saved").OrderBy(d => d).ToArray();
+            Assert.Equal(2, kept.Length);
+            Assert.EndsWith("_backup_20250101_000000", kept[0]);
+            Assert.True(File.Exists(Path.Combine(kept[1], VarAC.varac_ini_file)));
+            using (SQLiteConnection copy = new SQLiteConnection("Data Source=" + Path.Combine(kept[1], Path.GetFileName(VarAC.db_file))))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT callsign FROM qso WHERE guid = @g", copy))
+            {
+                copy.Open();
+                cmd.Parameters.AddWithValue("@g", guid);
+                Assert.Equal("DL1AAA", cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void the_cluster_view_lists_the_instances_and_one_that_stops_reporting_goes_offline()
+        {
+            TestRun.start();
+            IniFile ini = new IniFile(VarAC.varac_ini_file);
+            ini.Write("ClusterEnabled", "ON", "VARAC_CLUSTER");
+            ini.Write("InstanceName", "Tower", "VARAC_CLUSTER");
+            ini.Write("InstanceNumber", "2", "VARAC_CLUSTER");
+            VarAC.load_settings();
+            // Instance 2 on the shared database reports once and stops; this one is number 1.
+            VarAC.cluster_keepalive(false);
+            ini.Write("InstanceName", "Shack", "VARAC_CLUSTER");
+            ini.Write("InstanceNumber", "1", "VARAC_CLUSTER");
+            VarAC.load_settings();
+            VarAC.cluster_keepalive(false);
+            VarAC.varac_cluster_instance_is_busy_keepalive_grace = 3;
+            try
+            {
+                using (Form60 view = new Form60())
+                {
+                    view.Show();
+                    DataGridView grid = view.Controls.OfType<DataGridView>().Single();
+                    Func<string> rows = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value));
+                    Assert.Equal("1 Shack (this one) Online, 2 Tower Online", rows());
+                    Stopwatch sw = Stopwatch.StartNew();
+                    while (rows().EndsWith("Online") && sw.Elapsed.TotalSeconds < 20)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    Assert.Equal("1 Shack (this one) Online, 2 Tower Offline", rows());
+                }
+            }
+            finally
+            {
+                VarAC.varac_cluster_instance_is_busy_keepalive_grace = 60;
+            }
+        }
+
+        [Fact]
+        public void a_tip_is_shown_every_other_start_in_order_until_all_have_been_shown()
+        {
+            TestRun.start();
+            IniFile ini = new IniFile(VarAC.varac_ini_file);
+            ini.Write("ShowTips", "ON", "OTHER");
+            MethodInfo start = typeof(VarAC).GetMethod("show_tip_at_start", BindingFlags.NonPublic | BindingFlags.Static);
+            // The header of the tip window a start opens within the seconds given (null: none), closed again.
+            Func<int, string> tip_of_a_start = seconds =>
+            {
+                start.Invoke(null, null);
+                Form tip = null;
+                Stopwatch sw = Stopwatch.StartNew();
+                while ((tip = VarAC.find_open_form("Form47")) == null && sw.Elapsed.TotalSeconds < seconds) Thread.Sleep(50);
+                if (tip == null) return null;
+                string header = (string)tip.Invoke((Func<string>)(() => control<Label>(tip, "label_tip_header").Text));
+                tip.Invoke((Action)tip.Close);
+                while (VarAC.find_open_form("Form47") != null && sw.Elapsed.TotalSeconds < seconds + 10) Thread.Sleep(50);
+                return header;
+            };
+            Assert.Equal("Canned messages", tip_of_a_start(20));
+            Assert.Null(tip_of_a_start(8));
+            Assert.Equal("Frequency scheduler and scanner", tip_of_a_start(20));
+            ini.Write("TipsStarts", (2 * VarAC.tip_count - 2).ToString(), "OTHER");
+            Assert.Equal("Path finder", tip_of_a_start(20));
+            start.Invoke(null, null);
+            start.Invoke(null, null);
+            Assert.Equal((2 * VarAC.tip_count).ToString(), ini.Read("TipsStarts", "OTHER"));
         }
     }
 }

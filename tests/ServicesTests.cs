@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -133,6 +135,44 @@ namespace VarAC.Tests
                 Assert.True(VarAC.message_queue.TryDequeue(out string answer));
                 Assert.Contains("can't answer", answer);
                 Assert.Equal(0, ai.requests);
+            }
+        }
+
+        [Fact]
+        public void a_station_heard_reaches_pskreporter_as_a_datagram_with_this_station_as_receiver()
+        {
+            TestRun.start();
+            int port = TestRun.free_port();
+            IniFile ini = new IniFile(VarAC.varac_ini_file);
+            ini.Write("Mycall", "K1ABC", "MY_INFO");
+            ini.Write("MyLocator", "FN42AA", "MY_INFO");
+            ini.Write("PSKReporterUpload", "ON", "QSO_LOGGING");
+            ini.Write("PSKReporterPort", port.ToString(), "QSO_LOGGING");
+            VarAC.load_settings();
+            var lines = new BlockingCollection<string>();
+            using (Process receiver = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "receiver.py") + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                receiver.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); };
+                receiver.BeginOutputReadLine();
+                try
+                {
+                    Assert.True(lines.TryTake(out string ready, 20000) && ready.Contains("receiver on"), "receiver ready");
+                    VarAC.pskreporter_start();
+                    VarAC.psk_report_heard("dl1aaa", 14105000, -12, "jn58td");
+                    // Stopping sends what is collected.
+                    VarAC.pskreporter_stop();
+                    var got = new List<string>();
+                    while (got.Count < 3 && lines.TryTake(out string line, 20000)) got.Add(line.Trim());
+                    Assert.Equal(3, got.Count);
+                    Assert.StartsWith("datagram seq=0", got[0]);
+                    Assert.Equal("receiver {'receiverCallsign': 'K1ABC', 'receiverLocator': 'FN42AA', 'decoderSoftware': 'RadioChat', 'antennaInformation': ''}", got[1]);
+                    Assert.Matches("^sender +\\{'senderCallsign': 'DL1AAA', 'frequency': 14105000, 'sNR': -12, 'mode': 'RADIOCHAT', 'senderLocator': 'JN58TD', 'informationSource': 1, 'flowStartSeconds': [0-9]+\\}$", got[2]);
+                }
+                finally
+                {
+                    VarAC.pskreporter_stop();
+                    receiver.Kill();
+                }
             }
         }
     }
