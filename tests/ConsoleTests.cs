@@ -104,6 +104,7 @@ namespace VarAC.Tests
             key(System.Windows.Forms.Keys.Escape);
             Assert.False((bool)field("app_menu_shown"), "app menu closed");
             // A window opened from the menu runs on the console's thread and closes there.
+            Assert.True(StandInModem.wait_for(() => VarAC.dashboard_map == console, 10000), "console shown on the dashboard");
             core.map_menu_click("canned_messages_tool_strip_menu_item");
             System.Windows.Forms.Form canned = null;
             Assert.True(StandInModem.wait_for(() => (canned = VarAC.find_open_form("Form7")) != null, 30000), "window opened");

@@ -33,7 +33,7 @@ namespace VarAC.Tests
                 Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM qso WHERE guid = @p0 AND callsign = @p1", qso = VarAC.current_qso_guid, StandInModem.b_call) == 1, 10000), "qso stored");
                 VarAC.link_disconnect();
                 Assert.True(StandInModem.wait_for(() => !VarAC.connected_to_station, 10000), "unlinked");
-                Assert.Equal(1, count("SELECT count(*) FROM qso WHERE guid = @p0 AND endtime > starttime", qso));
+                Assert.True(StandInModem.wait_for(() => count("SELECT count(*) FROM qso WHERE guid = @p0 AND endtime > starttime", qso) == 1, 10000), "qso ended");
             }
         }
 
