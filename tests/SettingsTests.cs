@@ -65,6 +65,8 @@ namespace VarAC.Tests
             Assert.True(VarAC.load_configs);
             VarAC.load_settings();
             Assert.Equal(750, VarAC.slot_step);
+            Assert.True(VarAC.vmail_send_relay_notifications);
+            Assert.True(VarAC.datastream_load_history);
             string reloaded = null;
             Assert.Null(run_settings(s => reloaded = ((Control)typeof(Form4).GetField("textbox_slot_size_hz", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(s)).Text));
             Assert.Equal("750", reloaded);

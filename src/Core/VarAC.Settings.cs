@@ -184,6 +184,16 @@ namespace VarAC
             set("CallsignsDropdownMode", "RECENT", "QSO");
             set("LocatorsDistanceUnit", "KM", "QSO");
             set("LoadChatHistoryUponConnection", "ON", "QSO");
+            set("LoadDatastreamHistory", "ON", "QSO");
+            set("AllowIncomingPings", "ON", "QSO");
+            set("AllowInfoRequest", "ON", "QSO");
+            set("ExchangeCallSnrAfterQSY", "ON", "QSO");
+            set("SendRelayNotifications", "ON", "VMAIL");
+            set("AllowParking", "ON", "VMAIL");
+            set("AllowPathFinder", "ON", "VMAIL");
+            set("EnableChatContext", "ON", "AI");
+            set("CRCHostmode", "ON", "PACTOR_CONFIGS");
+            set("CRCHostmodeVersion", "5", "PACTOR_CONFIGS");
             set("RigFreqControlType", "NONE", "RIG_CONTROL");
             set("RigPTTControlType", "VOX", "RIG_CONTROL");
             set("AskBeforeClosing", "ON", "OTHER");
@@ -210,6 +220,7 @@ namespace VarAC
             set("DefaultAzimuth", "0", "ROTATOR");
             set("LoggerApp", "NONE", "QSO_LOGGING");
             set("LoggerAppSecondary", "NONE", "QSO_LOGGING");
+            set("LoggerAppAPIPort", "2241", "QSO_LOGGING");
             set("IncomingFilesSizeLimit", "50000", "FILE_TRANSFER");
             set("IncomingFilesDir", varac_run_dir + "incoming", "FILE_TRANSFER");
             set("OutgoingFilesDir", varac_run_dir + "outgoing", "FILE_TRANSFER");
