@@ -44,6 +44,13 @@ namespace VarAC.Tests
                 Assert.Equal("Hans|3", Convert.ToString(cmd.ExecuteScalar()));
             }
             VarAC.current_qso_guid = "";
+            core.map_set_log_field("Name", "Otto");
+            Assert.True(core.map_log_link());
+            using (SQLiteConnection conn = VarAC.db_connect())
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT group_concat(name || '|' || starttime, ';') FROM (SELECT name, starttime FROM qso WHERE callsign = 'DL1AAA' ORDER BY name)", conn))
+            {
+                Assert.Equal("Hans|2024-03-01 10:15:00;Otto|2024-03-01 10:15:00", Convert.ToString(cmd.ExecuteScalar()));
+            }
         }
 
         [Fact]

@@ -51,9 +51,11 @@ namespace VarAC
         /// </summary>
         public static bool link_waiting_for_clear_frequency;
         /// <summary>
-        /// The current QSO's guid ("" with no link) and its start.
+        /// The current QSO's guid ("" with no link) and its start; the guid of the QSO whose link
+        /// ended last.
         /// </summary>
         public static string current_qso_guid = "";
+        public static string ended_qso_guid = "";
         public static DateTime qso_starttime;
         /// <summary>
         /// The link was made by this station (false: the other station called).
@@ -646,6 +648,7 @@ namespace VarAC
                 if (hamplay_game_active && hamplay_active_game_is_open) hamplay_abort_arrived();
                 incoming_ping = false;
                 outgoing_ping = false;
+                ended_qso_guid = current_qso_guid;
                 current_qso_guid = "";
             }
         }

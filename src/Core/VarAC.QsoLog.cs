@@ -77,7 +77,7 @@ namespace VarAC
 
         /// <summary>
         /// Logs the link with the QSO log fields: they are written to the QSO's row (the current
-        /// QSO, or the last one with the callsign; a new row when there is none), an ADIF record
+        /// QSO, or the just-ended one, with the callsign; a new row otherwise), an ADIF record
         /// is added to the ADIF log file, and the record is sent to the logger programs the
         /// settings name. False when the callsign is missing or not valid.
         /// </summary>
@@ -133,8 +133,8 @@ namespace VarAC
                         cmd.Parameters.AddWithValue("@power", power);
                         cmd.Parameters.AddWithValue("@sent", int.TryParse(rst_sent, out int s) ? (object)s : DBNull.Value);
                         cmd.Parameters.AddWithValue("@rcvd", int.TryParse(rst_rcvd, out int r) ? (object)r : DBNull.Value);
-                        cmd.Parameters.AddWithValue("@start", start);
-                        cmd.Parameters.AddWithValue("@end", end);
+                        cmd.Parameters.AddWithValue("@start", start.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                        cmd.Parameters.AddWithValue("@end", end.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                         cmd.Parameters.AddWithValue("@comments", comment);
                         cmd.ExecuteNonQuery();
                     }
@@ -184,8 +184,8 @@ namespace VarAC
             return true;
         }
 
-        // The QSO row the log fields go to, by column name: the current QSO when it is with the
-        // callsign, else the callsign's last QSO; empty when there is none.
+        // The QSO row the log fields go to, by column name: the current QSO, else the just-ended
+        // one, when it is with the callsign; empty when there is none.
         static Dictionary<string, string> qso_log_read_row(string callsign)
         {
             var row = new Dictionary<string, string>();
@@ -193,11 +193,11 @@ namespace VarAC
             try
             {
                 using (SQLiteConnection conn = db_connect())
-                using (SQLiteCommand cmd = new SQLiteCommand(columns + "WHERE (guid = @guid AND (callsign = @call OR clean_callsign = @call)) OR guid = " +
-                                                             "(SELECT guid FROM qso WHERE (callsign = @call OR clean_callsign = @call) AND is_deleted = 0 ORDER BY starttime DESC LIMIT 1) " +
+                using (SQLiteCommand cmd = new SQLiteCommand(columns + "WHERE guid IN (@guid, @ended) AND (callsign = @call OR clean_callsign = @call) " +
                                                              "ORDER BY guid = @guid DESC LIMIT 1", conn))
                 {
                     cmd.Parameters.AddWithValue("@guid", current_qso_guid ?? "");
+                    cmd.Parameters.AddWithValue("@ended", ended_qso_guid);
                     cmd.Parameters.AddWithValue("@call", callsign);
                     using (SQLiteDataReader r = cmd.ExecuteReader())
                     {
