@@ -62,6 +62,8 @@ namespace VarAC
                 closeTimer.Stop();
                 Close();
             });
+            // A closed window's timer would tick on in the console's loop.
+            FormClosed += (s, e) => { animationTimer.Stop(); closeTimer.Stop(); };
         }
 
         protected override void OnShown(EventArgs e)

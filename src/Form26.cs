@@ -229,6 +229,8 @@ public class Form26 : Form
         tmr.Tick += tmr_Tick;
         tmr.Interval = 1000;
         tmr.Start();
+        // A closed window's timer would tick on in the console's loop.
+        FormClosed += (s, e) => tmr.Stop();
 
         if (VarAC.play_sound_qsy_invitation == true)
         {

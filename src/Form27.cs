@@ -94,6 +94,8 @@ public class Form27 : Form
         tmr.Tick += tmr_Tick;
         tmr.Interval = 1000;
         tmr.Start();
+        // A closed window's timer would tick on in the console's loop.
+        FormClosed += (s, e) => tmr.Stop();
 
         DialogResult = DialogResult.None;
         ui_uplift.apply(this, null);

@@ -100,6 +100,8 @@ namespace VarAC
             tmr.Tick += new EventHandler(this.tmr_Tick);
             tmr.Interval = 1000;
             tmr.Start();
+            // A closed window's timer would tick on in the console's loop.
+            this.FormClosed += (s, e) => tmr.Stop();
             // Every exit goes through Close with DialogResult left at None, so a ShowDialog caller
             // gets Cancel. The actual choice travels only through the queued tag.
             this.DialogResult = DialogResult.None;

@@ -141,6 +141,8 @@ namespace VarAC
             this.tmr.Tick += new EventHandler(tmr_Tick);
             this.tmr.Interval = 1000;  // every 1000 ms (1 sec)
             this.tmr.Start();
+            // A closed window's timer would tick on in the console's loop.
+            this.FormClosed += (s, e) => this.tmr.Stop();
 
             // The outcome goes through the static flag, not DialogResult. None keeps a modal show
             // from ending early.

@@ -97,6 +97,8 @@ namespace VarAC
 			tmr.Tick += new EventHandler(tmr_Tick);
 			tmr.Interval = 1000; // 1000 ms = 1sec
 			tmr.Start();
+			// A closed window's timer would tick on in the console's loop.
+			FormClosed += (s, e) => tmr.Stop();
 
 			ui_uplift.apply(this, null);
 		}

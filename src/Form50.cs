@@ -108,6 +108,8 @@ namespace VarAC
         private void Form50_FormClosing(object sender, FormClosingEventArgs e)
         {
             VarAC.bbs_file_list_is_open = false;
+            // A closed window's timer would tick on in the console's loop and refill this grid.
+            refreshTimer.Stop();
         }
 
         private void Form50_Load(object sender, EventArgs e)

@@ -816,6 +816,8 @@ namespace VarAC
             flash_timer.Interval = 2000;
             flash_timer.Tick += (timer_sender, timer_args) => { button_copy_pgn.Text = text_button_copy_pgn; flash_timer.Stop(); flash_timer.Dispose(); };
             flash_timer.Start();
+            // A closed window's timer would tick on in the console's loop.
+            FormClosed += (s, e) => flash_timer.Dispose();
         }
 
         private void button_rematch_Click(object sender, EventArgs e)

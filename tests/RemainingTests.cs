@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -98,6 +99,24 @@ namespace VarAC.Tests
             new IniFile(VarAC.varac_ini_file).Write("LimitAccessToCallsignsList", "G4BBB, F5CCC", "BBS");
             Assert.Equal("<BBS_LIST_REJECTED>", VarAC.bbs_list_answer("DL1AAA"));
             Assert.StartsWith("<BBS_LIST:", VarAC.bbs_list_answer("G4BBB-7"));
+        }
+
+        [Fact]
+        public void a_closed_bbs_list_leaves_the_next_lists_refresh_alone()
+        {
+            TestRun.start();
+            VarAC.bbs_list_request_catalog = new List<Tuple<string, DateTime, int>> { Tuple.Create("plan.txt", DateTime.UtcNow, 5) };
+            Form50 list = new Form50(0, 0);
+            list.Show();
+            list.Close();
+            // Opening the list again asks for a refresh; the loop the closed list ran on goes on.
+            VarAC.bbs_refresh_file_list = true;
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.True(VarAC.bbs_refresh_file_list);
         }
     }
 }
