@@ -91,6 +91,25 @@ namespace VarAC.Tests
         }
 
         [Fact]
+        public void an_error_making_a_window_on_the_consoles_thread_is_logged_and_its_opener_goes_on()
+        {
+            TestRun.start();
+            Form58 console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42"));
+            IntPtr handle = console.Handle;
+            VarAC.dashboard_map = console;
+            try
+            {
+                Assert.Equal(System.Windows.Forms.DialogResult.None, VarAC.run_window(() => throw new InvalidOperationException("no browser")));
+            }
+            finally
+            {
+                VarAC.dashboard_map = null;
+                console.Dispose();
+            }
+            Assert.Contains("ERROR in a window: no browser", System.IO.File.ReadAllText(VarAC.log_file_varac_log));
+        }
+
+        [Fact]
         public void the_consoles_type_and_band_filters_choose_the_stations_on_the_map()
         {
             TestRun.start();

@@ -72,7 +72,8 @@ namespace VarAC
         /// driver a second thread's message loop takes the X events that another thread waits for,
         /// and a scrolling box then hangs the program: there, while the console is shown, the
         /// window is created and shown on the console's thread and this thread waits until it is
-        /// closed (or, aborted, closes it). Elsewhere it gets this thread's own loop.
+        /// closed (or, aborted, closes it); an error in its handlers is logged there, as one on
+        /// its own thread was. Elsewhere it gets this thread's own loop.
         /// </summary>
         public static DialogResult run_window(Func<Form> make, bool dialog = false)
         {
@@ -86,6 +87,8 @@ namespace VarAC
             ManualResetEvent closed = new ManualResetEvent(false);
             try
             {
+                Application.ThreadException -= log_window_error;
+                Application.ThreadException += log_window_error;
                 console.Invoke(new Action(() => answer = show_window(form = make(), dialog, closed)));
                 while (!closed.WaitOne(1000) && !console.IsDisposed) { }
             }
@@ -93,7 +96,19 @@ namespace VarAC
             {
                 if (form != null && !form.IsDisposed) console.BeginInvoke(new Action(form.Close));
             }
+            catch (Exception ex)
+            {
+                // Mono's Invoke hands on an error raised in make wrapped.
+                ex = ex.GetBaseException();
+                write_log("ERROR in a window: " + ex.Message + Environment.NewLine + ex.StackTrace);
+            }
             return answer;
+        }
+
+        // Under Mono, an error raised in a handler on the console's thread comes here.
+        static void log_window_error(object sender, ThreadExceptionEventArgs e)
+        {
+            write_log("ERROR in a window: " + e.Exception.Message + Environment.NewLine + e.Exception.StackTrace);
         }
 
         // Shows form: a dialog modal; without closed, in this thread's own message loop (either
