@@ -82,6 +82,31 @@ namespace VarAC.Tests
         }
 
         [Fact]
+        public void an_invitation_closes_an_ended_games_window_whose_thread_waits_for_the_link()
+        {
+            VarAC core = linked_core();
+            arrives(core, VarAC.tag_hamplay_invite + "1>");
+            Form ended = wait_for(() => VarAC.find_open_form("Form35"), f => f != null);
+            VarAC.hamplay_end_game();
+            object link_lock = typeof(VarAC).GetField("link_lock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Thread link = new Thread(() =>
+            {
+                lock (link_lock)
+                {
+                    // A click on the window's thread (the console's, under Mono) waits for the link.
+                    ended.BeginInvoke((Action)(() => { lock (link_lock) { } }));
+                    Thread.Sleep(500);
+                    arrives(core, VarAC.tag_hamplay_invite + VarAC.hamplay_game_number_chess + ">");
+                }
+            }) { IsBackground = true };
+            link.Start();
+            Assert.True(link.Join(15000), "the link went on");
+            Form chess = wait_for(() => VarAC.find_open_form("Form61"), f => f != null);
+            Assert.NotNull(chess);
+            close_window(chess);
+        }
+
+        [Fact]
         public void arriving_tags_are_decoded_for_the_game_window()
         {
             VarAC core = linked_core();

@@ -372,7 +372,8 @@ namespace VarAC
 
         // Closes the open game window (one whose game has ended) and waits until it is closed. Its
         // game is ended first (a window whose poll stopped at an abort still counts it active), so
-        // closing it sends no abort to the other station.
+        // closing it sends no abort to the other station. The caller holds link_lock, which it
+        // lets go while it waits, since the console's thread (that may want it) closes the window.
         static void hamplay_close_game_window()
         {
             if (!hamplay_active_game_is_open) return;
@@ -382,7 +383,7 @@ namespace VarAC
             {
                 try
                 {
-                    window.Invoke(new Action(window.Close));
+                    window.BeginInvoke(new Action(window.Close));
                 }
                 catch (Exception ex)
                 {
@@ -390,7 +391,7 @@ namespace VarAC
                 }
             }
             DateTime until = DateTime.UtcNow.AddSeconds(5);
-            while (hamplay_active_game_is_open && DateTime.UtcNow < until) Thread.Sleep(50);
+            while (hamplay_active_game_is_open && DateTime.UtcNow < until) Monitor.Wait(link_lock, 50);
             if (hamplay_active_game_is_open)
             {
                 write_log("HamPlay: the game window did not close, a new one opens");
