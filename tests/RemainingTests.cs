@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -194,6 +195,24 @@ namespace VarAC.Tests
             start.Invoke(null, null);
             start.Invoke(null, null);
             Assert.Equal((2 * VarAC.tip_count).ToString(), ini.Read("TipsStarts", "OTHER"));
+        }
+
+        [Fact]
+        public void a_closed_bbs_list_leaves_the_next_lists_refresh_alone()
+        {
+            TestRun.start();
+            VarAC.bbs_list_request_catalog = new List<Tuple<string, DateTime, int>> { Tuple.Create("plan.txt", DateTime.UtcNow, 5) };
+            Form50 list = new Form50(0, 0);
+            list.Show();
+            list.Close();
+            // Opening the list again asks for a refresh; the loop the closed list ran on goes on.
+            VarAC.bbs_refresh_file_list = true;
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.True(VarAC.bbs_refresh_file_list);
         }
     }
 }
