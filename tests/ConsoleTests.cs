@@ -86,33 +86,39 @@ namespace VarAC.Tests
             // Keyboard access: Tab and F6 move through the console's items, Return on the menu
             // button opens the app menu and Escape closes it.
             BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
-            Func<string, object[], object> call = (name, args) => console.Invoke((Func<object>)(() => typeof(Form58).GetMethod(name, any).Invoke(console, args)));
-            Func<string, object> field = name => console.Invoke((Func<object>)(() => typeof(Form58).GetField(name, any).GetValue(console)));
-            Action<System.Windows.Forms.Keys> key = k => call("ProcessCmdKey", new object[] { new System.Windows.Forms.Message(), k });
-            key(System.Windows.Forms.Keys.Tab);
-            object first = field("acc_focus_id");
-            Assert.NotEqual("", first);
-            key(System.Windows.Forms.Keys.Tab);
-            Assert.NotEqual(first, field("acc_focus_id"));
-            object region = field("acc_focus_region");
-            key(System.Windows.Forms.Keys.F6);
-            Assert.NotEqual(region, field("acc_focus_region"));
-            var items = (List<Form58.acc_item>)call("acc_items", null);
-            call("acc_focus", new object[] { items.First(i => i.kind == "logo").id });
-            key(System.Windows.Forms.Keys.Return);
-            Assert.True((bool)field("app_menu_shown"), "app menu opened");
-            key(System.Windows.Forms.Keys.Escape);
-            Assert.False((bool)field("app_menu_shown"), "app menu closed");
-            // A window opened from the menu runs on the console's thread and closes there.
-            Assert.True(StandInModem.wait_for(() => VarAC.dashboard_map == console, 10000), "console shown on the dashboard");
-            core.map_menu_click("canned_messages_tool_strip_menu_item");
-            System.Windows.Forms.Form canned = null;
-            Assert.True(StandInModem.wait_for(() => (canned = VarAC.find_open_form("Form7")) != null, 30000), "window opened");
-            Assert.Equal(ui.ManagedThreadId, canned.Invoke((Func<int>)(() => Thread.CurrentThread.ManagedThreadId)));
-            canned.Invoke((Action)canned.Close);
-            Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form7") == null, 10000), "window closed");
-            Assert.True(core.confirm_close_program(console));
-            core.Invoke((Action)(() => core.map_action("Exit")));
+            try
+            {
+                Func<string, object[], object> call = (name, args) => console.Invoke((Func<object>)(() => typeof(Form58).GetMethod(name, any).Invoke(console, args)));
+                Func<string, object> field = name => console.Invoke((Func<object>)(() => typeof(Form58).GetField(name, any).GetValue(console)));
+                Action<System.Windows.Forms.Keys> key = k => call("ProcessCmdKey", new object[] { new System.Windows.Forms.Message(), k });
+                Assert.True(StandInModem.wait_for(() => !((System.Drawing.Rectangle)field("logo_rect")).IsEmpty, 10000), "console drawn");
+                key(System.Windows.Forms.Keys.Tab);
+                object first = field("acc_focus_id");
+                Assert.NotEqual("", first);
+                key(System.Windows.Forms.Keys.Tab);
+                Assert.NotEqual(first, field("acc_focus_id"));
+                object region = field("acc_focus_region");
+                key(System.Windows.Forms.Keys.F6);
+                Assert.NotEqual(region, field("acc_focus_region"));
+                call("acc_focus", new object[] { "logo" });
+                key(System.Windows.Forms.Keys.Return);
+                Assert.True((bool)field("app_menu_shown"), "app menu opened");
+                key(System.Windows.Forms.Keys.Escape);
+                Assert.False((bool)field("app_menu_shown"), "app menu closed");
+                // A window opened from the menu runs on the console's thread and closes there.
+                Assert.True(StandInModem.wait_for(() => VarAC.dashboard_map == console, 10000), "console shown on the dashboard");
+                core.map_menu_click("canned_messages_tool_strip_menu_item");
+                System.Windows.Forms.Form canned = null;
+                Assert.True(StandInModem.wait_for(() => (canned = VarAC.find_open_form("Form7")) != null, 30000), "window opened");
+                Assert.Equal(ui.ManagedThreadId, canned.Invoke((Func<int>)(() => Thread.CurrentThread.ManagedThreadId)));
+                canned.Invoke((Action)canned.Close);
+                Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form7") == null, 10000), "window closed");
+                Assert.True(core.confirm_close_program(console));
+            }
+            finally
+            {
+                core.Invoke((Action)(() => core.map_action("Exit")));
+            }
             Assert.True(ui.Join(30000), "ui ended");
             Assert.False(VarAC.map_is_open);
             Assert.Null(VarAC.dashboard_map);
@@ -122,18 +128,26 @@ namespace VarAC.Tests
         public void an_error_making_a_window_on_the_consoles_thread_is_logged_and_its_opener_goes_on()
         {
             TestRun.start();
-            Form58 console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42"));
-            IntPtr handle = console.Handle;
-            VarAC.dashboard_map = console;
-            try
+            object answer = null;
+            // The console lives on a thread of its own, so its timers end with it.
+            var ui = new Thread(() =>
             {
-                Assert.Equal(System.Windows.Forms.DialogResult.None, VarAC.run_window(() => throw new InvalidOperationException("no browser")));
-            }
-            finally
-            {
-                VarAC.dashboard_map = null;
-                console.Dispose();
-            }
+                using (Form58 console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42")))
+                {
+                    IntPtr handle = console.Handle;
+                    VarAC.dashboard_map = console;
+                    try
+                    {
+                        answer = VarAC.run_window(() => throw new InvalidOperationException("no browser"));
+                    }
+                    catch (Exception ex) { answer = ex; }
+                    VarAC.dashboard_map = null;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(30000));
+            Assert.Equal(System.Windows.Forms.DialogResult.None, answer);
             Assert.Contains("ERROR in a window: no browser", System.IO.File.ReadAllText(VarAC.log_file_varac_log));
         }
 
