@@ -109,8 +109,8 @@ namespace VarAC.Tests
                 Assert.True(StandInModem.wait_for(() => VarAC.dashboard_map == console, 10000), "console shown on the dashboard");
                 core.map_menu_click("canned_messages_tool_strip_menu_item");
                 System.Windows.Forms.Form canned = null;
-                Assert.True(StandInModem.wait_for(() => (canned = VarAC.find_open_form("Form7")) != null, 30000), "window opened");
-                Assert.Equal(ui.ManagedThreadId, canned.Invoke((Func<int>)(() => Thread.CurrentThread.ManagedThreadId)));
+                Assert.True(StandInModem.wait_for(() => (canned = VarAC.find_open_form("Form7")) != null && canned.IsHandleCreated, 30000), "window opened");
+            Assert.Equal(ui.ManagedThreadId, canned.EndInvoke(canned.BeginInvoke((Func<int>)(() => Thread.CurrentThread.ManagedThreadId))));
                 canned.Invoke((Action)canned.Close);
                 Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form7") == null, 10000), "window closed");
                 Assert.True(core.confirm_close_program(console));
