@@ -1,10 +1,8 @@
 using System;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,8 +50,9 @@ namespace VarAC.Tests
             core.map_set_log_field("Name", "Otto");
             Assert.True(core.map_log_link());
             using (SQLiteConnection conn = VarAC.db_connect())
-            using (SQLiteCommand cmd = new SQLiteCommand("SELECT group_concat(name || '|' || starttime, ';') FROM (SELECT name, starttime FROM qso WHERE callsign = 'DL1AAA' ORDER BY name)", conn))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT group_concat(name || '|' || starttime, ';') FROM (SELECT name, starttime FROM qso WHERE callsign = @call ORDER BY name)", conn))
             {
+                cmd.Parameters.AddWithValue("@call", "DL1AAA");
                 Assert.Equal("Hans|2024-03-01 10:15:00;Otto|2024-03-01 10:15:00", Convert.ToString(cmd.ExecuteScalar()));
             }
         }
@@ -86,9 +85,7 @@ namespace VarAC.Tests
                 Assert.Equal(new Size(1400, 900), image.Size);
             }
             Form viewer = null;
-            Stopwatch sw = Stopwatch.StartNew();
-            while ((viewer = VarAC.find_open_form("Form32_" + card)) == null && sw.Elapsed.TotalSeconds < 20) Thread.Sleep(50);
-            Assert.NotNull(viewer);
+            Assert.True(StandInModem.wait_for(() => (viewer = VarAC.find_open_form("Form32_" + card)) != null, 20000), "card shown");
             viewer.Invoke((Action)viewer.Close);
         }
     }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -152,12 +150,7 @@ namespace VarAC.Tests
                     DataGridView grid = view.Controls.OfType<DataGridView>().Single();
                     Func<string> rows = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value));
                     Assert.Equal("1 Shack (this one) Online, 2 Tower Online", rows());
-                    Stopwatch sw = Stopwatch.StartNew();
-                    while (rows().EndsWith("Online") && sw.Elapsed.TotalSeconds < 20)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    StandInModem.wait_for(() => { Application.DoEvents(); return !rows().EndsWith("Online"); }, 20000);
                     Assert.Equal("1 Shack (this one) Online, 2 Tower Offline", rows());
                 }
             }
@@ -179,12 +172,10 @@ namespace VarAC.Tests
             {
                 start.Invoke(null, null);
                 Form tip = null;
-                Stopwatch sw = Stopwatch.StartNew();
-                while ((tip = VarAC.find_open_form("Form47")) == null && sw.Elapsed.TotalSeconds < seconds) Thread.Sleep(50);
-                if (tip == null) return null;
+                if (!StandInModem.wait_for(() => (tip = VarAC.find_open_form("Form47")) != null, seconds * 1000)) return null;
                 string header = (string)tip.Invoke((Func<string>)(() => control<Label>(tip, "label_tip_header").Text));
                 tip.Invoke((Action)tip.Close);
-                while (VarAC.find_open_form("Form47") != null && sw.Elapsed.TotalSeconds < seconds + 10) Thread.Sleep(50);
+                StandInModem.wait_for(() => VarAC.find_open_form("Form47") == null, 10000);
                 return header;
             };
             Assert.Equal("Canned messages", tip_of_a_start(20));
