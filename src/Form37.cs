@@ -15,6 +15,7 @@ namespace VarAC
         private System.Windows.Forms.Timer tmr;
         private string custom_message_text = "";
         private string custom_title_text = "";
+        private bool answered;
         public string text_label_incoming_file_size_alert = "Your partner is trying to send you a file that is larger than the your incoming file size limit (defined under the settings menu).\n\nIncoming file size: {{file_incoming_size}} Bytes.\nYour incoming file size limit: {{file_incoming_file_size_limit}} Bytes\n\nDo you wish to receive this file?";
         public string text_label_incoming_vmail_attachment_size_alert = "Your partner is trying to send you a VMail with an attachment that is larger than your incoming file size limit (defined under the settings menu).\n\nAttachment size: {{file_incoming_size}} Bytes.\nYour incoming file size limit: {{file_incoming_file_size_limit}} Bytes\n\nRejecting it rejects the whole VMail. Do you wish to receive this VMail?";
         public Form37()
@@ -102,6 +103,8 @@ namespace VarAC
             tmr.Start();
             // A closed window's timer would tick on in the console's loop.
             this.FormClosed += (s, e) => tmr.Stop();
+            // A close with no choice (its title bar) answers as REJECT; a stop signal answers nothing.
+            this.FormClosing += (s, e) => { if (!answered && !VarAC.incoming_file_alert_form_thread_stop_signal) VarAC.enqueue_message_from_other_form = VarAC.tag_send_file_abort; };
             // Every exit goes through Close with DialogResult left at None, so a ShowDialog caller
             // gets Cancel. The actual choice travels only through the queued tag.
             this.DialogResult = DialogResult.None;
@@ -119,6 +122,7 @@ namespace VarAC
             if (timer_counter == 0)
             {
                 tmr.Stop();
+                answered = true;
                 // A timeout sends the same abort tag as the reject button.
                 VarAC.enqueue_message_from_other_form = VarAC.tag_send_file_abort; // send file reject tag
                 this.Close();
@@ -129,12 +133,14 @@ namespace VarAC
         }
         private void button_reject_Click(object sender, EventArgs e)
         {
+            answered = true;
             VarAC.enqueue_message_from_other_form = VarAC.tag_send_file_abort; // send file abort tag
             this.Close();
         }
 
         private void button_accept_Click(object sender, EventArgs e)
         {
+            answered = true;
             VarAC.enqueue_message_from_other_form = VarAC.tag_send_file_ready; // send file accept tag
             // Only acceptance sets file_incoming. Reject and timeout leave it unchanged.
             VarAC.file_incoming = true;

@@ -13,7 +13,22 @@ namespace VarAC
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new VarAC());
+            VarAC core = new VarAC();
+            // Under Mono an error raised in the console's own loop (a key pre-processed for a
+            // message box that has closed) leaves Application.Run: it is logged like a window's
+            // error and the loop goes on.
+            while (!core.IsDisposed)
+            {
+                try
+                {
+                    Application.Run(core);
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    VarAC.log_window_error(null, new System.Threading.ThreadExceptionEventArgs(ex));
+                }
+            }
         }
     }
 }

@@ -113,10 +113,23 @@ namespace VarAC.Tests
             Assert.Equal(ui.ManagedThreadId, canned.EndInvoke(canned.BeginInvoke((Func<int>)(() => Thread.CurrentThread.ManagedThreadId))));
                 canned.Invoke((Action)canned.Close);
                 Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form7") == null, 10000), "window closed");
+                // With a window opened as a dialog (the QSY selector) the console still takes
+                // input, and the dialog's choice is taken.
+                VarAC.connected_to_station = true;
+                VarAC.open_qsy_invitation(400, 300);
+                Form9_QSYF qsy = null;
+                Assert.True(StandInModem.wait_for(() => (qsy = (Form9_QSYF)VarAC.find_open_form("Form9_QSYF")) != null && qsy.IsHandleCreated, 30000), "selector opened");
+                Assert.True((bool)console.Invoke((Func<bool>)(() => console.Enabled)), "console enabled");
+                key(System.Windows.Forms.Keys.Tab);
+                Assert.NotEqual(first, field("acc_focus_id"));
+                qsy.Invoke((Action)(() => { qsy.selected_qsy_freq = 14108000; qsy.DialogResult = System.Windows.Forms.DialogResult.Yes; }));
+                Assert.True(StandInModem.wait_for(() => !VarAC.qsy_invitation_form_is_open, 10000), "selector closed");
+                Assert.Contains("<QSY:14108000>", VarAC.message_queue);
                 Assert.True(core.confirm_close_program(console));
             }
             finally
             {
+                VarAC.connected_to_station = false;
                 core.Invoke((Action)(() => core.map_action("Exit")));
             }
             Assert.True(ui.Join(30000), "ui ended");
@@ -125,30 +138,46 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void an_error_making_a_window_on_the_consoles_thread_is_logged_and_its_opener_goes_on()
+        public void an_error_in_a_window_on_the_consoles_thread_is_logged_and_the_console_goes_on()
         {
             TestRun.start();
-            object answer = null;
+            Form58 console = null;
+            var shown = new ManualResetEventSlim();
             // The console lives on a thread of its own, so its timers end with it.
             var ui = new Thread(() =>
             {
-                using (Form58 console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42")))
-                {
-                    IntPtr handle = console.Handle;
-                    VarAC.dashboard_map = console;
-                    try
-                    {
-                        answer = VarAC.run_window(() => throw new InvalidOperationException("no browser"));
-                    }
-                    catch (Exception ex) { answer = ex; }
-                    VarAC.dashboard_map = null;
-                }
+                System.Windows.Forms.Application.Idle += (s, e) => shown.Set();
+                using (console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42")))
+                    System.Windows.Forms.Application.Run(console);
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(ui.Join(30000));
-            Assert.Equal(System.Windows.Forms.DialogResult.None, answer);
-            Assert.Contains("ERROR in a window: no browser", System.IO.File.ReadAllText(VarAC.log_file_varac_log));
+            Assert.True(shown.Wait(30000), "console shown");
+            try
+            {
+                Assert.True(StandInModem.wait_for(() => VarAC.dashboard_map == console, 10000), "console on the dashboard");
+                // An error making the window: logged, and its opener goes on with no answer.
+                Assert.Equal(System.Windows.Forms.DialogResult.None, VarAC.run_window(() => throw new InvalidOperationException("no browser")));
+                Assert.Contains("ERROR in a window: no browser", System.IO.File.ReadAllText(VarAC.log_file_varac_log));
+                // An error in a shown window's handler: logged, and the console's loop goes on.
+                System.Windows.Forms.Form broken = null;
+                var opener = new Thread(() => VarAC.run_window(() =>
+                {
+                    broken = new System.Windows.Forms.Form();
+                    broken.Paint += (s, e) => throw new InvalidOperationException("no paint");
+                    return broken;
+                }));
+                opener.Start();
+                Assert.True(StandInModem.wait_for(() => System.IO.File.ReadAllText(VarAC.log_file_varac_log).Contains("ERROR in a window: no paint"), 30000), "handler error logged");
+                broken.Invoke((Action)broken.Close);
+                Assert.True(opener.Join(10000), "opener went on");
+                Assert.True((bool)console.Invoke((Func<bool>)(() => console.Visible)));
+            }
+            finally
+            {
+                console.Invoke((Action)System.Windows.Forms.Application.ExitThread);
+            }
+            Assert.True(ui.Join(30000), "console ended");
         }
 
         [Fact]

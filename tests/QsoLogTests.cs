@@ -53,8 +53,28 @@ namespace VarAC.Tests
             using (SQLiteCommand cmd = new SQLiteCommand("SELECT group_concat(name || '|' || starttime, ';') FROM (SELECT name, starttime FROM qso WHERE callsign = @call ORDER BY name)", conn))
             {
                 cmd.Parameters.AddWithValue("@call", "DL1AAA");
-                Assert.Equal("Hans|2024-03-01 10:15:00;Otto|2024-03-01 10:15:00", Convert.ToString(cmd.ExecuteScalar()));
+                Assert.Equal("Hans|2024-03-01 10:15:00Z;Otto|2024-03-01 10:15:00Z", Convert.ToString(cmd.ExecuteScalar()));
             }
+
+            // A just-ended link, logged with what the panel reads, updates that link's own row.
+            string ended = HistoryTests.qso("G4BBB", "40m", 1, 7, -12);
+            VarAC.ended_qso_guid = ended;
+            core.qso_log_clear();
+            core.map_set_log_field("Callsign", "G4BBB");
+            core.map_set_log_field("Band", "40m");
+            string[] fields = { "RstSent", "RstRcvd", "Start", "End" };
+            string[] read = fields.Select(f => core.map_get_log_field(f)).ToArray();
+            for (int i = 0; i < fields.Length; i++) core.map_set_log_field(fields[i], read[i]);
+            Assert.True(core.map_log_link());
+            using (SQLiteConnection conn = VarAC.db_connect())
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT count(*) || '|' || max(guid) || '|' || max(snr_sent) || '|' || max(snr_received) || '|' || max(datetime(starttime)) || '|' || max(datetime(endtime)) FROM qso WHERE callsign = @call", conn))
+            {
+                cmd.Parameters.AddWithValue("@call", "G4BBB");
+                Assert.Equal("1|" + ended + "|7|-12|" + read[2] + "|" + read[3], Convert.ToString(cmd.ExecuteScalar()));
+            }
+            Assert.Equal(new[] { "+07", "-12" }, read.Take(2));
+            Assert.Equal(DateTime.UtcNow.AddHours(-1).AddMinutes(12), DateTime.ParseExact(read[3], "yyyy-MM-dd HH:mm:ss", null), TimeSpan.FromMinutes(1));
+            VarAC.ended_qso_guid = "";
         }
 
         [Fact]

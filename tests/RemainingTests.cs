@@ -196,14 +196,18 @@ namespace VarAC.Tests
             Form50 list = new Form50(0, 0);
             list.Show();
             list.Close();
-            // Opening the list again asks for a refresh; the loop the closed list ran on goes on.
+            // Opening the list again asks for a refresh: the new list takes it, the closed one's timer has stopped.
             VarAC.bbs_refresh_file_list = true;
-            for (int i = 0; i < 20; i++)
+            Form50 again = new Form50(0, 0);
+            again.Show();
+            for (int i = 0; i < 40 && VarAC.bbs_refresh_file_list; i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            Assert.True(VarAC.bbs_refresh_file_list);
+            Assert.False(((Timer)typeof(Form50).GetField("refreshTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Enabled);
+            Assert.Equal("plan.txt", control<DataGridView>(again, "datagridview_bbs_file_list").Rows[0].Cells[0].Value);
+            again.Close();
         }
     }
 }

@@ -579,7 +579,8 @@ namespace VarAC
 
         /// <summary>
         /// A QSO log field's value: callsign, name, qth, locator and band come from the link,
-        /// the others are what the panel set.
+        /// the others are what the panel set; start, end and the reports the panel left empty are
+        /// those of the current or just-ended link with the callsign ("yyyy-MM-dd HH:mm:ss" UTC, "+05").
         /// </summary>
         public string map_get_log_field(string field)
         {
@@ -591,7 +592,11 @@ namespace VarAC
                 case "locator": return qso_log_locator;
                 case "band": return qso_log_band;
             }
-            return qso_log_fields.TryGetValue(field ?? "", out string value) ? value : "";
+            if (qso_log_fields.TryGetValue(field ?? "", out string value) && value != "") return value;
+            string name = (field ?? "").ToLower();
+            string column = name == "start" ? "starttime" : name == "end" ? "endtime" : name == "rstsent" ? "snr_sent" : name == "rstrcvd" ? "snr_received" : "";
+            if (column == "" || qso_log_callsign.Trim() == "" || !qso_log_read_row(qso_log_callsign.Trim().ToUpper()).TryGetValue(column, out value)) return "";
+            return column.StartsWith("snr") && int.TryParse(value, out int sn) ? format_sn_string(sn) : value;
         }
 
         /// <summary>

@@ -133,8 +133,8 @@ namespace VarAC
                         cmd.Parameters.AddWithValue("@power", power);
                         cmd.Parameters.AddWithValue("@sent", int.TryParse(rst_sent, out int s) ? (object)s : DBNull.Value);
                         cmd.Parameters.AddWithValue("@rcvd", int.TryParse(rst_rcvd, out int r) ? (object)r : DBNull.Value);
-                        cmd.Parameters.AddWithValue("@start", start.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-                        cmd.Parameters.AddWithValue("@end", end.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                        cmd.Parameters.AddWithValue("@start", start);
+                        cmd.Parameters.AddWithValue("@end", end);
                         cmd.Parameters.AddWithValue("@comments", comment);
                         cmd.ExecuteNonQuery();
                     }

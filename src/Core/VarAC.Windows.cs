@@ -72,8 +72,8 @@ namespace VarAC
         /// driver a second thread's message loop takes the X events that another thread waits for,
         /// and a scrolling box then hangs the program: there, while the console is shown, the
         /// window is created and shown on the console's thread and this thread waits until it is
-        /// closed (or, aborted, closes it); an error in its handlers is logged there, as one on
-        /// its own thread was. Elsewhere it gets this thread's own loop.
+        /// closed (or, aborted, closes it), a dialog not modal there; an error in its handlers is
+        /// logged there, as one on its own thread was. Elsewhere it gets this thread's own loop.
         /// </summary>
         public static DialogResult run_window(Func<Form> make, bool dialog = false)
         {
@@ -89,8 +89,9 @@ namespace VarAC
             {
                 Application.ThreadException -= log_window_error;
                 Application.ThreadException += log_window_error;
-                console.Invoke(new Action(() => answer = show_window(form = make(), dialog, closed)));
+                console.Invoke(new Action(() => show_window(form = make(), dialog, closed)));
                 while (!closed.WaitOne(1000) && !console.IsDisposed) { }
+                if (dialog && form != null) answer = form.DialogResult == DialogResult.None ? DialogResult.Cancel : form.DialogResult;
             }
             catch (ThreadAbortException)
             {
@@ -105,28 +106,29 @@ namespace VarAC
             return answer;
         }
 
-        // Under Mono, an error raised in a handler on the console's thread comes here.
-        static void log_window_error(object sender, ThreadExceptionEventArgs e)
+        // Under Mono, an error raised in a handler on the console's thread, or in its loop, comes here.
+        internal static void log_window_error(object sender, ThreadExceptionEventArgs e)
         {
             write_log("ERROR in a window: " + e.Exception.Message + Environment.NewLine + e.Exception.StackTrace);
         }
 
-        // Shows form: a dialog modal; without closed, in this thread's own message loop (either
-        // disposed once its loop ends, even by an error); else shown, closed being set when it
-        // closes.
+        // Shows form: without closed, a dialog modal, else in this thread's own message loop (either
+        // disposed once its loop ends, even by an error); with closed (on the console's thread),
+        // shown, closed being set when it closes. A dialog there is not modal, so the console and
+        // the other windows still answer: the DialogResult it sets closes it, as ShowDialog would.
         static DialogResult show_window(Form form, bool dialog, ManualResetEvent closed)
         {
             DialogResult answer = DialogResult.None;
-            if (form == null || dialog)
-            {
-                if (form != null) using (form) answer = form.ShowDialog();
-                closed?.Set();
-            }
+            if (form == null) closed?.Set();
+            else if (dialog && closed == null) using (form) answer = form.ShowDialog();
             else if (closed == null) using (form) Application.Run(form);
             else
             {
-                form.FormClosed += (s, e) => closed.Set();
+                System.Windows.Forms.Timer answered = new System.Windows.Forms.Timer { Interval = 100 };
+                answered.Tick += (s, e) => { if (form.DialogResult != DialogResult.None) form.Close(); };
+                form.FormClosed += (s, e) => { answered.Dispose(); closed.Set(); };
                 form.Show();
+                if (dialog) answered.Start();
             }
             return answer;
         }
