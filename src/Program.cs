@@ -14,19 +14,25 @@ namespace VarAC
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             VarAC core = new VarAC();
-            // Under Mono an error raised in the console's own loop (a key pre-processed for a
-            // message box that has closed) leaves Application.Run: it is logged like a window's
-            // error and the loop goes on.
+            ApplicationContext loop = new ApplicationContext(core);
+            // An error raised in a handler on the console's thread is logged (Mono would otherwise
+            // end the program). Under Mono an error raised in the console's own loop (a key
+            // pre-processed for a message box that has closed) leaves Application.Run: while the
+            // console is open it is logged the same way and the loop goes on, without showing the
+            // core window again (which would take the focus); the program ends through
+            // Application.Exit, which disposes the core window.
+            Application.ThreadException += VarAC.log_window_error;
             while (!core.IsDisposed)
             {
                 try
                 {
-                    Application.Run(core);
+                    Application.Run(loop);
                     return;
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (VarAC.dashboard_map?.IsDisposed == false)
                 {
                     VarAC.log_window_error(null, new System.Threading.ThreadExceptionEventArgs(ex));
+                    loop = new ApplicationContext();
                 }
             }
         }
