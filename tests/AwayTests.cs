@@ -92,6 +92,22 @@ namespace VarAC.Tests
         }
 
         [Fact]
+        public void a_file_size_window_closed_with_no_choice_answers_as_reject()
+        {
+            StandInModem.start();
+            set_away(false);
+            using (var b = new PeerStation())
+            {
+                b.link_to_core();
+                b.send_message("<FILE_OFFER:big.bin|" + (VarAC.file_incoming_file_size_limit + 1) + ">");
+                Form form = null;
+                Assert.True(StandInModem.wait_for(() => (form = VarAC.find_open_form("Form37")) != null && form.IsHandleCreated, 10000), "window opened");
+                form.Invoke((Action)form.Close);
+                Assert.NotNull(b.messages_until(m => m == VarAC.tag_send_file_abort, 8000));
+            }
+        }
+
+        [Fact]
         public void a_file_sent_over_the_link_arrives_byte_identical_in_the_incoming_folder()
         {
             StandInModem.start();
