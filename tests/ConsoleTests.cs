@@ -124,7 +124,7 @@ namespace VarAC.Tests
                 Assert.NotEqual(first, field("acc_focus_id"));
                 qsy.Invoke((Action)(() => { qsy.selected_qsy_freq = 14108000; qsy.DialogResult = System.Windows.Forms.DialogResult.Yes; }));
                 Assert.True(StandInModem.wait_for(() => !VarAC.qsy_invitation_form_is_open, 10000), "selector closed");
-                Assert.Contains("<QSY:14108000>", VarAC.message_queue);
+                Assert.Equal(14108000L, typeof(VarAC).GetField("qsy_invited_freq", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
                 Assert.True(core.confirm_close_program(console));
             }
             finally
