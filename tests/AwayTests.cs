@@ -77,34 +77,28 @@ namespace VarAC.Tests
         }
 
         [Fact]
-        public void a_file_over_the_limit_offered_while_away_is_refused_without_asking()
+        public void a_file_over_the_limit_is_refused_while_away_without_asking_and_by_closing_its_window()
         {
             StandInModem.start();
-            set_away(true);
+            string offer = "<FILE_OFFER:big.bin|" + (VarAC.file_incoming_file_size_limit + 1) + ">";
             using (var b = new PeerStation())
             {
                 b.link_to_core();
-                b.send_message("<FILE_OFFER:big.bin|" + (VarAC.file_incoming_file_size_limit + 1) + ">");
-                Assert.NotNull(b.messages_until(m => m == VarAC.tag_send_file_abort, 8000));
-                Assert.Null(VarAC.find_open_form("Form37"));
-            }
-            VarAC.last_user_activity_time = DateTime.UtcNow;
-        }
-
-        [Fact]
-        public void a_file_size_window_closed_with_no_choice_answers_as_reject()
-        {
-            StandInModem.start();
-            set_away(false);
-            using (var b = new PeerStation())
-            {
-                b.link_to_core();
-                b.send_message("<FILE_OFFER:big.bin|" + (VarAC.file_incoming_file_size_limit + 1) + ">");
+                // Present: the size window asks; closed with no choice, it answers as REJECT.
+                set_away(false);
+                b.send_message(offer);
                 Form form = null;
                 Assert.True(StandInModem.wait_for(() => (form = VarAC.find_open_form("Form37")) != null && form.IsHandleCreated, 10000), "window opened");
                 form.Invoke((Action)form.Close);
                 Assert.NotNull(b.messages_until(m => m == VarAC.tag_send_file_abort, 8000));
+                Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form37") == null, 10000), "window closed");
+                // Away: refused without asking.
+                set_away(true);
+                b.send_message(offer);
+                Assert.NotNull(b.messages_until(m => m == VarAC.tag_send_file_abort, 8000));
+                Assert.Null(VarAC.find_open_form("Form37"));
             }
+            VarAC.last_user_activity_time = DateTime.UtcNow;
         }
 
         [Fact]

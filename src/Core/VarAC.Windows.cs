@@ -72,8 +72,8 @@ namespace VarAC
         /// driver a second thread's message loop takes the X events that another thread waits for,
         /// and a scrolling box then hangs the program: there, while the console is shown, the
         /// window is created and shown on the console's thread and this thread waits until it is
-        /// closed (or, aborted, closes it), a dialog not modal there; an error in its handlers is
-        /// logged there, as one on its own thread was. Elsewhere it gets this thread's own loop.
+        /// closed (or, aborted, closes it), a dialog not modal there; an error in making it is
+        /// logged. Elsewhere it gets this thread's own loop.
         /// </summary>
         public static DialogResult run_window(Func<Form> make, bool dialog = false)
         {
@@ -87,8 +87,6 @@ namespace VarAC
             ManualResetEvent closed = new ManualResetEvent(false);
             try
             {
-                Application.ThreadException -= log_window_error;
-                Application.ThreadException += log_window_error;
                 console.Invoke(new Action(() => show_window(form = make(), dialog, closed)));
                 while (!closed.WaitOne(1000) && !console.IsDisposed) { }
                 if (dialog && form != null) answer = form.DialogResult == DialogResult.None ? DialogResult.Cancel : form.DialogResult;
@@ -100,14 +98,14 @@ namespace VarAC
             catch (Exception ex)
             {
                 // Mono's Invoke hands on an error raised in make wrapped.
-                ex = ex.GetBaseException();
-                write_log("ERROR in a window: " + ex.Message + Environment.NewLine + ex.StackTrace);
+                log_window_error(null, new ThreadExceptionEventArgs(ex.GetBaseException()));
             }
             return answer;
         }
 
-        // Under Mono, an error raised in a handler on the console's thread, or in its loop, comes here.
-        internal static void log_window_error(object sender, ThreadExceptionEventArgs e)
+        // An error raised in a handler on the console's thread (the program's start hands them
+        // here), or in its loop under Mono, is logged.
+        public static void log_window_error(object sender, ThreadExceptionEventArgs e)
         {
             write_log("ERROR in a window: " + e.Exception.Message + Environment.NewLine + e.Exception.StackTrace);
         }
