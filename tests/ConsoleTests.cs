@@ -123,8 +123,9 @@ namespace VarAC.Tests
                 key(System.Windows.Forms.Keys.Tab);
                 Assert.NotEqual(first, field("acc_focus_id"));
                 qsy.Invoke((Action)(() => { qsy.selected_qsy_freq = 14108000; qsy.DialogResult = System.Windows.Forms.DialogResult.Yes; }));
-                Assert.True(StandInModem.wait_for(() => !VarAC.qsy_invitation_form_is_open, 10000), "selector closed");
-                Assert.Equal(14108000L, typeof(VarAC).GetField("qsy_invited_freq", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+                // The selector clears its open flag as it closes, before its opener takes the answer.
+                FieldInfo invited = typeof(VarAC).GetField("qsy_invited_freq", BindingFlags.NonPublic | BindingFlags.Static);
+                Assert.True(StandInModem.wait_for(() => (long)invited.GetValue(null) == 14108000L, 10000), "invitation sent");
                 Assert.True(core.confirm_close_program(console));
             }
             finally

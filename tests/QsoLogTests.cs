@@ -19,6 +19,7 @@ namespace VarAC.Tests
             string guid = HistoryTests.qso("DL1AAA", "20m", 1);
             VarAC.current_qso_guid = guid;
             VarAC core = new VarAC();
+            core.qso_log_clear();   // the band an earlier test's link left
             core.map_set_log_field("Callsign", "DL1AAA");
             core.map_set_log_field("Name", "Hans");
             core.map_set_log_field("Locator", "JN58TD");
