@@ -147,9 +147,12 @@ namespace VarAC.Tests
             // The console lives on a thread of its own, so its timers end with it.
             var ui = new Thread(() =>
             {
-                System.Windows.Forms.Application.Idle += (s, e) => shown.Set();
+                // Mono raises Idle for every thread's loop: it is taken once the console is made.
                 using (console = new Form58(0, 0, VarAC.map_get_stations_data(60), new VarAC.map_me("K1ABC", "FN42")))
+                {
+                    System.Windows.Forms.Application.Idle += (s, e) => shown.Set();
                     System.Windows.Forms.Application.Run(console);
+                }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
