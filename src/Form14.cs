@@ -790,9 +790,12 @@ namespace VarAC
                             if (sw.Elapsed.TotalSeconds >= 30)
                             {
                                 VarAC.ai_response = "{{ERROR_TRANSLATE_TOT}}";
-                                this.label_ai_translation_status.Text = "Translation failed.";
-                                this.label_ai_translation_status.BackColor = Color.Red;
-                                this.label_ai_translation_status.ForeColor = Color.White;
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    this.label_ai_translation_status.Text = "Translation failed.";
+                                    this.label_ai_translation_status.BackColor = Color.Red;
+                                    this.label_ai_translation_status.ForeColor = Color.White;
+                                });
                                 return;
                             }
                             else
@@ -801,12 +804,15 @@ namespace VarAC
                             }
                         }
 
-                        this.label_ai_translation_status.Text = "Translated";
-                        this.label_ai_translation_status.BackColor = Color.DarkGreen;
-                        this.label_ai_translation_status.ForeColor = Color.White;
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.label_ai_translation_status.Text = "Translated";
+                            this.label_ai_translation_status.BackColor = Color.DarkGreen;
+                            this.label_ai_translation_status.ForeColor = Color.White;
 
-                        this.textbox_subject.Text = VarAC.tag_decode(VarAC.ai_translate_response, VarAC.ai_translate_vmail_tag_subject);
-                        this.richtextbox_msg.Text = VarAC.tag_decode(VarAC.ai_translate_response, VarAC.ai_translate_vmail_tag_message);
+                            this.textbox_subject.Text = VarAC.tag_decode(VarAC.ai_translate_response, VarAC.ai_translate_vmail_tag_subject);
+                            this.richtextbox_msg.Text = VarAC.tag_decode(VarAC.ai_translate_response, VarAC.ai_translate_vmail_tag_message);
+                        });
 
                         VarAC.ai_translate_response = "";
                         VarAC.ai_translate_type = "";
