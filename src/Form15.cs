@@ -823,7 +823,7 @@ namespace VarAC
 
                     this.dg_ch_data_stream_log.ClearSelection();
 
-                    int last_row_index = this.dg_ch_data_stream_log.Rows.Count - 1;
+                    int last_row_index = (reply_preview_msg != "" && insertion_type == 4) ? 1 : 0;
 
                     string emoji_msg = this.dg_ch_data_stream_log.Rows[last_row_index].Cells["datastream_message"].Value.ToString();
                     // The tokens are replaced in a fixed order. "HIHIM!" and "HIHIW!" do not
@@ -1304,8 +1304,8 @@ namespace VarAC
             this.button_edit.Enabled = true;
             this.button_save.Enabled = false;
             this.ActiveControl = null;
-            // The contact is written under the callsign text box value.
-            VarAC.write_contact_to_db(this.textbox_ch_callsign.Text, this.textbox_ch_name.Text, this.textbox_ch_qth.Text, this.textbox_ch_loc.Text, this.textbox_ch_comments.Text, "", false, this.textbox_ch_email.Text,-1);
+            // The contact is written under the loaded callsign.
+            VarAC.write_contact_to_db(this.callsign, this.textbox_ch_name.Text, this.textbox_ch_qth.Text, this.textbox_ch_loc.Text, this.textbox_ch_comments.Text, "", false, this.textbox_ch_email.Text,-1);
 
         }
 
