@@ -423,8 +423,8 @@ namespace VarAC
         {
             // Multiply first, then divide by 100.0 and truncate: 1023 px at 50 gives 511 px, and
             // 1920 × 1080 at 25 gives 480 × 270.
-            int width = (int)(image.Width * percentage / 100.0);
-            int height = (int)(image.Height * percentage / 100.0);
+            int width = Math.Max(1, (int)(image.Width * percentage / 100.0));
+            int height = Math.Max(1, (int)(image.Height * percentage / 100.0));
 
             // Both sides must come out at least 1 px. new Bitmap rejects a zero width or height,
             // which a 1% setting yields for any side under 100 px.
