@@ -116,7 +116,9 @@ namespace VarAC
             // An external stop signal closes the form without queuing any tag.
             if (VarAC.incoming_file_alert_form_thread_stop_signal)
             {
+                tmr.Stop();
                 this.Close();
+                return;
             }
             timer_counter--;
             if (timer_counter == 0)
