@@ -327,42 +327,49 @@ namespace VarAC
 
                                 // The outgoing message carries the column digit. The receiving
                                 // side's switch matches the bare digits "0" to "6".
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "0>";
                                 break;
                             case "button_insert_col_1":
                                 column = 1;
                                 row = DropDisc(column, VarAC.hamplay_player_number_move);
 
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "1>";
                                 break;
                             case "button_insert_col_2":
                                 column = 2;
                                 row = DropDisc(column, VarAC.hamplay_player_number_move);
 
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "2>";
                                 break;
                             case "button_insert_col_3":
                                 column = 3;
                                 row = DropDisc(column, VarAC.hamplay_player_number_move);
 
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "3>";
                                 break;
                             case "button_insert_col_4":
                                 column = 4;
                                 row = DropDisc(column, VarAC.hamplay_player_number_move);
 
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "4>";
                                 break;
                             case "button_insert_col_5":
                                 column = 5;
                                 row = DropDisc(column, VarAC.hamplay_player_number_move);
 
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "5>";
                                 break;
                             case "button_insert_col_6":
                                 column = 6;
                                 row = DropDisc(column, VarAC.hamplay_player_number_move);
 
+                                if (row == -1) { return; }
                                 VarAC.enqueue_message_from_other_form = VarAC.tag_hamplay_move + "6>";
                                 break;
 
@@ -658,7 +665,7 @@ namespace VarAC
                             case "AB":
                                 set_game_status_text(VarAC.text_label_game_status_abort.Replace("{{connected_to_fullcallsign}}", VarAC.connected_to_fullcallsign));
 
-                                if (VarAC.hamplay_receive_move_thread != null)
+                                if (VarAC.hamplay_receive_move_thread != null && VarAC.hamplay_receive_move_thread != Thread.CurrentThread)
                                 {
                                     VarAC.hamplay_receive_move_thread.Abort();
                                 }
