@@ -232,6 +232,9 @@ namespace VarAC
                                 return;
                             }
 
+                            if (!int.TryParse(textbox_flrig_port.Text, out _)) { MessageBox.Show("FlRig port must be a number", "FlRig misconfiguration"); return; }
+                            if (!int.TryParse(textbox_hamlib_rigctld_tcp_port.Text, out _)) { MessageBox.Show("Hamlib rigctld port must be a number", "Hamlib rigctld misconfiguration"); return; }
+
                             // ALL INFORMATION IS VALIDATED, start writing to config file
                             IniFile MyIni = new IniFile(varac_ini_file);
 
