@@ -158,8 +158,11 @@ namespace VarAC
                             var result = cat_tcp.BeginConnect(textbox_cat_tcp_host.Text, Convert.ToInt32(textbox_cat_tcp_port.Text), null, null);
                             var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
 
-                            if (!success)
+                            if (!success || !cat_tcp.Connected)
+                            {
                                 richtextbox_test_log.AppendText("Unable to connect Rig TCP");
+                                return;
+                            }
                         }
                     }
                     else
@@ -168,8 +171,11 @@ namespace VarAC
                         var result = cat_tcp.BeginConnect(textbox_cat_tcp_host.Text, Convert.ToInt32(textbox_cat_tcp_port.Text), null, null);
                         var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
 
-                        if (!success)
+                        if (!success || !cat_tcp.Connected)
+                        {
                             richtextbox_test_log.AppendText("Unable to connect Rig TCP");
+                            return;
+                        }
                     }
 
                     var stream = cat_tcp.GetStream();
@@ -180,6 +186,7 @@ namespace VarAC
                     else
                     {
                         cmd = cmd.Replace("[ESC]", "\r");
+                        cmd = cmd.Replace("[ENT]", "\r");
                         stream.Write(System.Text.Encoding.ASCII.GetBytes(cmd), 0, cmd.Length);
                     }
 
@@ -213,8 +220,11 @@ namespace VarAC
                     hamlib_tcp = new System.Net.Sockets.TcpClient();
                     var result = hamlib_tcp.BeginConnect(textbox_hamlib_rigctld_tcp_host.Text, Convert.ToInt32(textbox_hamlib_rigctld_tcp_port.Text), null, null);
                     var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
-                    if (!success)
+                    if (!success || !hamlib_tcp.Connected)
+                    {
                         richtextbox_test_log.AppendText("Unable to connect Hamlib TCP");
+                        return;
+                    }
                 }
             }
             else
@@ -222,8 +232,11 @@ namespace VarAC
                 hamlib_tcp = new System.Net.Sockets.TcpClient();
                 var result = hamlib_tcp.BeginConnect(textbox_hamlib_rigctld_tcp_host.Text, Convert.ToInt32(textbox_hamlib_rigctld_tcp_port.Text), null, null);
                 var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(1));
-                if (!success)
+                if (!success || !hamlib_tcp.Connected)
+                {
                     richtextbox_test_log.AppendText("Unable to connect Hamlib TCP");
+                    return;
+                }
             }
 
             var stream = hamlib_tcp.GetStream();
