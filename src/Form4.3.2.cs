@@ -773,7 +773,7 @@ namespace VarAC
                         break;
                     case "B":
                         Rig.Vfo = RigParamX.PM_VFOB;
-                        Rig.FreqA = freq;
+                        Rig.FreqB = freq;
                         break;
                     case "A+B":
                         Rig.SetSimplexMode(freq);
