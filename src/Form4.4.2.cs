@@ -388,13 +388,19 @@ namespace VarAC
                 // The test window gets its own thread and message loop, so this settings window
                 // stays usable while the test runs. Each click starts a new thread and replaces
                 // the reference held in VarAC.dxcluster_form_thread.
+                string dx_host = textbox_dxcluster_host.Text;
+                string dx_port = textbox_dxcluster_port.Text;
+                string dx_username = textbox_dxcluster_username.Text;
+                string dx_password = textbox_dxcluster_password.Text;
+                int dx_x = this.Location.X + (this.Size.Width / 2) - 53;
+                int dx_y = this.Location.Y + (this.Size.Height / 2) - 18;
                 VarAC.dxcluster_form_thread = new Thread(() =>
                 {
                     // The port text has already passed Int32.TryParse in the check above, so
                     // Convert.ToInt32 parses that same text. The last two arguments are this
                     // window's centre moved 53 pixels left and 18 pixels up. For a window at X=100
                     // that is 600 wide, the first one is 100 + 300 - 53 = 347.
-                    Form19 form19 = new Form19(textbox_dxcluster_host.Text, Convert.ToInt32(textbox_dxcluster_port.Text), textbox_dxcluster_username.Text, textbox_dxcluster_password.Text, VarAC.myfullcallsign, VarAC.current_freq, "Test", this.Location.X + (this.Size.Width / 2) - 53, this.Location.Y + (this.Size.Height / 2) - 18);
+                    Form19 form19 = new Form19(dx_host, Convert.ToInt32(dx_port), dx_username, dx_password, VarAC.myfullcallsign, VarAC.current_freq, "Test", dx_x, dx_y);
                     form19.StartPosition = FormStartPosition.CenterParent;
                     Application.Run(form19);
                 });
