@@ -346,7 +346,7 @@ namespace VarAC
             combobox_logger_app.SelectedIndex = combobox_logger_app.FindStringExact(ini.Read("LoggerApp", "QSO_LOGGING"));
             textbox_logger_app_ip.Text = ini.Read("LoggerAppIP", "QSO_LOGGING");
             textbox_logger_app_port.Text = ini.Read("LoggerAppPort", "QSO_LOGGING");
-            combobox_logger_app_secondary.SelectedIndex = combobox_logger_app.FindStringExact(ini.Read("LoggerAppSecondary", "QSO_LOGGING"));
+            combobox_logger_app_secondary.SelectedIndex = combobox_logger_app_secondary.FindStringExact(ini.Read("LoggerAppSecondary", "QSO_LOGGING"));
             textbox_logger_app_ip_secondary.Text = ini.Read("LoggerAppIPSecondary", "QSO_LOGGING");
             textbox_logger_app_port_secondary.Text = ini.Read("LoggerAppPortSecondary", "QSO_LOGGING");
             textbox_logger_app_api_port.Text = ini.Read("LoggerAppAPIPort", "QSO_LOGGING");
