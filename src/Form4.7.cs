@@ -1183,7 +1183,7 @@ namespace VarAC
 
                     case "B":
                         Rig.Vfo = OmniRig.RigParamX.PM_VFOB;
-                        Rig.FreqA = freq;
+                        Rig.FreqB = freq;
                         break;
 
                     case "A+B":

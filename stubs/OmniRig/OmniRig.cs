@@ -20,7 +20,7 @@ namespace OmniRig
     }
 
     /// <summary>
-    /// One rig of the OmniRig engine: mode, PTT, VFO and frequency A.
+    /// One rig of the OmniRig engine: mode, PTT, VFO and frequencies A and B.
     /// </summary>
     public class RigX
     {
@@ -28,6 +28,7 @@ namespace OmniRig
         public RigParamX Tx { get; set; }
         public RigParamX Vfo { get; set; }
         public int FreqA { get; set; }
+        public int FreqB { get; set; }
 
         /// <summary>
         /// Sets both VFOs to the frequency (simplex).
@@ -35,6 +36,7 @@ namespace OmniRig
         public void SetSimplexMode(int freq)
         {
             FreqA = freq;
+            FreqB = freq;
         }
     }
 
