@@ -508,9 +508,10 @@ namespace VarAC
                             }
                             else
                             {
-                                // On this path [ESC] becomes a carriage return; [ENT] is sent
-                                // unchanged.
+                                // On this path both [ESC] and [ENT] become a carriage
+                                // return.
                                 cat_cmd_single = cat_cmd_single.Replace("[ESC]", "\r");
+                                cat_cmd_single = cat_cmd_single.Replace("[ENT]", "\r");
                                 // The count passed is the string length, which matches the byte
                                 // count for ASCII text.
                                 stream.Write(Encoding.ASCII.GetBytes(cat_cmd_single), 0, cat_cmd_single.Length); //this is for text convet to ascii and send
