@@ -197,7 +197,7 @@ namespace VarAC
 			IniFile wait_time_file = new IniFile(VarAC.cat_commands_file_path);
 			// The key is looked up with the selected rig's name. An empty result means the rig has
 			// no default, and the current wait time is kept.
-			string default_wait = wait_time_file.Read("DefaultPortWaitTimeMs", combobox_rig_freq_ctl.SelectedItem.ToString());
+			string default_wait = wait_time_file.Read("DefaultPortWaitTimeMs", Convert.ToString(combobox_rig_freq_ctl.SelectedItem));
 			if (default_wait != "")
 			{
 				// FindStringExact returns -1 when the value is not one of the listed items, and
