@@ -173,11 +173,11 @@ namespace VarAC
 
             desiredSchema.Tables.Add(new DesiredTable
             {
-                Name = "alert_source",
+                Name = "alert_folder",
                 Columns = new List<DesiredColumn>
                 {
-                    new DesiredColumn { Name = "source_id",                  Type = "INTEGER PRIMARY KEY" },
-                    new DesiredColumn { Name = "source",                     Type = "TEXT NOT NULL" }
+                    new DesiredColumn { Name = "folder_id",                  Type = "INTEGER PRIMARY KEY" },
+                    new DesiredColumn { Name = "folder",                     Type = "TEXT NOT NULL" }
                 },
                 ForeignKeys = new List<string>
                 {
