@@ -514,6 +514,7 @@ namespace VarAC
                     int nxt = first_pending_row(-1);
                     if (nxt >= 0)
                     {
+                        state = "APPROVAL";
                         select_row(nxt);
                         // With approval skipped, there is a 2 s gap between frequencies.
                         enter_approval((VarAC.ale_skip_connect_approval ? 2 : approval_seconds));
