@@ -575,9 +575,10 @@ namespace VarAC
                                     break;
                                 case "AB":
                                     set_game_status_text(VarAC.text_label_game_status_abort.Replace("{{connected_to_fullcallsign}}", VarAC.connected_to_fullcallsign));
+                                    VarAC.hamplay_end_game();
+                                    VarAC.hamplay_received_move = "";
                                     if (VarAC.hamplay_receive_move_thread != null)
                                         VarAC.hamplay_receive_move_thread.Abort();
-                                    VarAC.hamplay_end_game();
                                     break;
                                 case "REMATCH":
                                     set_game_status_text(VarAC.text_label_game_status_rematch.Replace("{{connected_to_fullcallsign}}", VarAC.connected_to_fullcallsign));
