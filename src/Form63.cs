@@ -640,7 +640,6 @@ namespace VarAC
 
                                 case "AB":
                                     set_game_status_text(VarAC.text_label_game_status_abort.Replace("{{connected_to_fullcallsign}}", VarAC.connected_to_fullcallsign));
-                                    if (VarAC.hamplay_receive_move_thread != null) VarAC.hamplay_receive_move_thread.Abort();
                                     VarAC.hamplay_end_game();
                                     break;
 
