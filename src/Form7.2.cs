@@ -424,7 +424,7 @@ namespace VarAC
             // unhandled. Up, Down, Home and End are handled as well at that point, so the caret
             // can only move sideways.
             if (textbox_can_welcome.Text.Length >= 50 && e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete && e.KeyCode != Keys.Left && e.KeyCode != Keys.Right)
-                e.Handled = true;
+                e.SuppressKeyPress = true;
         }
 
         private void textbox_can_welcome_TextChanged(object sender, EventArgs e)
