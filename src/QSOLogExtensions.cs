@@ -59,6 +59,8 @@ namespace VarAC
                 itemCopyCall.Click += (object sender, EventArgs e) =>
                 {
                     // The callsign comes from the row holding the current cell.
+                    if (dg.CurrentCell == null)
+                        return;
                     var txt = dg.Rows[dg.CurrentCell.RowIndex].Cells["qso_callsign"].Value.ToString();
                     // Clipboard.SetText throws on an empty string, so an empty callsign copies
                     // nothing.
@@ -71,6 +73,8 @@ namespace VarAC
                 var itemQrzLookup = new ToolStripMenuItem(menuitem_qrz_lookup_Default);
                 itemQrzLookup.Click += (object sender, EventArgs e) =>
                 {
+                    if (dg.CurrentCell == null)
+                        return;
                     // Ø is turned into the digit 0 so the lookup URL carries a plain zero.
                     var call = dg.Rows[dg.CurrentCell.RowIndex].Cells["qso_callsign"].Value.ToString().Replace("Ø", "0");
                     Process.Start($"https://qrz.com/lookup/{call}");
