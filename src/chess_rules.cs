@@ -610,9 +610,11 @@ namespace VarAC
                 if (index % 2 == 0) part = (index / 2 + 1).ToString() + ". ";
                 // The san is taken before apply_move, because move_to_san reads the position from
                 // before the move.
-                part = part + move_to_san(p, moves[index]);
+                string move = moves[index] == null ? "" : moves[index].Trim().ToLower();
+                if (!legal_moves(p).Contains(move)) break;
+                part = part + move_to_san(p, move);
                 parts.Add(part);
-                // The loop stops at the first move that is refused, after that move's text was
+                // The loop stops at the first move that is refused, before that move's text is
                 // added. game_result is then "*".
                 if (!apply_move(p, moves[index])) break;
             }
