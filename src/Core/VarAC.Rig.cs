@@ -472,7 +472,7 @@ namespace VarAC
                         return reply.ToArray();
                     }
                     NetworkStream stream = client.GetStream();
-                    byte[] out_bytes = cmd_type == "HEX" ? Form4.str2hex(cmd) : Encoding.ASCII.GetBytes(cmd.Replace("[ESC]", "\r"));
+                    byte[] out_bytes = cmd_type == "HEX" ? Form4.str2hex(cmd) : Encoding.ASCII.GetBytes(cmd.Replace("[ESC]", "\r").Replace("[ENT]", "\r"));
                     stream.Write(out_bytes, 0, out_bytes.Length);
                     stream.ReadTimeout = r.port_wait_time_ms + 500;
                     try
