@@ -598,11 +598,16 @@ namespace VarAC
 				// form stays responsive. Windows Forms windows
 				// need an STA thread. Each click starts a new thread and replaces the stored
 				// reference to the previous one.
+				string dx_host = textbox_dxcluster_host.Text;
+				string dx_username = textbox_dxcluster_username.Text;
+				string dx_password = textbox_dxcluster_password.Text;
+				int dx_x = Location.X + Size.Width / 2 - 53;
+				int dx_y = Location.Y + Size.Height / 2 - 18;
 				VarAC.dxcluster_form_thread = new Thread(() => VarAC.run_window(delegate ()
 				{
 					// The login uses myfullcallsign, while the default username set when the
 					// cluster is enabled comes from mycallsign.
-					Form19 frm = new Form19(textbox_dxcluster_host.Text, Convert.ToInt32(textbox_dxcluster_port.Text), textbox_dxcluster_username.Text, textbox_dxcluster_password.Text, VarAC.myfullcallsign, VarAC.current_freq, "Test", Location.X + Size.Width / 2 - 53, Location.Y + Size.Height / 2 - 18);
+					Form19 frm = new Form19(dx_host, port, dx_username, dx_password, VarAC.myfullcallsign, VarAC.current_freq, "Test", dx_x, dx_y);
 					frm.StartPosition = FormStartPosition.CenterParent;
 					return frm;
 				}));
