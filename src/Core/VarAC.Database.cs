@@ -48,6 +48,7 @@ namespace VarAC
                     "INSERT OR IGNORE INTO datastream_entry_type (datastream_entry_type_id, datastream_entry_type) VALUES (1,'Received'),(2,'Sent'),(3,'Info'),(4,'Separator')",
                     "INSERT OR IGNORE INTO cqframe_type (cqframe_type_id, cqframe_type) VALUES (1,'CQ'),(2,'Beacon')",
                     "INSERT OR IGNORE INTO alert_source (source_id, source) VALUES (1,'Beacon'),(2,'CQ'),(3,'Broadcast'),(4,'Datastream')",
+                    "INSERT OR IGNORE INTO alert_folder (folder_id, folder) VALUES (1,'Incoming'),(2,'Archived'),(3,'Sent')",
                 };
                 foreach (string sql in lookups)
                 {
