@@ -449,11 +449,11 @@ namespace VarAC
         private void textbox_can_welcome_KeyDown(object sender, KeyEventArgs e)
         {
             // Once the text holds 50 or more characters, every key except Back, Delete, Left and
-            // Right is marked handled. Pasted text is not stopped here, which is why TextChanged
+            // Right is suppressed. Pasted text is not stopped here, which is why TextChanged
             // also trims.
             if (this.textbox_can_welcome.Text.Length >= 50 && e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete && e.KeyCode != Keys.Left && e.KeyCode != Keys.Right)
             {
-                e.Handled = true;
+                e.SuppressKeyPress = true;
             }
         }
 
