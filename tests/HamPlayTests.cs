@@ -168,6 +168,37 @@ namespace VarAC.Tests
         }
 
         [Fact]
+        public void connect_four_sends_no_move_into_a_full_column_and_keeps_listening_after_an_abort()
+        {
+            VarAC core = linked_core();
+            arrives(core, VarAC.tag_hamplay_invite + VarAC.hamplay_game_number_connect_four + ">");
+            Form game = wait_for(() => VarAC.find_open_form("Form39"), f => f != null);
+            Assert.NotNull(game);
+            Button accept = (Button)game.GetType().GetField("button_accept", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            Assert.True(wait_for(() => (bool)game.Invoke((Func<bool>)(() => accept.Enabled)), on => on));
+            game.Invoke((Action)(() => accept.PerformClick()));
+            VarAC.enqueue_message_from_other_form = "";
+
+            // Column 0 is full and it is this side's turn: a click there sends nothing and the turn stays.
+            char[,] board = (char[,])game.GetType().GetField("board", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            for (int row = 0; row < 6; row++) board[row, 0] = 'X';
+            VarAC.hamplay_player_number_move = VarAC.hamplay_my_player_number;
+            Button column_0 = (Button)game.GetType().GetField("button_insert_col_0", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            game.Invoke((Action)(() => column_0.PerformClick()));
+            Assert.Equal("", VarAC.enqueue_message_from_other_form);
+            Assert.Equal(VarAC.hamplay_my_player_number, VarAC.hamplay_player_number_move);
+
+            // The other side gives up; the window takes that, and still takes a rematch after it.
+            arrives(core, VarAC.tag_hamplay_abort_game);
+            Assert.Equal("", wait_for(() => VarAC.hamplay_received_move, v => v == ""));
+            Assert.False(VarAC.hamplay_game_active);
+            arrives(core, VarAC.tag_hamplay_rematch);
+            Assert.True(wait_for(() => (bool)game.Invoke((Func<bool>)(() => accept.Enabled)), on => on));
+            Assert.Equal("", wait_for(() => VarAC.hamplay_received_move, v => v == ""));
+            close_window(game);
+        }
+
+        [Fact]
         public void chess_rules_check_mate_castling_promotion_en_passant_and_illegal_moves()
         {
             // Check: the queen gives check on h5; black has answers.

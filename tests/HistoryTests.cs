@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -46,6 +47,34 @@ namespace VarAC.Tests
             Assert.Equal(c.Item1, again.Item1);
             Assert.Equal("Hans-Peter", again.Item2.Item1);
             Assert.Equal(3, again.Item7.Item2);
+        }
+
+        [Fact]
+        public void the_history_window_saves_the_loaded_contact_and_puts_emojis_in_each_new_message()
+        {
+            TestRun.start();
+            VarAC.write_contact_to_db("DL2BBB", "Anna", "Bonn", "JO30NR", "", "", false, "", -1);
+            VarAC.write_contact_to_db("DL3CCC", "Carl", "Kiel", "JO54AH", "", "", false, "", -1);
+            using (Form15 window = new Form15("DL2BBB", 0, 0))
+            {
+                Func<string, object> field = name => typeof(Form15).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                Action<string, object[]> call = (name, args) => typeof(Form15).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, args);
+                call("load_contact_details", new object[0]);
+                // Another callsign typed without a lookup: Edit and Save still write the loaded contact.
+                ((TextBox)field("textbox_ch_callsign")).Text = "DL3CCC";
+                call("button_edit_Click", new object[] { null, EventArgs.Empty });
+                ((TextBox)field("textbox_ch_name")).Text = "Anna B";
+                call("button_save_Click", new object[] { null, EventArgs.Empty });
+
+                // History rows go in at the top; each one gets its emojis.
+                foreach (string msg in new[] { "TU!", "FB!" })
+                    call("write_dg_ch_data_stream_log", new object[] { "", msg, 1, true, 1, "DL2BBB", DateTime.UtcNow, true, "", 0, 0, "", false, 0 });
+                DataGridView grid = (DataGridView)field("dg_ch_data_stream_log");
+                Assert.StartsWith(char.ConvertFromUtf32(0x1F44C), grid.Rows[0].Cells["datastream_message"].Value.ToString());
+                Assert.StartsWith("THANK YOU! ", grid.Rows[1].Cells["datastream_message"].Value.ToString());
+            }
+            Assert.Equal("Anna B", VarAC.get_contact_details("DL2BBB").Item2.Item1);
+            Assert.Equal("Carl", VarAC.get_contact_details("DL3CCC").Item2.Item1);
         }
 
         [Fact]
