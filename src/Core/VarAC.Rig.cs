@@ -16,9 +16,9 @@ namespace VarAC
     {
         /// <summary>
         /// What the rig-control helpers (the settings window's CAT, rigctld, flrig, OmniRig and
-        /// DTR/RTS code in Form4.5/4.7/4.8) work with: the rig settings, the ports they open and
-        /// where their messages go. The settings window makes one from its controls for each test
-        /// button; the core keeps one made from the profile.
+        /// DTR/RTS code in Form4.Ptt/Form4.RigControl/Form4.Cat) work with: the rig settings, the
+        /// ports they open and where their messages go. The settings window makes one from its
+        /// controls for each test button; the core keeps one made from the profile.
         /// </summary>
         public class rig_link
         {

@@ -900,7 +900,7 @@ namespace VarAC
         }
 
         // ----------------------------------------------------------------- "(?)" help labels
-        // Each shows its own help text from Form4.2.cs.
+        // Each shows its own help text from Form4.Texts.cs.
 
         private void label_ai_gateway_announce_via_beacons_Click(object sender, EventArgs e)
         {
