@@ -408,14 +408,13 @@ namespace VarAC
 			if (!in_chat_view(r)) return;
 			float k = ui_k();
 			double time = DateTime.UtcNow.TimeOfDay.TotalSeconds;
-			// Period 1.4 s. Halo alpha runs 0..70 and the outline 70..220. notif_load_rows
-			// supplies the halo's green channel (200).
+			// Period 1.4 s. Halo alpha runs 0..70 and the outline 70..220.
 			double pulse = 0.5 + 0.5 * Math.Sin(time * 2 * Math.PI / 1.4);
 			int alpha = 70 + (int)(150 * pulse);
 			int glow = (int)(70 * pulse);
 			SmoothingMode old_smoothing = g.SmoothingMode;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
-			using (Pen halo = new Pen(Color.FromArgb(glow, 120, notif_load_rows, 255), 5f * k))
+			using (Pen halo = new Pen(Color.FromArgb(glow, 120, 200, 255), 5f * k))
 			using (Pen thin = new Pen(Color.FromArgb(alpha, 140, 210, 255), 1.6f * k))
 			{
 				draw_rounded(g, RectangleF.Inflate(r, 1.5f * k, 1.5f * k), 10f, halo);

@@ -88,7 +88,7 @@ namespace VarAC
             using (Brush normal_b = new SolidBrush(Color.FromArgb(90, 255, 255, 255)))
             using (Brush hover_b = new SolidBrush(Color.FromArgb(140, 255, 255, 255)))
             using (Brush press_b = new SolidBrush(Color.FromArgb(55, 255, 255, 255)))
-            using (Brush disc_b = new SolidBrush(Color.FromArgb(notif_load_rows, 163, 45, 45)))
+            using (Brush disc_b = new SolidBrush(Color.FromArgb(200, 163, 45, 45)))
             using (Brush disc_h = new SolidBrush(Color.FromArgb(235, 195, 60, 60)))
             using (Brush disc_p = new SolidBrush(Color.FromArgb(235, 120, cluster_db_grace, cluster_db_grace)))
             using (Brush dark_b = new SolidBrush(Color.FromArgb(35, 255, 255, 255)))
@@ -244,7 +244,7 @@ namespace VarAC
             bool down = false;
             if (action_pressed == "Connect" && action_hover == "Connect") down = true;
             bool hover_only = (action_hover == "Connect" && action_pressed == "");
-            Color fill = Color.FromArgb(notif_load_rows, 40, 150, 90);
+            Color fill = Color.FromArgb(200, 40, 150, 90);
             if (hover_only) fill = Color.FromArgb(235, 50, 175, 105);
             if (down) fill = Color.FromArgb(235, 30, 120, 70);
             // This comes last so the greyed state overrides hover and press.
@@ -260,7 +260,7 @@ namespace VarAC
                 bool split_hover = false;
                 if (action_hover == "PingMenu") split_hover = true;
                 if (ping_menu_shown) split_hover = true;
-                Color split_fill = Color.FromArgb(notif_load_rows, 32, 125, 75);
+                Color split_fill = Color.FromArgb(200, 32, 125, 75);
                 if (split_hover) split_fill = Color.FromArgb(235, 50, 175, 105);
                 if (!stub_live) split_fill = Color.FromArgb(60, 255, 255, 255);
                 // The whole rounded button is filled again, clipped to the split, so the split's
@@ -307,7 +307,7 @@ namespace VarAC
                 // Callout depends on the live modem, while PathFinder and Write VMail below are
                 // always enabled.
                 RectangleF sq = draw_square_button(g, "Callout", callout_button, stub_live,
-                    Color.FromArgb(notif_load_rows, 215, 125, 25), Color.FromArgb(235, 240, 150, 45), Color.FromArgb(235, 170, 95, 15),
+                    Color.FromArgb(200, 215, 125, 25), Color.FromArgb(235, 240, 150, 45), Color.FromArgb(235, 170, 95, 15),
                     out Color square_fill);
                 Color mg_c = Color.White;
                 if (!stub_live) mg_c = Color.Gray;
@@ -318,19 +318,19 @@ namespace VarAC
             if (!path_finder_button.IsEmpty)
             {
                 RectangleF sq3 = draw_square_button(g, "PathFinder", path_finder_button, true,
-                    Color.FromArgb(notif_load_rows, 25, 135, 150), Color.FromArgb(235, 40, 160, 175), Color.FromArgb(235, 15, 110, 125), out Color cf);
+                    Color.FromArgb(200, 25, 135, 150), Color.FromArgb(235, 40, 160, 175), Color.FromArgb(235, 15, 110, 125), out Color cf);
                 // painting tiny compass needle
                 draw_compass_icon(g, sq3.X + sq3.Width / 2, sq3.Y + sq3.Height / 2, k, Color.White);
             }
             if (!write_vmail_button.IsEmpty)
             {
                 // Blue normally, red in EMCOMM mode
-                Color wb_back = Color.FromArgb(notif_load_rows, 45, 110, 190);
+                Color wb_back = Color.FromArgb(200, 45, 110, 190);
                 Color wb_hover = Color.FromArgb(235, 65, 135, 215);
                 Color wb_press = Color.FromArgb(235, 35, 90, 160);
                 if (emcomm_mode())
                 {
-                    wb_back = Color.FromArgb(210, notif_load_rows, 35, 35);
+                    wb_back = Color.FromArgb(210, 200, 35, 35);
                     wb_hover = Color.FromArgb(240, 225, 55, 55);
                     wb_press = Color.FromArgb(240, 160, 25, 25);
                 }

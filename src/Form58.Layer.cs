@@ -246,7 +246,7 @@ namespace VarAC
                 }
 
                 float sx = dote * 0.35f; // The highlight lands at the upper left so it doesn't blind the text.
-                using (Brush hb = new SolidBrush(Color.FromArgb(notif_load_rows, 255, 255, 255)))
+                using (Brush hb = new SolidBrush(Color.FromArgb(200, 255, 255, 255)))
                 {
                     g.FillEllipse(hb, cx - dote * 0.4f - sx, cy - dote * 0.4f - sx, sx * 2f, sx * 2f);
                 }

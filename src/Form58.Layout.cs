@@ -750,7 +750,7 @@ public partial class Form58 : Form
         // The caller's smoothing mode is restored after the plate.
         SmoothingMode smode = g.SmoothingMode;
         g.SmoothingMode = SmoothingMode.AntiAlias;
-        using (Brush plate = new SolidBrush(Color.FromArgb(notif_load_rows, 0, 0, 0)))
+        using (Brush plate = new SolidBrush(Color.FromArgb(200, 0, 0, 0)))
         {
             RectangleF r = new RectangleF(legend_notice_rect.X - 4, legend_notice_rect.Y - 2,
                 legend_notice_rect.Width + 8, legend_notice_rect.Height + 4);

@@ -131,7 +131,7 @@ namespace VarAC
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             Color fill_col = Color.FromArgb(170, 0, 0, 0);
-            if (hover) fill_col = Color.FromArgb(notif_load_rows, 45, 50, 58);
+            if (hover) fill_col = Color.FromArgb(200, 45, 50, 58);
             if (notif_shown) fill_col = Color.FromArgb(210, 55, 62, 72);
             using (Brush fill = new SolidBrush(fill_col))
             using (Pen edge = new Pen(Color.FromArgb(90, 255, 255, 255), 1f))
@@ -155,7 +155,7 @@ namespace VarAC
                 // to 55.
                 double t = (DateTime.UtcNow.TimeOfDay.TotalSeconds * 2.0 * Math.PI) / 1.6;
                 double pulse = 0.5 + 0.5 * Math.Sin(t);
-                int red_a = notif_load_rows + (int)(55 * pulse);
+                int red_a = 200 + (int)(55 * pulse);
 
                 SizeF tsz = g.MeasureString(num, notif_badge_font);
                 float bh = 16f * scale;
@@ -360,7 +360,7 @@ namespace VarAC
             // text.
             action_buttons[key] = Rectangle.Round(new RectangleF(rcf.X - 3f * k, y + (h - sz.Height) / 2f - 2f * k, sz.Width + 6f * k, sz.Height + 4f * k));
 
-            Color lc = Color.FromArgb(125, notif_load_rows, 255);
+            Color lc = Color.FromArgb(125, 200, 255);
             if (action_hover == key) lc = Color.White;
             using (Brush b = new SolidBrush(lc))
             using (StringFormat sf = new StringFormat())
@@ -420,7 +420,7 @@ namespace VarAC
             if (hover) mq_r = delq_r.X - 4f * k;
 
             Color mc = Color.White;
-            if (n.is_read) mc = Color.FromArgb(notif_load_rows, notif_load_rows, notif_load_rows);
+            if (n.is_read) mc = Color.FromArgb(200, 200, 200);
             using (Brush tb = new SolidBrush(mc))
             using (Brush mb = new SolidBrush(Color.FromArgb(165, 165, 165)))
             using (StringFormat sf = new StringFormat())

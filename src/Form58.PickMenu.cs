@@ -681,7 +681,7 @@ namespace VarAC
 				{
 					fill_rounded(g, rectangleF2, 8f, brush3);
 				}
-				draw_menu_bars(g, rectangleF2.X + 10f * num, rectangleF2.Y + (float)num2 / 2f, num10, num, Color.FromArgb(notif_load_rows, 40, 40, 40));
+				draw_menu_bars(g, rectangleF2.X + 10f * num, rectangleF2.Y + (float)num2 / 2f, num10, num, Color.FromArgb(200, 40, 40, 40));
 				g.DrawImage(logo_scaled, new RectangleF(rectangleF2.X + 10f * num + num10 + 9f * num, rectangleF2.Y + (float)(num2 - num3) / 2f, logo_scaled.Width, logo_scaled.Height));
 			}
 			g.SmoothingMode = smoothingMode;

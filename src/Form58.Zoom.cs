@@ -704,7 +704,7 @@ namespace VarAC
         {
             if (instance_running(id))
             {
-                using (Brush b = new SolidBrush(Color.FromArgb(70, notif_load_rows, 110)))
+                using (Brush b = new SolidBrush(Color.FromArgb(70, 200, 110)))
                 {
                     g.FillEllipse(b, x, y, d, d);
                 }
@@ -712,7 +712,7 @@ namespace VarAC
             }
             float k = ui_k();
             float w = 1.3f * k;
-            using (Pen p = new Pen(Color.FromArgb(160, notif_load_rows, notif_load_rows, notif_load_rows), w))
+            using (Pen p = new Pen(Color.FromArgb(160, 200, 200, 200), w))
             {
                 g.DrawEllipse(p, x + w / 2, y + w / 2, d - w, d - w);
             }
