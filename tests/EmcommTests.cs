@@ -334,6 +334,8 @@ namespace VarAC.Tests
             VarAC.operation_mode = mode;
             VarAC.emcomm_disable_cf_qsy_selector = true;
             VarAC.current_freq = VarAC.gatehring_freqs.First();
+            // A selector an earlier link offered may still be closing.
+            Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form9_QSYF") == null, 10000), "no selector left open");
             using (var b = new PeerStation())
             {
                 Thread.Sleep(300);
