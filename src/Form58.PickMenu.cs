@@ -21,20 +21,20 @@ namespace VarAC
 		/// </summary>
 		private string seen_ago_text(DateTime utc)
 		{
-			TimeSpan timeSpan = DateTime.UtcNow - utc;
-			if (timeSpan.TotalMinutes < 1.0)
+			TimeSpan age = DateTime.UtcNow - utc;
+			if (age.TotalMinutes < 1.0)
 			{
 				return map_text("beacon_age_just_now", "just now");
 			}
-			if (timeSpan.TotalMinutes < 60.0)
+			if (age.TotalMinutes < 60.0)
 			{
-				return map_text("beacon_age_minutes", "{{minutes}} min ago").Replace("{{minutes}}", ((int)timeSpan.TotalMinutes).ToString());
+				return map_text("beacon_age_minutes", "{{minutes}} min ago").Replace("{{minutes}}", ((int)age.TotalMinutes).ToString());
 			}
-			if (timeSpan.TotalHours < 48.0)
+			if (age.TotalHours < 48.0)
 			{
-				return map_text("age_hours", "{{hours}} h ago").Replace("{{hours}}", ((int)timeSpan.TotalHours).ToString());
+				return map_text("age_hours", "{{hours}} h ago").Replace("{{hours}}", ((int)age.TotalHours).ToString());
 			}
-			return map_text("beacon_age_days", "{{days}} days ago").Replace("{{days}}", ((int)timeSpan.TotalDays).ToString());
+			return map_text("beacon_age_days", "{{days}} days ago").Replace("{{days}}", ((int)age.TotalDays).ToString());
 		}
 		/// <summary>
 		/// Tooltips are given only while the instance list is the open pick list, and only for
@@ -58,16 +58,16 @@ namespace VarAC
 			{
 				return "";
 			}
-			ComboBoxItem comboBoxItem = combobox_instance.Items[index] as ComboBoxItem;
-			if (comboBoxItem == null)
+			ComboBoxItem item = combobox_instance.Items[index] as ComboBoxItem;
+			if (item == null)
 			{
 				return "";
 			}
-			if (comboBoxItem.Value <= 0)
+			if (item.Value <= 0)
 			{
 				return "";
 			}
-			return instance_status_text(comboBoxItem.Value);
+			return instance_status_text(item.Value);
 		}
 		private string instance_pill_tooltip()
 		{
@@ -75,18 +75,18 @@ namespace VarAC
 			{
 				return "";
 			}
-			string text = "";
-			ComboBoxItem comboBoxItem = combobox_instance.SelectedItem as ComboBoxItem;
-			if (comboBoxItem != null)
+			string name = "";
+			ComboBoxItem item = combobox_instance.SelectedItem as ComboBoxItem;
+			if (item != null)
 			{
-				text = comboBoxItem.Text;
+				name = item.Text;
 			}
 			// Falls back to the numeric instance id when the selected item has no text.
-			if (text == "")
+			if (name == "")
 			{
-				text = instance_pick.ToString();
+				name = instance_pick.ToString();
 			}
-			return map_text("tooltip_instance_pill", "Showing what {{instance}} heard").Replace("{{instance}}", text) + "\n" + instance_status_text(instance_pick);
+			return map_text("tooltip_instance_pill", "Showing what {{instance}} heard").Replace("{{instance}}", name) + "\n" + instance_status_text(instance_pick);
 		}
 		private void open_pick(ComboBox combo)
 		{
@@ -116,12 +116,12 @@ namespace VarAC
 			pick_shown = true;
 			pick_hover = -1;
 			pick_scroll = 0f;
-			int selectedIndex = combo.SelectedIndex;
+			int selected = combo.SelectedIndex;
 			// A selection past the fifth row is scrolled up to appear as the fifth row: index 9
 			// scrolls by 5 rows. Drawing clamps this to the maximum scroll.
-			if (selectedIndex > 4)
+			if (selected > 4)
 			{
-				pick_scroll = (float)(selectedIndex - 4) * (float)pick_row_h();
+				pick_scroll = (float)(selected - 4) * pick_row_h();
 			}
 			tiles_last_step = DateTime.UtcNow;
 			animationTimer.Interval = cluster_db_grace;
@@ -147,21 +147,21 @@ namespace VarAC
 		/// </summary>
 		private void pick_scroll_to(float mouse_y)
 		{
-			float num = pick_bar_lane.Height - pick_bar_thumb.Height;
-			if (num <= 0f)
+			float travel = pick_bar_lane.Height - pick_bar_thumb.Height;
+			if (travel <= 0f)
 			{
 				return;
 			}
-			float num2 = mouse_y - pick_bar_grab - pick_bar_lane.Y;
-			if (num2 < 0f)
+			float offset = mouse_y - pick_bar_grab - pick_bar_lane.Y;
+			if (offset < 0f)
 			{
-				num2 = 0f;
+				offset = 0f;
 			}
-			if (num2 > num)
+			if (offset > travel)
 			{
-				num2 = num;
+				offset = travel;
 			}
-			pick_scroll = num2 / num * pick_max_scroll;
+			pick_scroll = offset / travel * pick_max_scroll;
 			pick_hover = -1;
 			map.Invalidate(pick_rect);
 		}
@@ -230,13 +230,13 @@ namespace VarAC
 					pick_combo.SelectedIndex = index;
 					if (pick_combo == combobox_instance)
 					{
-						ComboBoxItem comboBoxItem = combobox_instance.SelectedItem as ComboBoxItem;
+						ComboBoxItem item = combobox_instance.SelectedItem as ComboBoxItem;
 						instance_pick = 0;
 						instance_pick_name = "";
-						if (comboBoxItem != null)
+						if (item != null)
 						{
-							instance_pick = comboBoxItem.Value;
-							instance_pick_name = comboBoxItem.Text;
+							instance_pick = item.Value;
+							instance_pick_name = item.Text;
 						}
 						// The choice is persisted, and bcast_last_poll is set to its oldest value
 						// so the last poll looks as old as possible.
@@ -559,11 +559,11 @@ namespace VarAC
 		}
 		private int pick_item_at(Point p)
 		{
-			foreach (KeyValuePair<Rectangle, int> pick_hit in pick_hits)
+			foreach (KeyValuePair<Rectangle, int> hit in pick_hits)
 			{
-				if (pick_hit.Key.Contains(p))
+				if (hit.Key.Contains(p))
 				{
-					return pick_hit.Value;
+					return hit.Value;
 				}
 			}
 			return -1;
