@@ -263,82 +263,82 @@ namespace VarAC
 			{
 				return Rectangle.Empty;
 			}
-			float num = ui_k();
-			int num2 = pick_row_h();
-			int num3 = 0;
+			float k = ui_k();
+			int row_h = pick_row_h();
+			int widest = 0;
 			foreach (object item in pick_combo.Items)
 			{
-				int num4 = TextRenderer.MeasureText(pick_item_text(pick_combo, item), pick_font).Width;
+				int item_w = TextRenderer.MeasureText(pick_item_text(pick_combo, item), pick_font).Width;
 				if (pick_combo == combobox_instance)
 				{
-					num4 += instance_row_extra(item);
+					item_w += instance_row_extra(item);
 				}
-				if (num4 > num3)
+				if (item_w > widest)
 				{
-					num3 = num4;
+					widest = item_w;
 				}
 			}
-			int num5 = num3 + (int)(44f * num);
-			if (num5 < (int)(120f * num))
+			int list_w = widest + (int)(44f * k);
+			if (list_w < (int)(120f * k))
 			{
-				num5 = (int)(120f * num);
+				list_w = (int)(120f * k);
 			}
 			int count = pick_combo.Items.Count;
 			if (count > 10)
 			{
 				count = 10;
 			}
-			int num6 = count * num2 + 12;
+			int list_h = count * row_h + 12;
 			if (pick_combo == canned_combo)
 			{
-				int num7 = num5;
-				if (num7 < (int)(160f * num))
+				int w = list_w;
+				if (w < (int)(160f * k))
 				{
-					num7 = (int)(160f * num);
+					w = (int)(160f * k);
 				}
-				int num8 = canned_button.X;
-				if (num8 + num7 > rail_rect.Right - 8)
+				int x = canned_button.X;
+				if (x + w > rail_rect.Right - 8)
 				{
-					num8 = rail_rect.Right - 8 - num7;
+					x = rail_rect.Right - 8 - w;
 				}
-				int num9 = canned_button.Y;
-				if (chat_input_box.Y < num9)
+				int anchor_y = canned_button.Y;
+				if (chat_input_box.Y < anchor_y)
 				{
-					num9 = chat_input_box.Y;
+					anchor_y = chat_input_box.Y;
 				}
 				// The canned list opens upward above whichever is higher, the button or the chat
 				// input, but never above y = 8.
-				int num10 = num9 - 4 - num6;
-				if (num10 < 8)
+				int y = anchor_y - 4 - list_h;
+				if (y < 8)
 				{
-					num10 = 8;
+					y = 8;
 				}
-				return new Rectangle(num8, num10, num7, num6);
+				return new Rectangle(x, y, w, list_h);
 			}
 			if (pick_combo == qsy_combo)
 			{
-				if (!action_buttons.TryGetValue("Change freq", out var value))
+				if (!action_buttons.TryGetValue("Change freq", out var button))
 				{
 					return Rectangle.Empty;
 				}
-				int num11 = num5;
-				if (num11 < value.Width)
+				int w = list_w;
+				if (w < button.Width)
 				{
-					num11 = value.Width;
+					w = button.Width;
 				}
-				int num12 = value.X;
-				if (num12 + num11 > rail_rect.Right - 8)
+				int x = button.X;
+				if (x + w > rail_rect.Right - 8)
 				{
-					num12 = rail_rect.Right - 8 - num11;
+					x = rail_rect.Right - 8 - w;
 				}
 				// Opens below the "Change freq" button and flips above it if it would pass 8 px
 				// from the map bottom.
-				int num13 = value.Bottom + 4;
-				if (num13 + num6 > map.Height - 8)
+				int y = button.Bottom + 4;
+				if (y + list_h > map.Height - 8)
 				{
-					num13 = value.Y - 4 - num6;
+					y = button.Y - 4 - list_h;
 				}
-				return new Rectangle(num12, num13, num11, num6);
+				return new Rectangle(x, y, w, list_h);
 			}
 			// Returning inside the loop means a log combo never falls through to the connect or
 			// default placement.
@@ -348,64 +348,64 @@ namespace VarAC
 				{
 					continue;
 				}
-				Rectangle rectangle = log_box_rects[i];
-				if (rectangle.IsEmpty)
+				Rectangle box = log_box_rects[i];
+				if (box.IsEmpty)
 				{
 					return Rectangle.Empty;
 				}
-				int num14 = num5;
-				if (num14 < rectangle.Width)
+				int w = list_w;
+				if (w < box.Width)
 				{
-					num14 = rectangle.Width;
+					w = box.Width;
 				}
-				int num15 = rectangle.X;
-				if (num15 + num14 > map.Width - 8)
+				int x = box.X;
+				if (x + w > map.Width - 8)
 				{
-					num15 = map.Width - 8 - num14;
+					x = map.Width - 8 - w;
 				}
-				int num16 = rectangle.Bottom + 4;
-				if (num16 + num6 > map.Height - 8)
+				int y = box.Bottom + 4;
+				if (y + list_h > map.Height - 8)
 				{
-					num16 = rectangle.Y - 4 - num6;
+					y = box.Y - 4 - list_h;
 				}
-				if (num16 < 8)
+				if (y < 8)
 				{
-					num16 = 8;
+					y = 8;
 				}
-				return new Rectangle(num15, num16, num14, num6);
+				return new Rectangle(x, y, w, list_h);
 			}
 			if (pick_combo == connect_combo)
 			{
-				int num17 = num5;
-				if (num17 < connect_input_box.Width)
+				int w = list_w;
+				if (w < connect_input_box.Width)
 				{
-					num17 = connect_input_box.Width;
+					w = connect_input_box.Width;
 				}
-				int num18 = connect_input_box.X;
-				if (num18 + num17 > rail_rect.Right - 8)
+				int x = connect_input_box.X;
+				if (x + w > rail_rect.Right - 8)
 				{
-					num18 = rail_rect.Right - 8 - num17;
+					x = rail_rect.Right - 8 - w;
 				}
-				int num19 = connect_input_box.Bottom + 4;
-				if (num19 + num6 > map.Height - 8)
+				int y = connect_input_box.Bottom + 4;
+				if (y + list_h > map.Height - 8)
 				{
-					num19 = map.Height - 8 - num6;
+					y = map.Height - 8 - list_h;
 				}
-				return new Rectangle(num18, num19, num17, num6);
+				return new Rectangle(x, y, w, list_h);
 			}
 			// Default placement: just right of the panel, vertically centred on the combo's row.
-			Rectangle result = pick_combo.Bounds;
-			int num20 = panel_rect.Right + 6;
-			int num21 = result.Y + (result.Height - num2) / 2 - 6;
-			if (num21 + num6 > map.Height - 8)
+			Rectangle bounds = pick_combo.Bounds;
+			int left = panel_rect.Right + 6;
+			int top = bounds.Y + (bounds.Height - row_h) / 2 - 6;
+			if (top + list_h > map.Height - 8)
 			{
-				num21 = map.Height - 8 - num6;
+				top = map.Height - 8 - list_h;
 			}
-			if (num21 < 8)
+			if (top < 8)
 			{
-				num21 = 8;
+				top = 8;
 			}
-			return new Rectangle(num20, num21, num5, num6);
+			return new Rectangle(left, top, list_w, list_h);
 		}
 		private void draw_pick_menu(Graphics g)
 		{
