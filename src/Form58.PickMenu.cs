@@ -418,144 +418,144 @@ namespace VarAC
 			{
 				return;
 			}
-			Rectangle rectangle = pick_full_rect();
+			Rectangle full = pick_full_rect();
 			// pick_open runs 0..1 during the animation; the visible height follows smooth_step of
 			// it.
-			int num = (int)((float)rectangle.Height * smooth_step(pick_open));
-			pick_rect = new Rectangle(rectangle.X, rectangle.Y, rectangle.Width, num);
-			if (num <= 0)
+			int h = (int)(full.Height * smooth_step(pick_open));
+			pick_rect = new Rectangle(full.X, full.Y, full.Width, h);
+			if (h <= 0)
 			{
 				return;
 			}
-			int num2 = pick_row_h();
+			int row_h = pick_row_h();
 			// Maximum scroll is content height minus visible height: 15 rows of 24 px give 372 −
 			// 252 = 120. It is re-clamped every paint because items or scale can change while
 			// open.
-			float num3 = (float)(pick_combo.Items.Count * num2 + 12) - (float)rectangle.Height;
-			if (num3 < 0f)
+			float max_scroll = (float)(pick_combo.Items.Count * row_h + 12) - full.Height;
+			if (max_scroll < 0f)
 			{
-				num3 = 0f;
+				max_scroll = 0f;
 			}
-			if (pick_scroll > num3)
+			if (pick_scroll > max_scroll)
 			{
-				pick_scroll = num3;
+				pick_scroll = max_scroll;
 			}
 			if (pick_scroll < 0f)
 			{
 				pick_scroll = 0f;
 			}
-			pick_max_scroll = num3;
-			float num4 = ui_k();
-			float num5 = 0f;
-			if (num3 > 0f)
+			pick_max_scroll = max_scroll;
+			float k = ui_k();
+			float bar_w = 0f;
+			if (max_scroll > 0f)
 			{
-				num5 = 12f * num4;
+				bar_w = 12f * k;
 			}
-			SmoothingMode smoothingMode = g.SmoothingMode;
+			SmoothingMode old_smoothing = g.SmoothingMode;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
-			using (Brush brush = new SolidBrush(Color.FromArgb(240, 28, 32, 36)))
+			using (Brush back = new SolidBrush(Color.FromArgb(240, 28, 32, 36)))
 			{
-				using (Pen pen = new Pen(Color.FromArgb(70, 255, 255, 255)))
+				using (Pen line = new Pen(Color.FromArgb(70, 255, 255, 255)))
 				{
-					using (Brush brush2 = new SolidBrush(Color.FromArgb(40, 255, 255, 255)))
+					using (Brush hover = new SolidBrush(Color.FromArgb(40, 255, 255, 255)))
 					{
-						using (Brush brush3 = new SolidBrush(Color.FromArgb(45, 0, 255, 255)))
+						using (Brush cur = new SolidBrush(Color.FromArgb(45, 0, 255, 255)))
 						{
-							using (StringFormat stringFormat = new StringFormat())
+							using (StringFormat text_format = new StringFormat())
 							{
-								stringFormat.LineAlignment = StringAlignment.Center;
-								stringFormat.FormatFlags = StringFormatFlags.NoWrap;
-								stringFormat.Trimming = StringTrimming.EllipsisCharacter;
-								fill_rounded(g, pick_rect, 8f, brush);
-								draw_rounded(g, pick_rect, 8f, pen);
+								text_format.LineAlignment = StringAlignment.Center;
+								text_format.FormatFlags = StringFormatFlags.NoWrap;
+								text_format.Trimming = StringTrimming.EllipsisCharacter;
+								fill_rounded(g, pick_rect, 8f, back);
+								draw_rounded(g, pick_rect, 8f, line);
 								// The saved clip region is restored after drawing and then
 								// disposed.
-								Region clip = g.Clip;
+								Region old_clip = g.Clip;
 								g.SetClip(pick_rect, CombineMode.Intersect);
-								float num6 = (float)(rectangle.Y + 6) - pick_scroll;
+								float y = full.Y + 6 - pick_scroll;
 								for (int i = 0; i < pick_combo.Items.Count; i++)
 								{
-									RectangleF rectangleF = new RectangleF(rectangle.X + 6, num6, (float)(rectangle.Width - 12) - num5, num2);
-									num6 += (float)num2;
-									if (rectangleF.Bottom <= (float)pick_rect.Top || rectangleF.Top >= (float)pick_rect.Bottom)
+									RectangleF row = new RectangleF(full.X + 6, y, full.Width - 12 - bar_w, row_h);
+									y += row_h;
+									if (row.Bottom <= pick_rect.Top || row.Top >= pick_rect.Bottom)
 									{
 										continue;
 									}
-									bool flag = i == pick_combo.SelectedIndex;
-									if (flag)
+									bool selected = i == pick_combo.SelectedIndex;
+									if (selected)
 									{
-										fill_rounded(g, rectangleF, 6f, brush3);
+										fill_rounded(g, row, 6f, cur);
 									}
 									if (i == pick_hover)
 									{
-										fill_rounded(g, rectangleF, 6f, brush2);
+										fill_rounded(g, row, 6f, hover);
 									}
-									if (flag)
+									if (selected)
 									{
-										g.FillRectangle(Brushes.Cyan, rectangleF.X + 2f, rectangleF.Y + 6f, 3f, rectangleF.Height - 12f);
+										g.FillRectangle(Brushes.Cyan, row.X + 2f, row.Y + 6f, 3f, row.Height - 12f);
 									}
-									RectangleF layoutRectangle = new RectangleF(rectangleF.X + 12f, rectangleF.Y + 1f, rectangleF.Width - 18f, rectangleF.Height);
+									RectangleF text_rect = new RectangleF(row.X + 12f, row.Y + 1f, row.Width - 18f, row.Height);
 									if (pick_combo == combobox_instance)
 									{
-										draw_instance_row(g, i, layoutRectangle, stringFormat);
+										draw_instance_row(g, i, text_rect, text_format);
 									}
 									else
 									{
-										g.DrawString(pick_item_text(pick_combo, pick_combo.Items[i]), pick_font, Brushes.White, layoutRectangle, stringFormat);
+										g.DrawString(pick_item_text(pick_combo, pick_combo.Items[i]), pick_font, Brushes.White, text_rect, text_format);
 									}
 									// Hit areas are registered only when fully open, so clicks
 									// during the open/close animation select nothing; each is
 									// clipped to the visible part of its row.
 									if (pick_open >= 1f)
 									{
-										pick_hits.Add(new KeyValuePair<Rectangle, int>(Rectangle.Round(RectangleF.Intersect(rectangleF, pick_rect)), i));
+										pick_hits.Add(new KeyValuePair<Rectangle, int>(Rectangle.Round(RectangleF.Intersect(row, pick_rect)), i));
 									}
 								}
 								pick_bar_lane = RectangleF.Empty;
 								pick_bar_thumb = RectangleF.Empty;
-								if (num3 > 0f)
+								if (max_scroll > 0f)
 								{
-									float num7 = rectangle.Y + 8;
-									float num8 = rectangle.Height - 16;
+									float lane_y = full.Y + 8;
+									float lane_h = full.Height - 16;
 									// Thumb length is proportional to visible/content height, but
 									// at least 18 scaled px so it stays grabbable.
-									float val = num8 * (float)rectangle.Height / (float)((pick_combo.Items.Count * num2) + 12);
-									val = Math.Max(18f * num4, val);
+									float thumb_h = lane_h * full.Height / ((pick_combo.Items.Count * row_h) + 12);
+									thumb_h = Math.Max(18f * k, thumb_h);
 									// Maps scroll 0..max onto the lane from its top to its bottom
 									// minus the thumb length.
-									float num9 = num7 + (num8 - val) * pick_scroll / num3;
-									pick_bar_lane = new RectangleF((float)rectangle.Right - num5 - 2f, num7, num5, num8);
-									pick_bar_thumb = new RectangleF(pick_bar_lane.X, num9, num5, val);
-									bool flag2 = false;
+									float thumb_y = lane_y + (lane_h - thumb_h) * pick_scroll / max_scroll;
+									pick_bar_lane = new RectangleF(full.Right - bar_w - 2f, lane_y, bar_w, lane_h);
+									pick_bar_thumb = new RectangleF(pick_bar_lane.X, thumb_y, bar_w, thumb_h);
+									bool bar_lit = false;
 									if (pick_bar_hover)
 									{
-										flag2 = true;
+										bar_lit = true;
 									}
 									if (pick_bar_dragging)
 									{
-										flag2 = true;
+										bar_lit = true;
 									}
-									float val2 = 4f * num4;
-									int num10 = 110;
-									if (flag2)
+									float thumb_w = 4f * k;
+									int alpha = 110;
+									if (bar_lit)
 									{
-										val2 = 7f * num4;
-										num10 = 190;
+										thumb_w = 7f * k;
+										alpha = 190;
 									}
-									RectangleF rr = new RectangleF(pick_bar_lane.X + (num5 - val2) / 2f, num9, val2, val);
-									using (Brush brush4 = new SolidBrush(Color.FromArgb(num10, 255, 255, 255)))
+									RectangleF thumb = new RectangleF(pick_bar_lane.X + (bar_w - thumb_w) / 2f, thumb_y, thumb_w, thumb_h);
+									using (Brush thumb_brush = new SolidBrush(Color.FromArgb(alpha, 255, 255, 255)))
 									{
-										fill_rounded(g, rr, val2 / 2f, brush4);
+										fill_rounded(g, thumb, thumb_w / 2f, thumb_brush);
 									}
 								}
-								g.Clip = clip;
-								clip.Dispose();
+								g.Clip = old_clip;
+								old_clip.Dispose();
 							}
 						}
 					}
 				}
 			}
-			g.SmoothingMode = smoothingMode;
+			g.SmoothingMode = old_smoothing;
 		}
 		private int pick_item_at(Point p)
 		{
