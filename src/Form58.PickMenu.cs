@@ -570,7 +570,7 @@ namespace VarAC
 		}
 		private void draw_logo(Graphics g)
 		{
-			float num = ui_k();
+			float k = ui_k();
 			logo_rect = Rectangle.Empty;
 			// logo_loaded is set before loading, so a failing resource is attempted only once
 			// rather than on every paint.
@@ -595,96 +595,96 @@ namespace VarAC
 					VarAC.write_log("Map: unable to load the SafecomLink logo: " + ex.Message);
 				}
 			}
-			int num2 = header_h;
-			int num3 = num2 - (int)(8f * num);
-			if (num3 < 4)
+			int pill_h = header_h;
+			int img_h = pill_h - (int)(8f * k);
+			if (img_h < 4)
 			{
 				return;
 			}
-			float num4 = panel_rect.Right + 8;
-			float num5 = panel_rect.Y;
-			SmoothingMode smoothingMode = g.SmoothingMode;
+			float pill_x = panel_rect.Right + 8;
+			float pill_y = panel_rect.Y;
+			SmoothingMode old_smoothing = g.SmoothingMode;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			if (logo_mark != null)
 			{
 				// The scaled copy is rebuilt only when the header height changes, and the old one
 				// is disposed first.
-				if (logo_needs_scaling(num3))
+				if (logo_needs_scaling(img_h))
 				{
 					if (logo_scaled != null)
 					{
 						logo_scaled.Dispose();
 					}
-					logo_scaled = scale_bitmap(logo_mark, num3);
+					logo_scaled = scale_bitmap(logo_mark, img_h);
 				}
-				SizeF sizeF = g.MeasureString("SafecomLink", logo_font);
-				float num6 = 14f * num;
+				SizeF text_size = g.MeasureString("SafecomLink", logo_font);
+				float bars_w = 14f * k;
 				// Wide pill: 10 pad + 14 bars + 9 gap + image + 6 gap + text + 6 pad, all scaled
 				// by ui_k.
-				float num7 = 10f * num + num6 + 9f * num + (float)logo_scaled.Width + 6f * num + sizeF.Width + 6f * num;
-				float num8 = rail_rect.X - 8;
-				if (!notif_bell_rect.IsEmpty && notif_bell_rect.X - 8 < num8)
+				float pill_w = 10f * k + bars_w + 9f * k + logo_scaled.Width + 6f * k + text_size.Width + 6f * k;
+				float max_right = rail_rect.X - 8;
+				if (!notif_bell_rect.IsEmpty && notif_bell_rect.X - 8 < max_right)
 				{
-					num8 = notif_bell_rect.X - 8;
+					max_right = notif_bell_rect.X - 8;
 				}
-				bool flag = true;
+				bool show_text = true;
 				// If the wide pill would reach the rail or the notification bell, the text is
 				// dropped and the width is recomputed without it.
-				if (num4 + num7 > num8)
+				if (pill_x + pill_w > max_right)
 				{
-					flag = false;
-					num7 = 10f * num + num6 + 9f * num + (float)logo_scaled.Width + 10f * num;
+					show_text = false;
+					pill_w = 10f * k + bars_w + 9f * k + logo_scaled.Width + 10f * k;
 				}
-				RectangleF rectangleF = new RectangleF(num4, num5, num7, num2);
-				logo_rect = Rectangle.Round(rectangleF);
-				using (Brush brush = new SolidBrush(Color.FromArgb(150, 0, 0, 0)))
+				RectangleF pill = new RectangleF(pill_x, pill_y, pill_w, pill_h);
+				logo_rect = Rectangle.Round(pill);
+				using (Brush back = new SolidBrush(Color.FromArgb(150, 0, 0, 0)))
 				{
-					fill_rounded(g, rectangleF, 8f, brush);
+					fill_rounded(g, pill, 8f, back);
 				}
 				if (logo_lit())
 				{
-					using (Brush brush2 = new SolidBrush(Color.FromArgb(45, 255, 255, 255)))
+					using (Brush glow = new SolidBrush(Color.FromArgb(45, 255, 255, 255)))
 					{
-						fill_rounded(g, rectangleF, 8f, brush2);
+						fill_rounded(g, pill, 8f, glow);
 					}
 				}
-				draw_menu_bars(g, rectangleF.X + 10f * num, rectangleF.Y + (float)num2 / 2f, num6, num, Color.FromArgb(230, 255, 255, 255));
-				float num9 = rectangleF.X + 10f * num + num6 + 9f * num;
-				g.DrawImage(logo_scaled, new RectangleF(num9, rectangleF.Y + (float)(num2 - num3) / 2f, logo_scaled.Width, logo_scaled.Height));
-				if (flag)
+				draw_menu_bars(g, pill.X + 10f * k, pill.Y + pill_h / 2f, bars_w, k, Color.FromArgb(230, 255, 255, 255));
+				float img_x = pill.X + 10f * k + bars_w + 9f * k;
+				g.DrawImage(logo_scaled, new RectangleF(img_x, pill.Y + (pill_h - img_h) / 2f, logo_scaled.Width, logo_scaled.Height));
+				if (show_text)
 				{
-					TextRenderingHint textRenderingHint = g.TextRenderingHint;
+					TextRenderingHint old_hint = g.TextRenderingHint;
 					g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-					g.DrawString("SafecomLink", logo_font, Brushes.White, num9 + (float)logo_scaled.Width + 6f * num, rectangleF.Y + ((float)num2 - sizeF.Height) / 2f);
-					g.TextRenderingHint = textRenderingHint;
+					g.DrawString("SafecomLink", logo_font, Brushes.White, img_x + logo_scaled.Width + 6f * k, pill.Y + (pill_h - text_size.Height) / 2f);
+					g.TextRenderingHint = old_hint;
 				}
 			}
 			else if (logo_full != null)
 			{
-				if (logo_needs_scaling(num3))
+				if (logo_needs_scaling(img_h))
 				{
 					if (logo_scaled != null)
 					{
 						logo_scaled.Dispose();
 					}
-					logo_scaled = scale_bitmap(logo_full, num3);
+					logo_scaled = scale_bitmap(logo_full, img_h);
 				}
-				float num10 = 14f * num;
-				RectangleF rectangleF2 = new RectangleF(num4, num5, 10f * num + num10 + 9f * num + (float)logo_scaled.Width + 8f * num, num2);
-				logo_rect = Rectangle.Round(rectangleF2);
+				float bars_w = 14f * k;
+				RectangleF pill = new RectangleF(pill_x, pill_y, 10f * k + bars_w + 9f * k + logo_scaled.Width + 8f * k, pill_h);
+				logo_rect = Rectangle.Round(pill);
 				int alpha = 230;
 				if (logo_lit())
 				{
 					alpha = 255;
 				}
-				using (Brush brush3 = new SolidBrush(Color.FromArgb(alpha, 255, 255, 255)))
+				using (Brush back = new SolidBrush(Color.FromArgb(alpha, 255, 255, 255)))
 				{
-					fill_rounded(g, rectangleF2, 8f, brush3);
+					fill_rounded(g, pill, 8f, back);
 				}
-				draw_menu_bars(g, rectangleF2.X + 10f * num, rectangleF2.Y + (float)num2 / 2f, num10, num, Color.FromArgb(200, 40, 40, 40));
-				g.DrawImage(logo_scaled, new RectangleF(rectangleF2.X + 10f * num + num10 + 9f * num, rectangleF2.Y + (float)(num2 - num3) / 2f, logo_scaled.Width, logo_scaled.Height));
+				draw_menu_bars(g, pill.X + 10f * k, pill.Y + pill_h / 2f, bars_w, k, Color.FromArgb(200, 40, 40, 40));
+				g.DrawImage(logo_scaled, new RectangleF(pill.X + 10f * k + bars_w + 9f * k, pill.Y + (pill_h - img_h) / 2f, logo_scaled.Width, logo_scaled.Height));
 			}
-			g.SmoothingMode = smoothingMode;
+			g.SmoothingMode = old_smoothing;
 		}
 		private bool logo_lit()
 		{
@@ -720,118 +720,118 @@ namespace VarAC
 		{
 			int width = full.Width;
 			int height = full.Height;
-			int[] array = new int[width * height];
-			System.Drawing.Imaging.BitmapData bitmapdata = full.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			int[] pixels = new int[width * height];
+			System.Drawing.Imaging.BitmapData locked = full.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			try
 			{
 				for (int i = 0; i < height; i++)
 				{
 					// Rows are copied one at a time through Stride so any row padding is not read
 					// into the packed array.
-					System.Runtime.InteropServices.Marshal.Copy(bitmapdata.Scan0 + i * bitmapdata.Stride, array, i * width, width);
+					System.Runtime.InteropServices.Marshal.Copy(locked.Scan0 + i * locked.Stride, pixels, i * width, width);
 				}
 			}
 			finally
 			{
-				full.UnlockBits(bitmapdata);
+				full.UnlockBits(locked);
 			}
-			bool[] array2 = new bool[width];
-			for (int j = 0; j < width; j++)
+			bool[] visible_col = new bool[width];
+			for (int x = 0; x < width; x++)
 			{
-				for (int k = 0; k < height; k++)
+				for (int y = 0; y < height; y++)
 				{
 					// Pixels were locked as Format32bppArgb, so the top byte of each int is alpha.
-					int num = (array[(k * width) + j] >> 24) & 0xFF;
-					if (num > 40)
+					int alpha = (pixels[(y * width) + x] >> 24) & 0xFF;
+					if (alpha > 40)
 					{
-						array2[j] = true;
+						visible_col[x] = true;
 						break;
 					}
 				}
 			}
-			int num2 = -1;
-			for (int l = 0; l < width; l++)
+			int first_col = -1;
+			for (int x = 0; x < width; x++)
 			{
-				if (array2[l])
+				if (visible_col[x])
 				{
-					num2 = l;
+					first_col = x;
 					break;
 				}
 			}
-			if (num2 < 0)
+			if (first_col < 0)
 			{
 				return null;
 			}
-			int num3 = Math.Max(4, width / 33);
-			int num4 = -1;
-			int num5 = 0;
-			for (int m = num2; m < width; m++)
+			int min_gap = Math.Max(4, width / 33);
+			int end_col = -1;
+			int empty_run = 0;
+			for (int x = first_col; x < width; x++)
 			{
-				if (array2[m])
+				if (visible_col[x])
 				{
-					num5 = 0;
+					empty_run = 0;
 					continue;
 				}
-				num5++;
-				if (num5 >= num3)
+				empty_run++;
+				if (empty_run >= min_gap)
 				{
-					// num4 is the first empty column of the gap, so the crop width num4 - num2
-					// excludes the gap itself.
-					num4 = m - num5 + 1;
+					// end_col is the first empty column of the gap, so the crop width
+					// end_col - first_col excludes the gap itself.
+					end_col = x - empty_run + 1;
 					break;
 				}
 			}
-			if (num4 < 0)
+			if (end_col < 0)
 			{
 				return null;
 			}
-			int num6 = -1;
-			int num7 = -1;
-			for (int n = 0; n < height; n++)
+			int top = -1;
+			int bottom = -1;
+			for (int y = 0; y < height; y++)
 			{
-				for (int num8 = num2; num8 < num4; num8++)
+				for (int x = first_col; x < end_col; x++)
 				{
-					int num9 = (array[(n * width) + num8] >> 24) & 0xFF;
-					if (num9 > 40)
+					int alpha = (pixels[(y * width) + x] >> 24) & 0xFF;
+					if (alpha > 40)
 					{
-						if (num6 < 0)
+						if (top < 0)
 						{
-							num6 = n;
+							top = y;
 						}
-						num7 = n;
+						bottom = y;
 						break;
 					}
 				}
 			}
-			if (num6 < 0)
+			if (top < 0)
 			{
 				return null;
 			}
-			return full.Clone(new Rectangle(num2, num6, num4 - num2, num7 - num6 + 1), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			return full.Clone(new Rectangle(first_col, top, end_col - first_col, bottom - top + 1), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 		}
 		private Bitmap scale_bitmap(Bitmap src, int h)
 		{
 			// Keeps aspect ratio: a 200x100 source at h = 30 becomes 60x30; width is clamped to at
 			// least 1 for very tall, narrow sources.
-			int num = (int)Math.Round((double)src.Width * (double)h / (double)src.Height);
-			if (num < 1)
+			int w = (int)Math.Round((double)src.Width * h / src.Height);
+			if (w < 1)
 			{
-				num = 1;
+				w = 1;
 			}
-			Bitmap bitmap = new Bitmap(num, h, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
-			using (Graphics graphics = Graphics.FromImage(bitmap))
+			Bitmap scaled = new Bitmap(w, h, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+			using (Graphics g = Graphics.FromImage(scaled))
 			{
-				using (System.Drawing.Imaging.ImageAttributes imageAttributes = new System.Drawing.Imaging.ImageAttributes())
+				using (System.Drawing.Imaging.ImageAttributes attrs = new System.Drawing.Imaging.ImageAttributes())
 				{
-					graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-					graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+					g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+					g.PixelOffsetMode = PixelOffsetMode.HighQuality;
 					// TileFlipXY keeps bicubic sampling at the edges from blending in transparent
 					// pixels from outside the image.
-					imageAttributes.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
-					graphics.DrawImage(src, new Rectangle(0, 0, num, h), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel, imageAttributes);
+					attrs.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
+					g.DrawImage(src, new Rectangle(0, 0, w, h), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel, attrs);
 				}
 			}
-			return bitmap;
+			return scaled;
 		}
 		private float open_target(bool minimized)
 		{
