@@ -909,29 +909,29 @@ namespace VarAC
 			}
 			// Elapsed time is capped at 0.1 s so a stalled timer doesn't jump a panel open; each
 			// step moves by elapsed / duration.
-			double totalSeconds = (DateTime.UtcNow - tiles_last_step).TotalSeconds;
+			double elapsed = (DateTime.UtcNow - tiles_last_step).TotalSeconds;
 			tiles_last_step = DateTime.UtcNow;
-			if (totalSeconds > 0.1)
+			if (elapsed > 0.1)
 			{
-				totalSeconds = 0.1;
+				elapsed = 0.1;
 			}
-			float num = (float)(totalSeconds / tile_anim_seconds);
-			legend_open = move_toward(legend_open, open_target(legend_min), num);
-			activity_open = move_toward(activity_open, open_target(activity_min), num);
-			chat_open = move_toward(chat_open, open_target(chat_min), num);
-			bcast_open = move_toward(bcast_open, open_target(bcast_min), num);
-			logs_open = move_toward(logs_open, open_target(logs_min), num);
-			rail_open = move_toward(rail_open, open_target(rail_min), num);
-			freq_menu_open = move_toward(freq_menu_open, open_target(!freq_menu_shown), num);
-			pick_open = move_toward(pick_open, open_target(!pick_shown), num);
-			beacon_log_open = move_toward(beacon_log_open, open_target(!beacon_log_shown), num);
+			float tile_step = (float)(elapsed / tile_anim_seconds);
+			legend_open = move_toward(legend_open, open_target(legend_min), tile_step);
+			activity_open = move_toward(activity_open, open_target(activity_min), tile_step);
+			chat_open = move_toward(chat_open, open_target(chat_min), tile_step);
+			bcast_open = move_toward(bcast_open, open_target(bcast_min), tile_step);
+			logs_open = move_toward(logs_open, open_target(logs_min), tile_step);
+			rail_open = move_toward(rail_open, open_target(rail_min), tile_step);
+			freq_menu_open = move_toward(freq_menu_open, open_target(!freq_menu_shown), tile_step);
+			pick_open = move_toward(pick_open, open_target(!pick_shown), tile_step);
+			beacon_log_open = move_toward(beacon_log_open, open_target(!beacon_log_shown), tile_step);
 			for (int i = 0; i < section_open.Length; i++)
 			{
-				section_open[i] = move_toward(section_open[i], open_target(section_min[i]), num);
+				section_open[i] = move_toward(section_open[i], open_target(section_min[i]), tile_step);
 			}
 			// The app menu, its submenu and the canned categories use their own, separate
 			// duration.
-			float step = (float)(totalSeconds / menu_anim_seconds);
+			float step = (float)(elapsed / menu_anim_seconds);
 			app_menu_open = move_toward(app_menu_open, open_target(!app_menu_shown), step);
 			app_menu_sub_open = move_toward(app_menu_sub_open, app_menu_sub_target(), step);
 			canned_cat_open = move_toward(canned_cat_open, canned_cat_target(), step);
@@ -975,24 +975,24 @@ namespace VarAC
 					g.DrawLine(pen, block.X, block.Y, block.Right, block.Y);
 				}
 			}
-			float num = ui_k();
-			g.DrawString(title, f, Brushes.LightGray, (float)block.X + 10f * num, (float)block.Y + 7f * num);
-			int num2 = (int)((float)modem_status_h * num);
-			Rectangle rectangle = new Rectangle(block.Right - (int)((float)modem_row_h * num), block.Y + (int)(5f * num), num2, num2);
+			float k = ui_k();
+			g.DrawString(title, f, Brushes.LightGray, block.X + 10f * k, block.Y + 7f * k);
+			int button_size = (int)(modem_status_h * k);
+			Rectangle min_button = new Rectangle(block.Right - (int)(modem_row_h * k), block.Y + (int)(5f * k), button_size, button_size);
 			// Button rectangles are stored under key + "_min" and key + "_swap" for later hit
 			// testing.
-			tile_buttons[key + "_min"] = rectangle;
-			string text = "–";
+			tile_buttons[key + "_min"] = min_button;
+			string glyph = "–";
 			if (minimized)
 			{
-				text = "+";
+				glyph = "+";
 			}
-			g.DrawString(text, f, Brushes.LightGray, (float)rectangle.X + 5f * num, (float)rectangle.Y + 2f * num);
+			g.DrawString(glyph, f, Brushes.LightGray, min_button.X + 5f * k, min_button.Y + 2f * k);
 			if (can_swap)
 			{
-				Rectangle value = new Rectangle(block.Right - (int)(52f * num), block.Y + (int)(5f * num), num2, num2);
-				tile_buttons[key + "_swap"] = value;
-				g.DrawString("⇅", f, Brushes.LightGray, (float)value.X + 3f * num, (float)value.Y + 2f * num);
+				Rectangle swap_button = new Rectangle(block.Right - (int)(52f * k), block.Y + (int)(5f * k), button_size, button_size);
+				tile_buttons[key + "_swap"] = swap_button;
+				g.DrawString("⇅", f, Brushes.LightGray, swap_button.X + 3f * k, swap_button.Y + 2f * k);
 			}
 		}
 		private void tb_bcast_input_KeyDown(object sender, KeyEventArgs e)
