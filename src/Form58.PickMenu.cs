@@ -1014,16 +1014,16 @@ namespace VarAC
 		{
 			// Four limits are possible: PACTOR or not, crossed with whether the current frequency
 			// is one of gatehring_freqs.
-			bool num = VarAC.gatehring_freqs.Any(VarAC.current_freq.Equals);
+			bool on_gathering_freq = VarAC.gatehring_freqs.Any(VarAC.current_freq.Equals);
 			if (VarAC.main_modem_type == "PACTOR")
 			{
-				if (num)
+				if (on_gathering_freq)
 				{
 					return Form23.broadcast_pactor_char_limit_cf;
 				}
 				return Form23.broadcast_pactor_char_limit_other;
 			}
-			if (num)
+			if (on_gathering_freq)
 			{
 				return Form23.broadcast_vara_char_limit_cf;
 			}
@@ -1031,21 +1031,21 @@ namespace VarAC
 		}
 		private int bcast_counter_w()
 		{
-			int num = bcast_char_limit();
+			int limit = bcast_char_limit();
 			// Width is measured on "limit/limit", the longest the counter can read, so the counter
 			// box doesn't shift as the count grows.
-			string text = num.ToString() + "/" + num;
-			int num2 = TextRenderer.MeasureText(text, notif_small_font, Size.Empty, TextFormatFlags.NoPadding).Width;
-			return num2 + (int)(12f * ui_k());
+			string longest = limit.ToString() + "/" + limit;
+			int text_w = TextRenderer.MeasureText(longest, notif_small_font, Size.Empty, TextFormatFlags.NoPadding).Width;
+			return text_w + (int)(12f * ui_k());
 		}
 		private void tb_bcast_input_TextChanged(object sender, EventArgs e)
 		{
 			// The undo pill is repainted only when the box switches between empty and non-empty,
 			// not on every keystroke.
-			bool flag = tb_bcast_input.Text != "";
-			if (flag != bcast_input_had_text)
+			bool has_text = tb_bcast_input.Text != "";
+			if (has_text != bcast_input_had_text)
 			{
-				bcast_input_had_text = flag;
+				bcast_input_had_text = has_text;
 				if (!undo_pill_rect.IsEmpty)
 				{
 					map.Invalidate(Rectangle.Inflate(undo_pill_rect, 2, 2));
@@ -1057,25 +1057,25 @@ namespace VarAC
 			{
 				return;
 			}
-			int num = bcast_char_limit();
+			int limit = bcast_char_limit();
 			string text = tb_bcast_input.Text;
 			// The limit counts UTF-8 bytes, not characters, so "é" uses 2 of the allowance and "a"
 			// uses 1.
-			if (System.Text.Encoding.UTF8.GetByteCount(text) <= num)
+			if (System.Text.Encoding.UTF8.GetByteCount(text) <= limit)
 			{
 				map.Invalidate(bcast_rect);
 				return;
 			}
-			int selectionStart = tb_bcast_input.SelectionStart;
+			int caret = tb_bcast_input.SelectionStart;
 			// Characters just before the caret (the ones most recently typed or pasted) are
 			// removed one at a time until the UTF-8 byte count fits; when the caret is at the
 			// start, characters are taken from the end instead.
-			while (System.Text.Encoding.UTF8.GetByteCount(text) > num)
+			while (System.Text.Encoding.UTF8.GetByteCount(text) > limit)
 			{
-				if (selectionStart > 0)
+				if (caret > 0)
 				{
-					text = text.Remove(selectionStart - 1, 1);
-					selectionStart--;
+					text = text.Remove(caret - 1, 1);
+					caret--;
 				}
 				else
 				{
@@ -1084,7 +1084,7 @@ namespace VarAC
 			}
 			bcast_trimming = true;
 			tb_bcast_input.Text = text;
-			tb_bcast_input.SelectionStart = selectionStart;
+			tb_bcast_input.SelectionStart = caret;
 			bcast_trimming = false;
 			map.Invalidate(bcast_rect);
 		}
@@ -1095,21 +1095,21 @@ namespace VarAC
 			{
 				return;
 			}
-			int num = bcast_char_limit();
-			int byteCount = System.Text.Encoding.UTF8.GetByteCount(text);
+			int limit = bcast_char_limit();
+			int byte_count = System.Text.Encoding.UTF8.GetByteCount(text);
 			Color color = Color.FromArgb(140, 140, 140);
 			// Integer form of "at least 90%": with a limit of 200 the counter turns amber at 180
 			// bytes and red at 200.
-			if (byteCount * 10 >= num * 9)
+			if (byte_count * 10 >= limit * 9)
 			{
 				color = Color.FromArgb(235, 170, 50);
 			}
-			if (byteCount >= num)
+			if (byte_count >= limit)
 			{
 				color = Color.FromArgb(235, 90, 90);
 			}
-			RectangleF layoutRectangle = new RectangleF(bcast_input_box.Right - 10 - bcast_counter_w(), bcast_input_box.Y, bcast_counter_w(), bcast_input_box.Height);
-			using (Brush brush = new SolidBrush(color))
+			RectangleF counter_rect = new RectangleF(bcast_input_box.Right - 10 - bcast_counter_w(), bcast_input_box.Y, bcast_counter_w(), bcast_input_box.Height);
+			using (Brush ink = new SolidBrush(color))
 			{
 				using (StringFormat format = new StringFormat())
 				{
@@ -1117,7 +1117,7 @@ namespace VarAC
 					format.LineAlignment = StringAlignment.Center;
 					format.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
 					format.Trimming = StringTrimming.None;
-					g.DrawString(byteCount.ToString() + "/" + num.ToString(), notif_small_font, brush, layoutRectangle, format);
+					g.DrawString(byte_count.ToString() + "/" + limit.ToString(), notif_small_font, ink, counter_rect, format);
 				}
 			}
 		}
