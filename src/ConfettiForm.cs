@@ -35,10 +35,10 @@ namespace VarAC
             this.Height = parent.Height;
             // Width already equals parent.Width, so the offset is zero and the overlay sits on the
             // parent's top-left corner.
-            int num1 = parent.Left + (parent.Width - Width) / 1;
-            int num2 = parent.Top + (parent.Height - Height) / 1;
+            int x = parent.Left + (parent.Width - Width);
+            int y = parent.Top + (parent.Height - Height);
             StartPosition = FormStartPosition.Manual;
-            Location = new Point(num1, num2);
+            Location = new Point(x, y);
 
             // This must come after the size is set, because the starting X positions are drawn
             // from 0 up to Width.
