@@ -371,9 +371,9 @@ namespace VarAC
         }
 
         // Closes the open game window (one whose game has ended) and waits until it is closed. Its
-        // game is ended first (a window whose poll stopped at an abort still counts it active), so
-        // closing it sends no abort to the other station. The caller holds link_lock, which it
-        // lets go while it waits, since the console's thread (that may want it) closes the window.
+        // game is ended first, so closing it sends no abort to the other station. The caller holds
+        // link_lock, which it lets go while it waits, since the console's thread (that may want
+        // it) closes the window.
         static void hamplay_close_game_window()
         {
             if (!hamplay_active_game_is_open) return;
