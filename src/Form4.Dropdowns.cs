@@ -574,9 +574,8 @@ namespace VarAC
 
 		private void button_dxcluster_test_Click(System.Object sender, System.EventArgs e)
 		{
-            // The port must parse as an int before Convert.ToInt32 runs below, so that call cannot
-            // fail on format. Host, port and username must be non-empty; the password may be
-            // empty.
+            // The port must parse as an int; the test window gets the parsed value. Host, port and
+            // username must be non-empty; the password may be empty.
             int port = 0;
             bool is_port_numeric = int.TryParse(textbox_dxcluster_port.Text, out port);
 			if (textbox_dxcluster_host.Text == "" || textbox_dxcluster_port.Text == "" || textbox_dxcluster_username.Text == "" || ! is_port_numeric)
