@@ -126,6 +126,7 @@ namespace VarAC.Tests
                 // The selector clears its open flag as it closes, before its opener takes the answer.
                 FieldInfo invited = typeof(VarAC).GetField("qsy_invited_freq", BindingFlags.NonPublic | BindingFlags.Static);
                 Assert.True(StandInModem.wait_for(() => (long)invited.GetValue(null) == 14108000L, 10000), "invitation sent");
+                Assert.True(StandInModem.wait_for(() => VarAC.find_open_form("Form9_QSYF") == null, 10000), "selector gone");
                 Assert.True(core.confirm_close_program(console));
             }
             finally
