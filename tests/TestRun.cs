@@ -19,6 +19,9 @@ namespace VarAC.Tests
             string dir = Path.Combine(Path.GetTempPath(), "radiochat_test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             VarAC.start_up(dir, ini_name);
+            // As at the program's start, no frequency has been read yet: one left by an earlier
+            // test could be a calling frequency, where a link offers the QSY selector.
+            VarAC.current_freq = 0;
             // As the program's start does: an error in a window's handler is logged.
             System.Windows.Forms.Application.ThreadException -= VarAC.log_window_error;
             System.Windows.Forms.Application.ThreadException += VarAC.log_window_error;
