@@ -173,7 +173,8 @@ namespace VarAC.Tests
                     return broken;
                 }));
                 opener.Start();
-                Assert.True(StandInModem.wait_for(() => System.IO.File.ReadAllText(VarAC.log_file_varac_log).Contains("ERROR in a window: no paint"), 30000), "handler error logged");
+                // Polled in the live log: a reader polling the log file makes the program's appends to it fail.
+                Assert.True(StandInModem.wait_for(() => { lock (VarAC.map_app_log) return VarAC.map_app_log.Any(l => l.Contains("ERROR in a window: no paint")); }, 30000), "handler error logged");
                 broken.Invoke((Action)broken.Close);
                 Assert.True(opener.Join(10000), "opener went on");
                 Assert.True((bool)console.Invoke((Func<bool>)(() => console.Visible)));
