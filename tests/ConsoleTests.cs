@@ -174,7 +174,12 @@ namespace VarAC.Tests
                 }));
                 opener.Start();
                 // Polled in the live log: a reader polling the log file makes the program's appends to it fail.
-                Assert.True(StandInModem.wait_for(() => { lock (VarAC.map_app_log) return VarAC.map_app_log.Any(l => l.Contains("ERROR in a window: no paint")); }, 30000), "handler error logged");
+                Assert.True(StandInModem.wait_for(() =>
+                {
+                    // A window the display has not yet exposed is asked to paint again.
+                    if (broken != null && broken.IsHandleCreated) broken.BeginInvoke((Action)broken.Invalidate);
+                    lock (VarAC.map_app_log) return VarAC.map_app_log.Any(l => l.Contains("ERROR in a window: no paint"));
+                }, 30000), "handler error logged");
                 broken.Invoke((Action)broken.Close);
                 Assert.True(opener.Join(10000), "opener went on");
                 Assert.True((bool)console.Invoke((Func<bool>)(() => console.Visible)));

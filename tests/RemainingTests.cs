@@ -173,7 +173,9 @@ namespace VarAC.Tests
                 start.Invoke(null, null);
                 Form tip = null;
                 if (!StandInModem.wait_for(() => (tip = VarAC.find_open_form("Form47")) != null, seconds * 1000)) return null;
-                string header = (string)tip.Invoke((Func<string>)(() => control<Label>(tip, "label_tip_header").Text));
+                // The window sets its header as it loads: until then it shows the designer's "TIP".
+                string header = null;
+                StandInModem.wait_for(() => (header = (string)tip.Invoke((Func<string>)(() => control<Label>(tip, "label_tip_header").Text))) != "TIP", 10000);
                 tip.Invoke((Action)tip.Close);
                 StandInModem.wait_for(() => VarAC.find_open_form("Form47") == null, 10000);
                 return header;
